@@ -21,6 +21,11 @@ namespace MerchantBLLWinForm
             Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn4 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
             Telerik.WinControls.UI.TableViewDefinition tableViewDefinition1 = new Telerik.WinControls.UI.TableViewDefinition();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RetunrsReception));
+            this.GroupBox2 = new System.Windows.Forms.GroupBox();
+            this.wbEspera = new Telerik.WinControls.UI.RadWaitingBar();
+            this.waitingBarIndicatorElement2 = new Telerik.WinControls.UI.WaitingBarIndicatorElement();
+            this.waitingBarIndicatorElement1 = new Telerik.WinControls.UI.WaitingBarIndicatorElement();
+            this.bwSincroniza = new System.ComponentModel.BackgroundWorker();
             this.GroupBox1 = new System.Windows.Forms.GroupBox();
             this.Label2 = new Telerik.WinControls.UI.RadLabel();
             this.Label1 = new Telerik.WinControls.UI.RadLabel();
@@ -33,6 +38,8 @@ namespace MerchantBLLWinForm
             this.cmdCerrar = new Telerik.WinControls.UI.RadButton();
             this.TrackingNumberTXT = new Telerik.WinControls.UI.RadTextBox();
             this.gridDevoluciones = new Telerik.WinControls.UI.RadGridView();
+            this.GroupBox2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.wbEspera)).BeginInit();
             this.GroupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.Label2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Label1)).BeginInit();
@@ -48,6 +55,43 @@ namespace MerchantBLLWinForm
             ((System.ComponentModel.ISupportInitialize)(this.gridDevoluciones.MasterTemplate)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             this.SuspendLayout();
+            // 
+            // GroupBox2
+            // 
+            this.GroupBox2.Controls.Add(this.gridDevoluciones);
+            this.GroupBox2.Controls.Add(this.wbEspera);
+            this.GroupBox2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GroupBox2.Location = new System.Drawing.Point(0, 147);
+            this.GroupBox2.Name = "GroupBox2";
+            this.GroupBox2.Size = new System.Drawing.Size(978, 303);
+            this.GroupBox2.TabIndex = 10;
+            this.GroupBox2.TabStop = false;
+            this.GroupBox2.Text = "Manifiesto";
+            // 
+            // wbEspera
+            // 
+            this.wbEspera.Location = new System.Drawing.Point(329, 140);
+            this.wbEspera.Name = "wbEspera";
+            this.wbEspera.Size = new System.Drawing.Size(320, 24);
+            this.wbEspera.TabIndex = 0;
+            this.wbEspera.Visible = false;
+            this.wbEspera.WaitingIndicators.Add(this.waitingBarIndicatorElement2);
+            this.wbEspera.WaitingIndicators.Add(this.waitingBarIndicatorElement1);
+            // 
+            // waitingBarIndicatorElement2
+            // 
+            this.waitingBarIndicatorElement2.Name = "waitingBarIndicatorElement2";
+            this.waitingBarIndicatorElement2.StretchHorizontally = false;
+            // 
+            // waitingBarIndicatorElement1
+            // 
+            this.waitingBarIndicatorElement1.Name = "waitingBarIndicatorElement1";
+            this.waitingBarIndicatorElement1.StretchHorizontally = false;
+            // 
+            // bwSincroniza
+            // 
+            this.bwSincroniza.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bwSincroniza_DoWork);
+            this.bwSincroniza.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bwSincroniza_RunWorkerCompleted);
             // 
             // GroupBox1
             // 
@@ -217,7 +261,7 @@ namespace MerchantBLLWinForm
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
             this.ClientSize = new System.Drawing.Size(978, 450);
-            this.Controls.Add(this.gridDevoluciones);
+            this.Controls.Add(this.GroupBox2);
             this.Controls.Add(this.GroupBox1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "RetunrsReception";
@@ -227,6 +271,8 @@ namespace MerchantBLLWinForm
             this.RootElement.ApplyShapeToControl = true;
             this.Text = "Recepcion Devoluciones";
             this.Load += new System.EventHandler(this.RetunrsReception_Load);
+            this.GroupBox2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.wbEspera)).EndInit();
             this.GroupBox1.ResumeLayout(false);
             this.GroupBox1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.Label2)).EndInit();
