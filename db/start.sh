@@ -3,8 +3,8 @@
 #   data folder : ${MERCHANT_DB_DIR:-/tmp/merchantu-db}  (socket, pid and log live there too)
 #   TCP         : 127.0.0.1:${MERCHANT_DB_PORT:-3306}
 #   app login   : user merchantu on database merchantu (see App.config, db_conn)
-# Re-runnable: a server already answering on the socket is reused; the database is always
-# dropped and re-created from db/*.sql. The server is left running.
+# Re-runnable: a server already answering on the socket is reused. The database is created from
+# db/*.sql when it does not exist; with --fresh it is dropped and re-created. The server is left running.
 set -e
 
 HERE="$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)"
@@ -64,6 +64,11 @@ else
         tail -n 30 "$LOG_FILE" >&2 || true
         exit 1
     fi
+fi
+
+if [ "$1" != "--fresh" ] && [ -n "$(root_sql -N -e "SHOW DATABASES LIKE '$DB_NAME'")" ]; then
+    echo "start.sh: ready: database $DB_NAME already exists (--fresh re-creates it)"
+    exit 0
 fi
 
 echo "start.sh: creating database $DB_NAME and user $DB_USER"

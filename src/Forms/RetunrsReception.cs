@@ -335,6 +335,7 @@ namespace MerchantBLLWinForm
             string var_Paqueteria = CarrierListCB.Text;
 
             clsConexion objConexion = new clsConexion();
+            objConexion.EjecutaConsulta("SP_ReturnManifest", new MySqlParameter[] { new MySqlParameter("in_batch", var_batch) }, CommandType.StoredProcedure);
             DataTable dt = objConexion.TraeDataTable(@"SELECT
             trackingnumber_return aS tracking_number,
             a.carrier_id,

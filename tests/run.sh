@@ -1,0 +1,22 @@
+#!/usr/bin/env bash
+# Instala lo que falte, levanta MariaDB con el esquema desde cero, compila y corre las pruebas bajo Xvfb.
+set -e
+cd "$(dirname "$0")/.."
+faltan=""
+command -v mono >/dev/null || faltan="$faltan mono-devel"
+command -v xvfb-run >/dev/null || faltan="$faltan xvfb xauth"
+if [ -n "$faltan" ]; then
+    apt-get update
+    DEBIAN_FRONTEND=noninteractive apt-get install -y $faltan
+fi
+bash db/start.sh --fresh
+dotnet build tests/MerchantBLLWinForm.Tests -c Release
+cd tests/MerchantBLLWinForm.Tests/bin/Release/net48
+set +e
+xvfb-run -a mono runner/xunit.console.exe MerchantBLLWinForm.Tests.dll -noshadow -xml resultado.xml 2>&1 | grep -v '^ALSA lib'
+codigo=${PIPESTATUS[0]}
+python3 -c "
+import xml.etree.ElementTree as E
+a = E.parse('resultado.xml').getroot().find('assembly')
+print('%s passed, %s failed' % (a.get('passed'), int(a.get('failed')) + int(a.get('errors'))))"
+exit $codigo
