@@ -17,14 +17,26 @@ namespace MerchantBLLWinForm
         {
             this.menuPrincipal = new System.Windows.Forms.MenuStrip();
             this.mnuDevoluciones = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPallets = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuHerramientas = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuRecepcionPaquetes = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuRecepcionDevoluciones = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuListadoDevoluciones = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuListadoPallets = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuScrap = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPiasPiras = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuDestruccionFiscal = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuBusquedaMasiva = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuCodigoBarras = new System.Windows.Forms.ToolStripMenuItem();
             this.menuPrincipal.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuPrincipal
             // 
             this.menuPrincipal.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mnuDevoluciones});
+            this.mnuDevoluciones,
+            this.mnuPallets,
+            this.mnuHerramientas});
             this.menuPrincipal.Location = new System.Drawing.Point(0, 0);
             this.menuPrincipal.Name = "menuPrincipal";
             this.menuPrincipal.Size = new System.Drawing.Size(1200, 24);
@@ -33,7 +45,9 @@ namespace MerchantBLLWinForm
             // mnuDevoluciones
             // 
             this.mnuDevoluciones.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mnuRecepcionPaquetes});
+            this.mnuRecepcionPaquetes,
+            this.mnuRecepcionDevoluciones,
+            this.mnuListadoDevoluciones});
             this.mnuDevoluciones.Name = "mnuDevoluciones";
             this.mnuDevoluciones.Text = "Devoluciones";
             // 
@@ -42,6 +56,72 @@ namespace MerchantBLLWinForm
             this.mnuRecepcionPaquetes.Name = "mnuRecepcionPaquetes";
             this.mnuRecepcionPaquetes.Text = "Recepcion de paquetes";
             this.mnuRecepcionPaquetes.Click += new System.EventHandler(this.mnuRecepcionPaquetes_Click);
+            // 
+            // mnuRecepcionDevoluciones
+            // 
+            this.mnuRecepcionDevoluciones.Name = "mnuRecepcionDevoluciones";
+            this.mnuRecepcionDevoluciones.Text = "Batches de devoluciones";
+            this.mnuRecepcionDevoluciones.Click += new System.EventHandler(this.mnuRecepcionDevoluciones_Click);
+            // 
+            // mnuListadoDevoluciones
+            // 
+            this.mnuListadoDevoluciones.Name = "mnuListadoDevoluciones";
+            this.mnuListadoDevoluciones.Text = "Listado de devoluciones";
+            this.mnuListadoDevoluciones.Click += new System.EventHandler(this.mnuListadoDevoluciones_Click);
+            // 
+            // mnuPallets
+            // 
+            this.mnuPallets.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuListadoPallets,
+            this.mnuScrap,
+            this.mnuPiasPiras,
+            this.mnuDestruccionFiscal});
+            this.mnuPallets.Name = "mnuPallets";
+            this.mnuPallets.Text = "Pallets";
+            // 
+            // mnuListadoPallets
+            // 
+            this.mnuListadoPallets.Name = "mnuListadoPallets";
+            this.mnuListadoPallets.Text = "Listado de pallets";
+            this.mnuListadoPallets.Click += new System.EventHandler(this.mnuListadoPallets_Click);
+            // 
+            // mnuScrap
+            // 
+            this.mnuScrap.Name = "mnuScrap";
+            this.mnuScrap.Text = "Pallets SCRAP";
+            this.mnuScrap.Click += new System.EventHandler(this.mnuScrap_Click);
+            // 
+            // mnuPiasPiras
+            // 
+            this.mnuPiasPiras.Name = "mnuPiasPiras";
+            this.mnuPiasPiras.Text = "Pallets PIA / PIRA";
+            this.mnuPiasPiras.Click += new System.EventHandler(this.mnuPiasPiras_Click);
+            // 
+            // mnuDestruccionFiscal
+            // 
+            this.mnuDestruccionFiscal.Name = "mnuDestruccionFiscal";
+            this.mnuDestruccionFiscal.Text = "Destruccion fiscal";
+            this.mnuDestruccionFiscal.Click += new System.EventHandler(this.mnuDestruccionFiscal_Click);
+            // 
+            // mnuHerramientas
+            // 
+            this.mnuHerramientas.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuBusquedaMasiva,
+            this.mnuCodigoBarras});
+            this.mnuHerramientas.Name = "mnuHerramientas";
+            this.mnuHerramientas.Text = "Herramientas";
+            // 
+            // mnuBusquedaMasiva
+            // 
+            this.mnuBusquedaMasiva.Name = "mnuBusquedaMasiva";
+            this.mnuBusquedaMasiva.Text = "Busqueda masiva";
+            this.mnuBusquedaMasiva.Click += new System.EventHandler(this.mnuBusquedaMasiva_Click);
+            // 
+            // mnuCodigoBarras
+            // 
+            this.mnuCodigoBarras.Name = "mnuCodigoBarras";
+            this.mnuCodigoBarras.Text = "Codigos de barras";
+            this.mnuCodigoBarras.Click += new System.EventHandler(this.mnuCodigoBarras_Click);
             // 
             // Principal
             // 
@@ -64,6 +144,16 @@ namespace MerchantBLLWinForm
 
         private System.Windows.Forms.MenuStrip menuPrincipal;
         private System.Windows.Forms.ToolStripMenuItem mnuDevoluciones;
+        private System.Windows.Forms.ToolStripMenuItem mnuPallets;
+        private System.Windows.Forms.ToolStripMenuItem mnuHerramientas;
         private System.Windows.Forms.ToolStripMenuItem mnuRecepcionPaquetes;
+        private System.Windows.Forms.ToolStripMenuItem mnuRecepcionDevoluciones;
+        private System.Windows.Forms.ToolStripMenuItem mnuListadoDevoluciones;
+        private System.Windows.Forms.ToolStripMenuItem mnuListadoPallets;
+        private System.Windows.Forms.ToolStripMenuItem mnuScrap;
+        private System.Windows.Forms.ToolStripMenuItem mnuPiasPiras;
+        private System.Windows.Forms.ToolStripMenuItem mnuDestruccionFiscal;
+        private System.Windows.Forms.ToolStripMenuItem mnuBusquedaMasiva;
+        private System.Windows.Forms.ToolStripMenuItem mnuCodigoBarras;
     }
 }

@@ -36,12 +36,55 @@ namespace MerchantBLLWinForm
             }
         }
 
-        private void mnuRecepcionPaquetes_Click(object sender, EventArgs e)
+        private void Abre(Form frm)
         {
-            RetunrsReception frm = new RetunrsReception();
-            frm.User_ID = User_ID;
             frm.MdiParent = this;
             frm.Show();
+        }
+
+        private void mnuRecepcionPaquetes_Click(object sender, EventArgs e)
+        {
+            Abre(new RetunrsReception { User_ID = User_ID });
+        }
+
+        private void mnuRecepcionDevoluciones_Click(object sender, EventArgs e)
+        {
+            Abre(new RecepcionDevoluciones { User_ID = User_ID });
+        }
+
+        private void mnuListadoDevoluciones_Click(object sender, EventArgs e)
+        {
+            Abre(new ListadoDevoluciones { User_ID = User_ID });
+        }
+
+        private void mnuListadoPallets_Click(object sender, EventArgs e)
+        {
+            Abre(new ListadoPallets(ds_userinfo));
+        }
+
+        private void mnuScrap_Click(object sender, EventArgs e)
+        {
+            Abre(new Scrap { UserId = User_ID.ToString(), UserName = ds_userinfo.Tables[0].Rows[0]["user_name"].ToString() });
+        }
+
+        private void mnuPiasPiras_Click(object sender, EventArgs e)
+        {
+            Abre(new ControlPiasPiras { UserId = User_ID.ToString(), UserName = ds_userinfo.Tables[0].Rows[0]["user_name"].ToString() });
+        }
+
+        private void mnuDestruccionFiscal_Click(object sender, EventArgs e)
+        {
+            Abre(new FormDestruccionFiscal(new DataTable(), User_ID.ToString(), ds_userinfo));
+        }
+
+        private void mnuBusquedaMasiva_Click(object sender, EventArgs e)
+        {
+            Abre(new FormBusquedaMasiva(ds_userinfo));
+        }
+
+        private void mnuCodigoBarras_Click(object sender, EventArgs e)
+        {
+            Abre(new GeneradorCodigoBarras { ds_userinfo = ds_userinfo });
         }
     }
 }

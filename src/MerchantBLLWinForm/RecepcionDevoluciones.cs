@@ -151,7 +151,7 @@ namespace MerchantBLLWinForm
         {
             try
             {
-                Document document = new Document(PageSize.LETTER);
+                Document document = new Document(PageSize.Letter);
                 PdfWriter writer = PdfWriter.GetInstance(document,
                     new FileStream("C:\\MerchantExport\\guias\\" + batch + ".pdf", FileMode.Create));
 

@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using MerchantBLLWPF;
 using MerchantBLLWPF.Modelos;
+using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using MerchantBLLWinForm.AccessData;
 

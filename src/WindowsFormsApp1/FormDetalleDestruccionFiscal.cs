@@ -354,7 +354,7 @@ namespace MerchantBLLWinForm
 
             using (System.IO.FileStream stream = new System.IO.FileStream(doc + "Destruccion Fiscal No_" + df_id + ".pdf", System.IO.FileMode.Create))
             {
-                iTextSharp.text.Document pdfDoc = new iTextSharp.text.Document(iTextSharp.text.PageSize.LETTER.Rotate(), 30f, 20f, 50f, 40f);
+                iTextSharp.text.Document pdfDoc = new iTextSharp.text.Document(iTextSharp.text.PageSize.Letter.Rotate(), 30f, 20f, 50f, 40f);
                 PdfWriter writer = PdfWriter.GetInstance(pdfDoc, stream);
                 writer.PageEvent = new MerchantBLLWinForm.Clases.HeaderFoterDetail("NA", this.UserName, "", "Destruccion Fiscal No", df_id);
 
@@ -444,7 +444,7 @@ namespace MerchantBLLWinForm
 
             using (System.IO.FileStream stream = new System.IO.FileStream(routeExit + "Destruccion Fiscal N. " + df_id + ".pdf", System.IO.FileMode.Create))
             {
-                iTextSharp.text.Document pdfDoc = new iTextSharp.text.Document(iTextSharp.text.PageSize.LETTER.Rotate(), 30f, 20f, 50f, 40f);
+                iTextSharp.text.Document pdfDoc = new iTextSharp.text.Document(iTextSharp.text.PageSize.Letter.Rotate(), 30f, 20f, 50f, 40f);
                 PdfWriter writer = PdfWriter.GetInstance(pdfDoc, stream);
                 writer.PageEvent = new MerchantBLLWinForm.Clases.HeaderFoterDetail("", this.UserName, "", "Destruccion Fiscal N. ", df_id);
 

@@ -6,21 +6,42 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
+namespace Telerik.WinControls.Data
+{
+    public enum NotifyCollectionChangedAction { Add, Remove, Replace, Move, Reset, Batch, ItemChanging, ItemChanged }
+
+    public class FilterDescriptorCollection
+    {
+        // Filtro en la sintaxis de DataView.RowFilter, escrito por la fila de filtro del grid.
+        public string Expression { get; internal set; } = "";
+    }
+}
+
 namespace Telerik.WinControls.UI
 {
+    using Telerik.WinControls.Data;
+
     public enum GridViewSelectionMode { FullRowSelect, CellSelect }
     public enum GridViewAutoSizeColumnsMode { None, Fill }
     public enum ScrollState { AutoHide, AlwaysShow, AlwaysHide }
 
     public class TableViewDefinition { }
 
+    public class GridDataView
+    {
+        public bool BypassFilter { get; set; }
+    }
+
     public class GridViewColumn
     {
+        private bool isVisible = true;
+        internal RadGridView Owner;
+
         public string Name { get; set; }
         public string HeaderText { get; set; }
         public int Width { get; set; } = 100;
         public bool ReadOnly { get; set; }
-        public bool IsVisible { get; set; } = true;
+        public bool IsVisible { get { return isVisible; } set { isVisible = value; Owner?.RebuildView(); } }
     }
 
     public class GridViewDataColumn : GridViewColumn
@@ -30,6 +51,13 @@ namespace Telerik.WinControls.UI
     }
 
     public class GridViewTextBoxColumn : GridViewDataColumn { }
+
+    public class GridViewDateTimeColumn : GridViewDataColumn { }
+
+    public class GridViewCheckBoxColumn : GridViewDataColumn
+    {
+        public bool EnableHeaderCheckBox { get; set; }
+    }
 
     public class GridViewColumnCollection : Collection<GridViewDataColumn>
     {
@@ -43,9 +71,15 @@ namespace Telerik.WinControls.UI
 
         public void AddRange(params GridViewDataColumn[] columns) { foreach (GridViewDataColumn c in columns) Add(c); }
 
-        protected override void InsertItem(int index, GridViewDataColumn item) { base.InsertItem(index, item); owner.SyncView(); }
-        protected override void RemoveItem(int index) { base.RemoveItem(index); owner.SyncView(); }
-        protected override void ClearItems() { base.ClearItems(); owner.SyncView(); }
+        public bool Remove(string name)
+        {
+            GridViewDataColumn c = this[name];
+            return c != null && Remove(c);
+        }
+
+        protected override void InsertItem(int index, GridViewDataColumn item) { item.Owner = owner; base.InsertItem(index, item); owner.RebuildView(); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); owner.RebuildView(); }
+        protected override void ClearItems() { base.ClearItems(); owner.RebuildView(); }
     }
 
     public class GridViewCellInfo
@@ -67,11 +101,22 @@ namespace Telerik.WinControls.UI
             }
             set
             {
-                DataRowView drv = row.DataBoundItem as DataRowView;
-                if (drv != null && IsBound(drv)) drv[column.FieldName] = value ?? DBNull.Value;
-                else row.values[column] = value;
-                row.Owner?.SyncView();
+                SetValue(value);
+                row.Owner?.UpdateViewCell(row, column, value);
             }
+        }
+
+        internal void SetValue(object value)
+        {
+            DataRowView drv = row.DataBoundItem as DataRowView;
+            if (drv != null && IsBound(drv)) drv[column.FieldName] = value ?? DBNull.Value;
+            else row.values[column] = value;
+        }
+
+        public bool IsSelected
+        {
+            get { return row.Owner != null && row.Owner.IsViewCellSelected(row, column); }
+            set { row.Owner?.SelectViewCell(row, column, value); }
         }
 
         private bool IsBound(DataRowView drv)
@@ -130,108 +175,234 @@ namespace Telerik.WinControls.UI
             return row;
         }
 
-        protected override void InsertItem(int index, GridViewRowInfo item) { item.Owner = owner; base.InsertItem(index, item); owner.SyncView(); }
-        protected override void RemoveItem(int index) { base.RemoveItem(index); owner.SyncView(); }
-        protected override void ClearItems() { base.ClearItems(); owner.SyncView(); }
+        protected override void InsertItem(int index, GridViewRowInfo item)
+        {
+            item.Owner = owner;
+            base.InsertItem(index, item);
+            if (index == Count - 1) owner.AddViewRow(item); else owner.RebuildView();
+        }
+
+        protected override void RemoveItem(int index) { base.RemoveItem(index); owner.RebuildView(); }
+        protected override void ClearItems() { base.ClearItems(); owner.RebuildView(); }
     }
 
     public class MasterGridViewTemplate : ISupportInitialize
     {
-        internal MasterGridViewTemplate(RadGridView owner) { Columns = new GridViewColumnCollection(owner); }
+        private readonly RadGridView owner;
+        private GridViewSelectionMode selectionMode;
+
+        internal MasterGridViewTemplate(RadGridView owner) { this.owner = owner; Columns = new GridViewColumnCollection(owner); }
 
         public GridViewColumnCollection Columns { get; private set; }
+        public GridDataView DataView { get; } = new GridDataView();
         public bool AllowAddNewRow { get; set; }
         public bool AllowDeleteRow { get; set; }
-        public bool AllowEditRow { get; set; }
+        public bool AllowEditRow { get; set; } = true;
         public bool AutoGenerateColumns { get; set; } = true;
         public GridViewAutoSizeColumnsMode AutoSizeColumnsMode { get; set; }
         public bool EnableAlternatingRowColor { get; set; }
         public bool EnableGrouping { get; set; }
-        public bool EnableFiltering { get; set; }
+        public bool EnableFiltering { get { return owner.EnableFiltering; } set { owner.EnableFiltering = value; } }
         public ScrollState HorizontalScrollState { get; set; }
         public bool MultiSelect { get; set; }
-        public GridViewSelectionMode SelectionMode { get; set; }
+        public GridViewSelectionMode SelectionMode { get { return selectionMode; } set { selectionMode = value; owner.RebuildView(); } }
         public bool ShowFilteringRow { get; set; }
         public bool ShowRowHeaderColumn { get; set; }
         public TableViewDefinition ViewDefinition { get; set; }
         void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
+        void ISupportInitialize.EndInit() { owner.RebuildView(); }
     }
+
+    public class GridViewCellEventArgs : EventArgs
+    {
+        public GridViewCellEventArgs(int rowIndex, GridViewRowInfo row, GridViewColumn column) { RowIndex = rowIndex; Row = row; Column = column; }
+        public int RowIndex { get; private set; }
+        public GridViewRowInfo Row { get; private set; }
+        public GridViewColumn Column { get; private set; }
+    }
+
+    public delegate void GridViewCellEventHandler(object sender, GridViewCellEventArgs e);
+
+    public class GridViewCollectionChangedEventArgs : EventArgs
+    {
+        public GridViewCollectionChangedEventArgs(NotifyCollectionChangedAction action) { Action = action; }
+        public NotifyCollectionChangedAction Action { get; private set; }
+    }
+
+    public delegate void GridViewCollectionChangedEventHandler(object sender, GridViewCollectionChangedEventArgs e);
 
     public class RadGridView : Control, ISupportInitialize
     {
         private readonly DataGridView view = new DataGridView();
+        private readonly TextBox filterBox = new TextBox();
         private object dataSource;
-        private bool syncing;
+        private DataView boundView;
+        private bool building;
+        private bool enableFiltering;
 
         public RadGridView()
         {
             MasterTemplate = new MasterGridViewTemplate(this);
             Rows = new GridViewRowCollection(this);
+            FilterDescriptors = new FilterDescriptorCollection();
             view.Dock = DockStyle.Fill;
             view.AllowUserToAddRows = false;
             view.AllowUserToDeleteRows = false;
             view.RowHeadersVisible = false;
-            view.ReadOnly = true;
+            view.CellDoubleClick += (s, e) =>
+            {
+                if (CellDoubleClick != null)
+                    CellDoubleClick(this, new GridViewCellEventArgs(e.RowIndex, e.RowIndex >= 0 ? Rows[e.RowIndex] : null, e.ColumnIndex >= 0 ? Columns[e.ColumnIndex] : null));
+            };
+            view.CurrentCellDirtyStateChanged += (s, e) => { if (view.IsCurrentCellDirty) view.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+            view.CellValueChanged += (s, e) =>
+            {
+                if (!building && e.RowIndex >= 0 && e.ColumnIndex >= 0)
+                    Rows[e.RowIndex].Cells[e.ColumnIndex].SetValue(view.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+            };
+            filterBox.Dock = DockStyle.Top;
+            filterBox.Visible = false;
+            filterBox.KeyPress += (s, e) => { if (e.KeyChar == (char)13) ApplyFilter(filterBox.Text); };
             Controls.Add(view);
+            Controls.Add(filterBox);
         }
+
+        public event GridViewCellEventHandler CellDoubleClick;
+        public event GridViewCollectionChangedEventHandler FilterChanged;
 
         public MasterGridViewTemplate MasterTemplate { get; private set; }
         public GridViewColumnCollection Columns { get { return MasterTemplate.Columns; } }
         public GridViewRowCollection Rows { get; private set; }
+        public FilterDescriptorCollection FilterDescriptors { get; private set; }
         public bool ReadOnly { get; set; }
         public bool ShowGroupPanel { get; set; }
+        public bool ShowCellErrors { get; set; }
         public bool AutoScroll { get; set; }
+        public bool AutoGenerateColumns { get { return MasterTemplate.AutoGenerateColumns; } set { MasterTemplate.AutoGenerateColumns = value; } }
+        public GridViewSelectionMode SelectionMode { get { return MasterTemplate.SelectionMode; } set { MasterTemplate.SelectionMode = value; } }
+        public int ColumnCount { get { return Columns.Count; } }
+        public int RowCount { get { return Rows.Count; } }
+
+        // Fila de filtro: el usuario escribe un filtro (sintaxis de DataView.RowFilter) y Enter.
+        public bool EnableFiltering { get { return enableFiltering; } set { enableFiltering = value; filterBox.Visible = value; } }
+
+        internal void ApplyFilter(string expression)
+        {
+            NotifyCollectionChangedAction action = expression == "" ? NotifyCollectionChangedAction.Remove
+                : FilterDescriptors.Expression == "" ? NotifyCollectionChangedAction.Add : NotifyCollectionChangedAction.ItemChanged;
+            FilterDescriptors.Expression = expression;
+            if (!MasterTemplate.DataView.BypassFilter && boundView != null) boundView.RowFilter = expression;
+            if (FilterChanged != null) FilterChanged(this, new GridViewCollectionChangedEventArgs(action));
+        }
+
+        public GridViewRowInfo CurrentRow
+        {
+            get { return view.CurrentRow == null ? null : Rows[view.CurrentRow.Index]; }
+            set
+            {
+                int i = Rows.IndexOf(value);
+                if (i < 0) return;
+                foreach (DataGridViewColumn c in view.Columns)
+                    if (c.Visible) { view.CurrentCell = view.Rows[i].Cells[c.Index]; break; }
+            }
+        }
 
         public object DataSource
         {
             get { return dataSource; }
             set
             {
+                if (boundView != null) boundView.ListChanged -= BoundView_ListChanged;
                 dataSource = value;
-                syncing = true;
-                Rows.Clear();
+                boundView = value is DataTable ? ((DataTable)value).DefaultView : value as DataView;
+                building = true;
                 if (MasterTemplate.AutoGenerateColumns)
-                    for (int i = Columns.Count - 1; i >= 0; i--) if (Columns[i].AutoGenerated) Columns.RemoveAt(i);
-                DataView dv = value is DataTable ? ((DataTable)value).DefaultView : value as DataView;
-                if (dv != null)
                 {
-                    if (MasterTemplate.AutoGenerateColumns)
-                        foreach (DataColumn dc in dv.Table.Columns)
+                    for (int i = Columns.Count - 1; i >= 0; i--) if (Columns[i].AutoGenerated) Columns.RemoveAt(i);
+                    if (boundView != null)
+                        foreach (DataColumn dc in boundView.Table.Columns)
                             Columns.Add(new GridViewTextBoxColumn { Name = dc.ColumnName, FieldName = dc.ColumnName, HeaderText = dc.ColumnName, AutoGenerated = true });
-                    foreach (DataRowView drv in dv) Rows.Insert(Rows.Count, new GridViewDataRowInfo { DataBoundItem = drv });
                 }
-                syncing = false;
-                SyncView();
+                if (boundView != null) boundView.ListChanged += BoundView_ListChanged;
+                building = false;
+                LoadBoundRows();
             }
         }
 
-        internal void SyncView()
+        private void BoundView_ListChanged(object sender, ListChangedEventArgs e)
         {
-            if (syncing) return;
+            if (e.ListChangedType == ListChangedType.Reset) LoadBoundRows();
+        }
+
+        private void LoadBoundRows()
+        {
+            building = true;
+            Rows.Clear();
+            if (boundView != null)
+                foreach (DataRowView drv in boundView) Rows.Insert(Rows.Count, new GridViewDataRowInfo { DataBoundItem = drv });
+            building = false;
+            RebuildView();
+        }
+
+        public void BestFitColumns() { view.AutoResizeColumns(); }
+
+        internal void RebuildView()
+        {
+            if (building) return;
+            building = true;
+            view.Rows.Clear();
             view.Columns.Clear();
             foreach (GridViewDataColumn c in Columns)
             {
-                DataGridViewTextBoxColumn vc = new DataGridViewTextBoxColumn();
+                DataGridViewColumn vc = c is GridViewCheckBoxColumn ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 vc.Name = c.Name;
                 vc.HeaderText = c.HeaderText;
                 vc.Width = c.Width;
                 vc.Visible = c.IsVisible;
+                vc.ReadOnly = ReadOnly || !(c is GridViewCheckBoxColumn);
                 vc.SortMode = DataGridViewColumnSortMode.NotSortable;
                 view.Columns.Add(vc);
             }
-            if (view.Columns.Count == 0) return;
             view.AutoSizeColumnsMode = MasterTemplate.AutoSizeColumnsMode == GridViewAutoSizeColumnsMode.Fill
                 ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-            foreach (GridViewRowInfo row in Rows)
-            {
-                object[] cells = new object[Columns.Count];
-                for (int i = 0; i < cells.Length; i++) cells[i] = row.Cells[i].Value;
-                view.Rows.Add(cells);
-            }
+            view.SelectionMode = MasterTemplate.SelectionMode == GridViewSelectionMode.FullRowSelect
+                ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.CellSelect;
+            building = false;
+            foreach (GridViewRowInfo row in Rows) AddViewRow(row);
+        }
+
+        internal void AddViewRow(GridViewRowInfo row)
+        {
+            if (building || view.Columns.Count == 0) return;
+            building = true;
+            object[] cells = new object[Columns.Count];
+            for (int i = 0; i < cells.Length; i++) cells[i] = row.Cells[i].Value;
+            view.Rows.Add(cells);
+            building = false;
+        }
+
+        internal void UpdateViewCell(GridViewRowInfo row, GridViewDataColumn column, object value)
+        {
+            int r = Rows.IndexOf(row), c = Columns.IndexOf(column);
+            if (building || r < 0 || r >= view.Rows.Count || c < 0 || c >= view.Columns.Count) return;
+            building = true;
+            view.Rows[r].Cells[c].Value = value;
+            building = false;
+        }
+
+        internal bool IsViewCellSelected(GridViewRowInfo row, GridViewDataColumn column)
+        {
+            int r = Rows.IndexOf(row), c = Columns.IndexOf(column);
+            return r >= 0 && r < view.Rows.Count && c >= 0 && c < view.Columns.Count && view.Rows[r].Cells[c].Selected;
+        }
+
+        internal void SelectViewCell(GridViewRowInfo row, GridViewDataColumn column, bool selected)
+        {
+            int r = Rows.IndexOf(row), c = Columns.IndexOf(column);
+            if (r >= 0 && r < view.Rows.Count && c >= 0 && c < view.Columns.Count) view.Rows[r].Cells[c].Selected = selected;
         }
 
         void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
+        void ISupportInitialize.EndInit() { RebuildView(); }
     }
 }

@@ -41,7 +41,7 @@ namespace MerchantBLLWinForm.Tests
             Ayuda.Campo<ToolStripMenuItem>(principal, "mnuRecepcionPaquetes").PerformClick();
             RetunrsReception hijo = Assert.IsType<RetunrsReception>(Assert.Single(principal.MdiChildren));
             Assert.Equal(1, hijo.User_ID);
-            Assert.True(hijo.CarrierListCB.Items.Count > 1);
+            Assert.True(((System.Data.DataTable)hijo.CarrierListCB.DataSource).Rows.Count > 1);
             principal.Close();
         }
 

@@ -1024,7 +1024,7 @@ namespace MerchantBLLWinForm
 
             using (var stream = new System.IO.FileStream(folserver + "Detalle Recepcion_" + Batch.ToString() + ".pdf", System.IO.FileMode.Create))
             {
-                iTextSharp.text.Document pdfDoc = new iTextSharp.text.Document(iTextSharp.text.PageSize.LETTER.Rotate(), 30.0f, 20.0f, 50f, 40f);
+                iTextSharp.text.Document pdfDoc = new iTextSharp.text.Document(iTextSharp.text.PageSize.Letter.Rotate(), 30.0f, 20.0f, 50f, 40f);
 
                 iTextSharp.text.pdf.PdfWriter writer = iTextSharp.text.pdf.PdfWriter.GetInstance(pdfDoc, stream);
                 writer.PageEvent = new Clases.HeaderFoterDetail("", "", "", Batch.ToString(), "");

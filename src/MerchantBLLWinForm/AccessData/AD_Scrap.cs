@@ -104,7 +104,7 @@ namespace MerchantBLLWinForm.AccessData
             }
             using (FileStream stream = new FileStream(folderPath + tipopallet + "_" + batch + ".pdf", FileMode.Create))
             {
-                Document doc = new Document(PageSize.LETTER.Rotate(), 30, 20, 50, 40);
+                Document doc = new Document(PageSize.Letter.Rotate(), 30, 20, 50, 40);
                 PdfWriter writer = PdfWriter.GetInstance(doc, stream);
                 writer.PageEvent = new HeaderFoter(batch, UserName, namerecibe, tipopallet);
                 doc.Open();

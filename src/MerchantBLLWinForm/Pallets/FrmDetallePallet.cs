@@ -208,7 +208,7 @@ namespace MerchantBLLWinForm
                 Directory.CreateDirectory(carpeta);
             using (FileStream stream = new FileStream(carpeta + Tipo + "_" + Pallet + ".pdf", FileMode.Create))
             {
-                Document pdfDoc = new Document(PageSize.LETTER.Rotate(), 30f, 20f, 50f, 40f);
+                Document pdfDoc = new Document(PageSize.Letter.Rotate(), 30f, 20f, 50f, 40f);
                 PdfWriter writer = PdfWriter.GetInstance(pdfDoc, stream);
                 writer.PageEvent = new HeaderFoterDetail(fecha, UserName, namerecibe, Tipo, id);
                 pdfDoc.Open();
@@ -273,7 +273,7 @@ namespace MerchantBLLWinForm
                 Directory.CreateDirectory(carpeta);
             using (FileStream stream = new FileStream(carpeta + Tipo + "_" + Pallet + ".pdf", FileMode.Create))
             {
-                Document pdfDoc = new Document(PageSize.LETTER.Rotate(), 30f, 20f, 50f, 40f);
+                Document pdfDoc = new Document(PageSize.Letter.Rotate(), 30f, 20f, 50f, 40f);
                 PdfWriter writer = PdfWriter.GetInstance(pdfDoc, stream);
                 writer.PageEvent = new HeaderFoter(Pallet, UserName,namerecibe, Tipo);
                 pdfDoc.Open();

@@ -1256,7 +1256,7 @@ namespace MerchantBLLWinForm
 
             using (FileStream stream = new FileStream(@"C:\MerchantExport\" + "Detalle Recepcion_" + Batch.ToString() + ".pdf", FileMode.Create))
             {
-                iTextSharp.text.Document doc = new iTextSharp.text.Document(PageSize.LETTER.Rotate(), 30f, 20f, 50f, 40f);
+                iTextSharp.text.Document doc = new iTextSharp.text.Document(PageSize.Letter.Rotate(), 30f, 20f, 50f, 40f);
                 PdfWriter writer = PdfWriter.GetInstance(doc, stream);
 
                 writer.PageEvent = new Clases.HeaderFoterDetail("", "", "", Batch.ToString(), "");

@@ -481,7 +481,7 @@ namespace MerchantBLLWinForm
             using (FileStream stream = new FileStream(pathpdf + tipopallet + "_" + batch + ".pdf", FileMode.Create))
             {
 
-                Document pdfDoc = new Document(PageSize.LETTER.Rotate(), 30f, 20f, 50f, 40f);
+                Document pdfDoc = new Document(PageSize.Letter.Rotate(), 30f, 20f, 50f, 40f);
                 PdfWriter writer = PdfWriter.GetInstance(pdfDoc, stream);
                 writer.PageEvent = new Clases.HeaderFoter(batch, this.UserName, namerecibe, tipopallet);
 

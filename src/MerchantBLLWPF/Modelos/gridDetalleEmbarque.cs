@@ -1,0 +1,6 @@
+namespace MerchantBLLWPF.Modelos
+{
+    public class gridDetalleEmbarque
+    {
+    }
+}
