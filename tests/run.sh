@@ -12,6 +12,8 @@ fi
 bash db/start.sh --fresh
 dotnet build tests/MerchantBLLWinForm.Tests -c Release
 cd tests/MerchantBLLWinForm.Tests/bin/Release/net48
+# MERCHANT_DB_PORT (el mismo que usa db/start.sh) apunta las pruebas a otro servidor
+[ -z "$MERCHANT_DB_PORT" ] || sed -i "s/Port=[0-9]*;/Port=$MERCHANT_DB_PORT;/" MerchantBLLWinForm.Tests.dll.config
 set +e
 xvfb-run -a mono runner/xunit.console.exe MerchantBLLWinForm.Tests.dll -noshadow -xml resultado.xml 2>&1 | grep -v '^ALSA lib'
 codigo=${PIPESTATUS[0]}

@@ -1,6 +1,7 @@
 using MerchantBLLWinForm.AccessData;
 using MySqlConnector;
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -53,25 +54,25 @@ namespace MerchantBLLWinForm.Tests
             }
         }
 
-        // Ejecuta la accion y contesta con el boton pedido el primer cuadro modal que se abra; devuelve su titulo.
-        public static string Responder(DialogResult boton, Action accion)
+        // Ejecuta la accion y contesta con el boton pedido cada cuadro modal que se abra; devuelve "titulo: texto" de cada uno.
+        public static List<string> Responder(DialogResult boton, Action accion)
         {
-            string titulo = null;
+            List<string> cuadros = new List<string>();
             System.Windows.Forms.Timer reloj = new System.Windows.Forms.Timer { Interval = 50 };
             reloj.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
-                    if (f.Modal)
+                    if (f.Modal && f.DialogResult == DialogResult.None)
                     {
-                        reloj.Stop();
-                        titulo = f.Text;
+                        FieldInfo texto = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        cuadros.Add(f.Text + ": " + (texto == null ? "" : texto.GetValue(f)));
                         f.DialogResult = boton;
                         return;
                     }
             };
             reloj.Start();
             try { accion(); } finally { reloj.Stop(); reloj.Dispose(); }
-            return titulo;
+            return cuadros;
         }
     }
 }

@@ -1,4 +1,5 @@
 using MySqlConnector;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Xunit;
@@ -109,10 +110,10 @@ namespace MerchantBLLWinForm.Tests
             string batch = frm.BatchTxt.Text;
             int idReturn = CreaDevolucion(guia);
 
-            string titulo = Ayuda.Responder(DialogResult.Yes, () => frm.cmdCerrar.PerformClick());
+            List<string> cuadros = Ayuda.Responder(DialogResult.Yes, () => frm.cmdCerrar.PerformClick());
             Ayuda.Esperar(() => frm.BatchTxt.Text != batch);
 
-            Assert.Equal("Cerrar recepcion", titulo);
+            Assert.StartsWith("Cerrar recepcion: ", Assert.Single(cuadros));
             Assert.Equal(idReturn, Ayuda.Escalar("SELECT id_return FROM return_manifest WHERE batch=@b", new MySqlParameter("@b", batch)));
             Assert.Empty(Ayuda.Campo<RadGridView>(frm, "gridDevoluciones").Rows);
             Assert.Equal("0", frm.TotalCountTXT.Text);
