@@ -42,4 +42,12 @@ BEGIN
     SELECT id, name FROM pallet_type ORDER BY id;
 END$$
 
+-- Usuarios que reciben pallets (ControlPiasPiras); renglon 0 = seleccione.
+CREATE PROCEDURE SP_SelectUsersReceptionReturns()
+BEGIN
+    SELECT 0 AS user_id, '- Seleccione -' AS user_name
+    UNION ALL
+    SELECT user_id, user_name FROM `user`;
+END$$
+
 DELIMITER ;
