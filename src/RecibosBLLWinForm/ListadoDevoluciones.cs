@@ -673,6 +673,8 @@ namespace MerchantBLLWinForm
             Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn19 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
             Telerik.WinControls.UI.TableViewDefinition tableViewDefinition1 = new Telerik.WinControls.UI.TableViewDefinition();
             Telerik.WinControls.UI.RadListDataItem radListDataItem1 = new Telerik.WinControls.UI.RadListDataItem();
+            Telerik.WinControls.UI.RadListDataItem radListDataItem2 = new Telerik.WinControls.UI.RadListDataItem();
+            Telerik.WinControls.UI.RadListDataItem radListDataItem3 = new Telerik.WinControls.UI.RadListDataItem();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ListadoDevoluciones));
             this.GroupBox3 = new System.Windows.Forms.GroupBox();
             this.radbtnListDev = new Telerik.WinControls.UI.RadButton();
@@ -1127,6 +1129,10 @@ namespace MerchantBLLWinForm
             this.cmbAccion.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
             radListDataItem1.Text = "Cancelar";
             this.cmbAccion.Items.Add(radListDataItem1);
+            radListDataItem2.Text = "Recibir";
+            this.cmbAccion.Items.Add(radListDataItem2);
+            radListDataItem3.Text = "Ingresar a inventario";
+            this.cmbAccion.Items.Add(radListDataItem3);
             this.cmbAccion.Location = new System.Drawing.Point(6, 17);
             this.cmbAccion.Name = "cmbAccion";
             this.cmbAccion.Size = new System.Drawing.Size(147, 20);

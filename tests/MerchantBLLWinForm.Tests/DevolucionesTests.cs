@@ -73,8 +73,9 @@ namespace MerchantBLLWinForm.Tests
 
         // Ejecuta la accion y contesta cada ventana modal: cuadros de mensaje con Si, el cuadro de texto y CambiaSKU con
         // texto, UbicacionesDevolucion con ubicacion, la pantalla Devolucion con enDevolucion (y la cierra si sigue abierta).
-        static List<string> Contesta(Action accion, string texto = "", int ubicacion = 0, Action<Devolucion> enDevolucion = null)
+        static List<string> Contesta(Action accion, string[] textos = null, int ubicacion = 0, Action<Devolucion> enDevolucion = null)
         {
+            Queue<string> texto = new Queue<string>(textos ?? new string[0]);
             List<string> cuadros = new List<string>();
             HashSet<Form> vistos = new HashSet<Form>();
             Timer reloj = new Timer { Interval = 50 };
@@ -93,7 +94,7 @@ namespace MerchantBLLWinForm.Tests
                     cuadros.Add(f.Text + ": " + (msg == null ? "" : msg.GetValue(f)));
                     if (f is CambiaSKU)
                     {
-                        Ayuda.Campo<RadTextBox>(f, "txtValor").Text = texto;
+                        Ayuda.Campo<RadTextBox>(f, "txtValor").Text = texto.Dequeue();
                         f.DialogResult = DialogResult.OK;
                     }
                     else if (f is UbicacionesDevolucion)
@@ -108,7 +109,7 @@ namespace MerchantBLLWinForm.Tests
                     }
                     else if (f.Controls.OfType<TextBox>().Any())
                     {
-                        f.Controls.OfType<TextBox>().First().Text = texto;
+                        f.Controls.OfType<TextBox>().First().Text = texto.Dequeue();
                         f.DialogResult = DialogResult.OK;
                     }
                     else
@@ -178,6 +179,102 @@ namespace MerchantBLLWinForm.Tests
             object id = fila.Cells["id_return"].Value;
             Assert.Equal("2,1,3", Ayuda.Escalar(@"SELECT CONCAT((SELECT status_id FROM return_tracking WHERE id_return=@id), ',', (SELECT COUNT(*) FROM return_detail WHERE id_return=@id),
                 ',', (SELECT status_sync FROM return_manifest WHERE trackingnumber_return=CONCAT('DEV', @u)))", new MySqlParameter("@id", id), new MySqlParameter("@u", u)));
+            l.MdiParent.Close();
+        }
+    
+        static List<string> Abre(ListadoDevoluciones l, Action<Devolucion> enDevolucion, params string[] textos)
+        {
+            return Contesta(() =>
+            {
+                Ayuda.Llama(l, "gridDevoluciones_CellDoubleClick", Grid(l), new GridViewCellEventArgs(0, Grid(l).Rows[0], null));
+                Ayuda.Esperar(() => l.GroupBox1.Enabled);
+            }, textos, 0, enDevolucion);
+        }
+
+        [Fact]
+        public void EditarUnaDevolucionRegistraCambiosMovimientosYComentarios()
+        {
+            string u = Ayuda.Unico(12);
+            long id = Devolucion(u, 2);
+            Pedido("N" + u);
+            ListadoDevoluciones l = AbreListado();
+            Busca(l, u);
+
+            List<string> cuadros = Abre(l, d =>
+            {
+                Control<RadTextBox>(d, "txtGuiaDevolucion").Text = "NUEVA" + u;
+                Control<RadDropDownList>(d, "cmbPaqueteria").SelectedValue = 13;
+                Control<RadDropDownList>(d, "cmbMotivo").SelectedValue = 1;
+                d.cmdAceptar.PerformClick();
+            });
+            Assert.Equal("Informacion guardada: Los cambios se guardaron correctamente.", Assert.Single(cuadros));
+            Assert.Equal("DEV" + u + ",NUEVA" + u + ",DHL,Fedex,2,1", Ayuda.Escalar(@"SELECT CONCAT_WS(',', trackingreturn_original, trackingreturn_new, carrier_original,
+                carrier_new, reason_original, reason_new) FROM return_changes WHERE id_return=@id", new MySqlParameter("@id", id)));
+            GridViewRowInfo fila = Assert.Single(Grid(l).Rows);
+            Assert.Equal("NUEVA" + u, fila.Cells["trackingNumber_return"].Value);
+
+            historial = null;
+            cuadros = Abre(l, d =>
+            {
+                Ayuda.Llama(d, "cmdCambiarProducto_Click", null, EventArgs.Empty);
+                Ayuda.Llama(d, "cmdCambiarCantidad_Click", null, EventArgs.Empty);
+                Ayuda.Llama(d, "cmdHistorialCambios_Click", null, EventArgs.Empty);
+                Control<RadTextBox>(d, "txtComentarioUsuario").Text = "Caja abierta " + u;
+                Ayuda.Llama(d, "cmdAgregarComentario_Click", null, EventArgs.Empty);
+            }, "SKUN" + u, "5");
+
+            Assert.Equal(new[] { "Cambiar Seller SKU: ", "Seller Sku cambiado: Seller Sku cambiado correctamente.", "Cambiar cantidad: ",
+                "Cantidad cambiado: Cantidad cambiado correctamente.", "Devolucion: ", "Comentario agregado: Comentario agregado correctamente." }, cuadros);
+            Assert.Equal("NUEVA" + u, Assert.Single(historial.Rows.Cast<DataRow>())["trackingreturn_new"]);
+            Assert.Equal("SKU" + u + ",SKUN" + u + ",2,2|SKUN" + u + ",SKUN" + u + ",2,5", Ayuda.Escalar(@"SELECT GROUP_CONCAT(CONCAT_WS(',', seller_sku_original, seller_sku_new,
+                quantity_original, quantity_new) ORDER BY id SEPARATOR '|') FROM return_movements WHERE id_return=@id", new MySqlParameter("@id", id)));
+            Assert.Equal("Caja abierta " + u, Ayuda.Escalar("SELECT text FROM return_comments WHERE id_return=@id", new MySqlParameter("@id", id)));
+            fila = Assert.Single(Grid(l).Rows);
+            Assert.Equal(new object[] { "SKUN" + u, "5" }, new[] { fila.Cells["seller_sku"].Value, fila.Cells["quantity"].Value.ToString() });
+            l.MdiParent.Close();
+        }
+    
+        static GridViewRowInfo Fila(ListadoDevoluciones l, long id)
+        {
+            return Grid(l).Rows.Single(r => Convert.ToInt64(r.Cells["id_return"].Value) == id);
+        }
+
+        // Marca las devoluciones, elige la accion y la aplica; espera la nueva busqueda.
+        static List<string> Aplica(ListadoDevoluciones l, int accion, long[] ids, string[] textos = null, int ubicacion = 0)
+        {
+            foreach (GridViewRowInfo r in Grid(l).Rows) r.Cells["chk"].Value = ids.Contains(Convert.ToInt64(r.Cells["id_return"].Value));
+            l.cmbAccion.SelectedIndex = accion;
+            return Contesta(() => { l.cmdAplicar.PerformClick(); Ayuda.Esperar(() => Grid(l).Visible); }, textos, ubicacion);
+        }
+
+        static string Estado(long id)
+        {
+            return (string)Ayuda.Escalar(@"SELECT CONCAT_WS(',', H.status_id, (SELECT GROUP_CONCAT(status_id) FROM return_tracking WHERE id_return=H.id_return),
+                IFNULL(D.cancelled_comments, '-'), IFNULL(D.location_id, '-'), S.sale_order_status_id) FROM return_header H
+                JOIN return_detail D ON D.id_return=H.id_return JOIN sale_order_header S ON S.sale_order_id=H.sale_order_id WHERE H.id_return=@id", new MySqlParameter("@id", id));
+        }
+
+        [Fact]
+        public void LasAccionesCancelanRecibenYMetenAInventarioLasMarcadas()
+        {
+            string u = Ayuda.Unico(11);
+            long a = Devolucion(u + "A", 2), b = Devolucion(u + "B", 1), c = Devolucion(u + "C", 2);
+            ListadoDevoluciones l = AbreListado();
+            Busca(l, u);
+
+            Assert.Equal(new[] { "Realizar cambio masivo: Esta a punto de hacer un cambio masivo en Merchant, ¿Desea continuar?", "Motivo cancelacion: ",
+                "Cambios aplicados: Los cambios se aplicaron correctamente." }, Aplica(l, 0, new[] { a }, new[] { "Cliente no lo quiso" }));
+            Aplica(l, 1, new[] { b });
+            List<string> cuadros = Aplica(l, 2, new[] { c }, null, 4);
+
+            Assert.Equal("Cambios aplicados: Los cambios se aplicaron correctamente.", cuadros.Last());
+            Assert.Equal(new[] { "6,6,Cliente no lo quiso,-,11", "2,2,-,-,11", "5,5,-,4,14" }, new[] { Estado(a), Estado(b), Estado(c) });
+            Assert.Equal(new object[] { "Cancelada", "Recibida", "Sydarex Stock" },
+                new[] { Fila(l, a).Cells["return_status_name"].Value, Fila(l, b).Cells["return_status_name"].Value, Fila(l, c).Cells["batcj"].Value });
+            Assert.Equal("2|2|18,4,5,2," + Fila(l, c).Cells["sale_order_id"].Value + "," + c + ",2", Ayuda.Escalar(@"SELECT CONCAT(L.quantity, '|', M.quantity, '|',
+                CONCAT_WS(',', M.source_location_id, M.destination_location_id, M.move_type_id, M.status_id, M.source, M.comments, M.balance))
+                FROM product_location L JOIN stock_move M ON M.product_id=L.product_id WHERE L.location_id=4 AND L.product_id=@p",
+                new MySqlParameter("@p", Fila(l, c).Cells["product_id"].Value)));
             l.MdiParent.Close();
         }
     }
