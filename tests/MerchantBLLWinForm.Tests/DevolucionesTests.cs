@@ -147,6 +147,17 @@ namespace MerchantBLLWinForm.Tests
             l.lstEstatus.SelectedValue = 6;
             Assert.Equal(new[] { "Error: Sin resultados en la busqueda." }, Busca(l, "DEV" + u));
             Assert.Empty(Grid(l).Rows);
+            l.lstEstatus.ClearSelected();
+            l.lstEstatus.SelectedIndex = 0;
+            Ayuda.Campo<RadCheckBox>(l, "chkFecha").Checked = true;
+            l.dtInicio.Value = DateTime.Now.AddDays(2);
+            Assert.Equal(new[] { "Error: La fecha final debe ser posterior a la inicial." }, Busca(l, "DEV" + u));
+            l.dtFin.Value = DateTime.Now.AddDays(3);
+            l.dtInicio.Value = DateTime.Now.AddDays(2);
+            Assert.Equal(new[] { "Error: Sin resultados en la busqueda." }, Busca(l, "DEV" + u));
+            l.dtInicio.Value = DateTime.Now;
+            Assert.Empty(Busca(l, "DEV" + u));
+            Assert.Single(Grid(l).Rows);
             l.MdiParent.Close();
         }
 
@@ -275,6 +286,95 @@ namespace MerchantBLLWinForm.Tests
                 CONCAT_WS(',', M.source_location_id, M.destination_location_id, M.move_type_id, M.status_id, M.source, M.comments, M.balance))
                 FROM product_location L JOIN stock_move M ON M.product_id=L.product_id WHERE L.location_id=4 AND L.product_id=@p",
                 new MySqlParameter("@p", Fila(l, c).Cells["product_id"].Value)));
+            l.MdiParent.Close();
+        }
+    
+        [Fact]
+        public void ExportarEscribeLosRenglonesDelGrid()
+        {
+            string u = Ayuda.Unico(12);
+            long id = Devolucion(u, 2);
+            ListadoDevoluciones l = AbreListado();
+            Busca(l, "DEV" + u);
+            foreach (string f in Directory.GetFiles(".", "C:\\MerchantExport\\*")) File.Delete(f);
+
+            // Al final abre la carpeta en el Explorador: Process.Start de una carpeta no existe en Mono y lanza Win32Exception.
+            List<string> cuadros = Contesta(() => Record.Exception(() => l.radbtnListDev.PerformClick()));
+
+            Assert.Equal(": Se exporto correctamente", Assert.Single(cuadros));
+            string[] lineas = File.ReadAllLines(Assert.Single(Directory.GetFiles(".", "C:\\MerchantExport\\BitacoraFinanzas_*.txt")));
+            Assert.StartsWith("chk;id_return;sale_order_id;reference_order_number;return_status_name", lineas[0]);
+            Assert.StartsWith("NA;" + id + ";", lineas[1]);
+            Assert.Contains(";DEV" + u + ";DHL;", lineas[1]);
+            l.MdiParent.Close();
+        }
+    
+        static List<string> Nueva(Action<Devolucion> enDevolucion)
+        {
+            ListadoDevoluciones l = AbreListado();
+            List<string> cuadros = Contesta(() => { l.cmdAgregar.PerformClick(); Ayuda.Esperar(() => l.GroupBox1.Enabled); }, null, 0, enDevolucion);
+            l.MdiParent.Close();
+            return cuadros;
+        }
+
+        [Fact]
+        public void UnPedidoSinEmbarcarOYaDevueltoNoSeDevuelve()
+        {
+            string u = Ayuda.Unico(12);
+            long sinEmbarcar = Pedido(u, 1), devuelto = Pedido("D" + u);
+            Ayuda.Escalar("INSERT INTO return_header (sale_order_id, status_id, return_reason_id) VALUES (@p, 2, 1)", new MySqlParameter("@p", devuelto));
+            string[] pedido = new string[2];
+
+            List<string> cuadros = Nueva(d =>
+            {
+                Enter(d, "txtOrdenCanal", u);
+                pedido[0] = Control<RadTextBox>(d, "txtPedido").Text;
+                Enter(d, "txtPedido", devuelto.ToString());
+                pedido[1] = Control<RadTextBox>(d, "txtPedido").Text;
+                d.cmdAceptar.PerformClick();
+            });
+
+            Assert.Equal(new[] { "Advertencia: Este número de pedido aún no ha sido embarcado ni entregado, verifique",
+                "Error: Esta pedido ya tiene una linea de devolucion creada, buscar y actualizar guia para sincronizar",
+                "Error: No ha ingresado ningun articulo." }, cuadros.Take(3));
+            Assert.Equal(new[] { "", "" }, pedido);
+            Assert.Equal(0L, Ayuda.Escalar("SELECT COUNT(*) FROM return_header WHERE sale_order_id=@p", new MySqlParameter("@p", sinEmbarcar)));
+        }
+
+        [Fact]
+        public void UnaDevolucionNuevaSinPedidoEncontradoNoSeGuarda()
+        {
+            string u = Ayuda.Unico(12);
+            long antes = Convert.ToInt64(Ayuda.Escalar("SELECT COUNT(*) FROM return_header"));
+
+            List<string> cuadros = Nueva(d =>
+            {
+                Enter(d, "txtOrdenCanal", "NOEXISTE" + u);
+                Control<RadTextBox>(d, "txtGuiaDevolucion").Text = "DEV" + u;
+                d.cmdAceptar.PerformClick();
+            });
+
+            Assert.Equal(new[] { "Advertencia: Este número de pedido aún no ha sido embarcado ni entregado, verifique", "Error: No ha ingresado ningun articulo." }, cuadros.Take(2));
+            Assert.Equal(antes, Convert.ToInt64(Ayuda.Escalar("SELECT COUNT(*) FROM return_header")));
+        }
+
+        [Fact]
+        public void SinMarcarNoCambiaNadaYNoEntranKitsNiDevolucionesSinRecibir()
+        {
+            string u = Ayuda.Unico(11);
+            long recibida = Devolucion(u + "A", 2), pendiente = Devolucion(u + "B", 1);
+            ListadoDevoluciones l = AbreListado();
+            Busca(l, u);
+
+            Aplica(l, 1, new long[0]);
+            Assert.Equal(new[] { "2,-,-,11", "1,-,-,11" }, new[] { Estado(recibida), Estado(pendiente) });
+
+            List<string> cuadros = Aplica(l, 2, new[] { pendiente }, null, 4);
+            Assert.Equal("Error: La devoucion " + pendiente + " no se puede procesar, porque el estatus de la misma no es Recibido.", cuadros.Last());
+            Ayuda.Escalar("UPDATE product SET is_kit=1 WHERE seller_sku=CONCAT('SKU', @u)", new MySqlParameter("@u", u + "A"));
+            cuadros = Aplica(l, 2, new[] { recibida }, null, 4);
+            Assert.Equal("Error: La devoucion " + recibida + " no se puede procesar, porque es un kit.", cuadros.Last());
+            Assert.Equal(new[] { "2,-,-,11", "1,-,-,11" }, new[] { Estado(recibida), Estado(pendiente) });
             l.MdiParent.Close();
         }
     }
