@@ -612,6 +612,7 @@ namespace MerchantBLLWinForm
                 }
             }
             sw.Close();
+            new Exporta_dt_to_excel().GeneraExcel((DataTable)gridDevoluciones.DataSource, myFolder + "\\BitacoraFinanzas_" + dt_act.Month.ToString() + dt_act.Day.ToString() + dt_act.Minute.ToString() + ".xlsx");
 
             Microsoft.VisualBasic.Interaction.MsgBox("Se exporto correctamente", Microsoft.VisualBasic.MsgBoxStyle.OkOnly, null);
             System.Diagnostics.Process.Start(@"C:\MerchantExport");

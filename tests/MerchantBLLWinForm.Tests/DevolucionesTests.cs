@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -306,6 +307,9 @@ namespace MerchantBLLWinForm.Tests
             Assert.StartsWith("chk;id_return;sale_order_id;reference_order_number;return_status_name", lineas[0]);
             Assert.StartsWith("NA;" + id + ";", lineas[1]);
             Assert.Contains(";DEV" + u + ";DHL;", lineas[1]);
+            using (ZipArchive xlsx = ZipFile.OpenRead(Assert.Single(Directory.GetFiles(".", "C:\\MerchantExport\\BitacoraFinanzas_*.xlsx"))))
+            using (StreamReader textos = new StreamReader(xlsx.GetEntry("xl/sharedStrings.xml").Open()))
+                Assert.Contains("DEV" + u, textos.ReadToEnd());
             l.MdiParent.Close();
         }
     
