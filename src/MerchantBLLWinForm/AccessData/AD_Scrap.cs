@@ -63,7 +63,7 @@ namespace MerchantBLLWinForm.AccessData
         public void ExportPDF1(string batch, string UserName, DataGridView dgw, string namerecibe, string tipopallet)
         {
             dgw.Columns.Remove("Date");
-            dgw.Columns.Remove("Entrega_MKZ");
+            dgw.Columns.Remove("Entrega_FENVEVIA");
             dgw.Columns.Remove("CostoUnitario");
             dgw.Columns.Remove("CostoTotal");
             BaseFont bf = BaseFont.CreateFont("Helvetica", BaseFont.CP1250, BaseFont.EMBEDDED);
