@@ -1,0 +1,254 @@
+using iTextSharp.text.pdf;
+using MySqlConnector;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace MerchantBLLWinForm.Tests
+{
+    public class ScrapEtiquetasTests
+    {
+        // Producto con codigo de barras de 13 digitos, MKZ y costo; devuelve el codigo de barras.
+        static string CreaProducto(string mkz, decimal costo)
+        {
+            string codebar = Ayuda.Unico(13);
+            Ayuda.Escalar("INSERT INTO product (product_name, seller_sku, supplier_id, codebar) VALUES (@n, @s, 87, @c); " +
+                "INSERT INTO product_cost (product_id, costo) VALUES (LAST_INSERT_ID(), @costo)",
+                new MySqlParameter("@n", "Articulo " + mkz), new MySqlParameter("@s", mkz), new MySqlParameter("@c", codebar), new MySqlParameter("@costo", costo));
+            return codebar;
+        }
+
+        static T Abre<T>(Principal principal, string menu) where T : Form
+        {
+            Ayuda.Campo<ToolStripMenuItem>(principal, menu).PerformClick();
+            return principal.MdiChildren.OfType<T>().Last();
+        }
+
+        static List<string> Escanea(Form frm, string codigo, DialogResult respuesta = DialogResult.OK)
+        {
+            Control txt = Ayuda.Campo<Control>(frm, "TrackingNumberTXT");
+            txt.Text = codigo;
+            return Ayuda.Responder(respuesta, () => Ayuda.Llama(frm, "TrackingNumberTXT_KeyPress", txt, new KeyPressEventArgs((char)13)));
+        }
+
+        static string[] Celdas(DataGridViewRow r, params string[] columnas)
+        {
+            return columnas.Select(c => Convert.ToString(r.Cells[c].Value)).ToArray();
+        }
+
+        // Texto de las paginas del PDF (contenido sin comprimir).
+        static string TextoPdf(string archivo)
+        {
+            PdfReader pdf = new PdfReader(archivo);
+            StringBuilder sb = new StringBuilder();
+            for (int i = 1; i <= pdf.NumberOfPages; i++) sb.Append(Encoding.GetEncoding(1252).GetString(pdf.GetPageContent(i)));
+            pdf.Close();
+            return sb.ToString();
+        }
+
+        static string[] Spool(DateTime desde)
+        {
+            return Directory.GetFiles("spool", "ZEBRA-*.zpl").Where(f => File.GetLastWriteTime(f) >= desde).Select(File.ReadAllText).ToArray();
+        }
+
+        [Fact]
+        public void ScrapCuentaPorCodigoYSkuGuardaUnaVezYEscribeElPdf()
+        {
+            string mkz = "SCR-" + Ayuda.Unico(8);
+            string cb1 = CreaProducto(mkz, 12.5m), cb2 = CreaProducto(mkz + "B", 4m), cb3 = CreaProducto(mkz + "C", 1m);
+            Principal principal = new Principal();
+            principal.Show();
+            Scrap frm = Abre<Scrap>(principal, "mnuScrap");
+            Assert.Contains(mkz, Ayuda.Campo<TextBox>(frm, "txtBuscar").AutoCompleteCustomSource.Cast<string>());
+            DataGridView grid = Ayuda.Campo<DataGridView>(frm, "dgvScrap");
+
+            Escanea(frm, cb1);
+            Escanea(frm, cb1);
+            Escanea(frm, cb3);
+            Ayuda.Campo<TextBox>(frm, "txtBuscar").Text = mkz + "B";
+            Ayuda.Llama(frm, "button1_Click", null, EventArgs.Empty);
+            grid.CurrentCell = grid.Rows[1].Cells[1];
+            Ayuda.Llama(frm, "lnkBorrar_LinkClicked", null, null);
+
+            Assert.Equal(new[] { cb1, mkz, "87", "2", "12.5", "25", "admin", "Articulo " + mkz },
+                Celdas(grid.Rows[0], "CodeBar", "seller_sku", "Proveedor", "Cantidad", "CostoUnitario", "CostoTotal", "Entrega_FENVEVIA", "item"));
+            Assert.Equal(cb2, grid.Rows[1].Cells["CodeBar"].Value);
+            Assert.Equal("3", frm.TotalCountTXT.Text);
+
+            string batch = Ayuda.Campo<TextBox>(frm, "txtbatchControl").Text;
+            List<string> cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
+            Assert.Equal("Información: La información se guardo correctammente.", cuadros[0]);
+            Assert.Equal("4 1 34 2 29.0000", Ayuda.Escalar(@"SELECT CONCAT_WS(' ', h.id_pallet_type, h.user_id_entrega, h.warehouse_id, COUNT(*), SUM(d.costo_total))
+                FROM pallet_header h JOIN pallet_detail d ON d.id_pallet_header = h.id WHERE h.batch = @b GROUP BY h.id", new MySqlParameter("@b", batch)));
+            string pdf = TextoPdf("C:\\MerchantExport\\Scrap_" + batch + ".pdf");
+            Assert.Contains("Scrap_" + batch, pdf);
+            Assert.Contains("entrega: admin", pdf);
+            Assert.Contains(cb2, pdf);
+            Assert.DoesNotContain("Entrega FENVEVIA", pdf);
+
+            // el mismo batch no se guarda dos veces
+            cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
+            Assert.Contains("Ya existe información almacenada con el batch: " + batch + " ,verifique.", cuadros[0]);
+            Assert.Equal(1L, Ayuda.Escalar("SELECT COUNT(*) FROM pallet_header WHERE batch = @b", new MySqlParameter("@b", batch)));
+
+            Ayuda.Llama(frm, "lnkLimpiar_LinkClicked", null, null);
+            Assert.Empty(grid.Rows);
+            Assert.NotEqual(batch, Ayuda.Campo<TextBox>(frm, "txtbatchControl").Text);
+            principal.Close();
+        }
+
+        [Fact]
+        public void UnCodigoOSkuSinProductoNoAgregaFila()
+        {
+            Scrap frm = new Scrap { UserId = "1", UserName = "admin" };
+            frm.Show();
+            Assert.Equal(new[] { "Advertencia: No se encontró información para ese codigo de barras, verifique" }, Escanea(frm, "NOEXISTE" + Ayuda.Unico(8)));
+            Ayuda.Campo<TextBox>(frm, "txtBuscar").Text = "NOEXISTE";
+            Assert.Equal(new[] { "Error: No se encontró información, verifique" },
+                Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "button1_Click", null, EventArgs.Empty)));
+            Assert.Equal(new[] { "Error: Aún no hay datos para procesar." },
+                Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty)));
+            Assert.Empty(Ayuda.Campo<DataGridView>(frm, "dgvScrap").Rows);
+            frm.Close();
+        }
+
+        [Fact]
+        public void PiaGuardaElTipoElegidoQuienRecibeYAlmacen()
+        {
+            string mkz = "PIA-" + Ayuda.Unico(8);
+            string cb = CreaProducto(mkz, 3m);
+            Principal principal = new Principal();
+            principal.Show();
+            ControlPiasPiras frm = Abre<ControlPiasPiras>(principal, "mnuPiasPiras");
+            CheckBox pia = Ayuda.Campo<CheckBox>(frm, "ChkPIA"), pira = Ayuda.Campo<CheckBox>(frm, "ChkPIRA");
+
+            Assert.Equal(new[] { "Advertencia: Debe seleccionar el tipo de pallet a escanear." }, Escanea(frm, cb));
+            pia.Checked = true;
+            Assert.False(pira.Enabled);
+            Escanea(frm, cb);
+            Escanea(frm, cb);
+            Assert.Equal("2", frm.TotalCountTXT.Text);
+
+            Assert.Equal(new[] { "Error: Debe especificar el nombre de la persona que recibe." },
+                Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty)));
+            frm.cmbUsers.SelectedValue = 1;
+            frm.WarehouseIdCB.SelectedValue = 28;
+            List<string> cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
+            Assert.Equal("Información: La información se guardo correctammente.", cuadros[0]);
+
+            string batch = Ayuda.Campo<TextBox>(frm, "txtbatchControl").Text;
+            object id = Ayuda.Escalar("SELECT id FROM pallet_header WHERE batch = @b AND id_pallet_type = 1 AND user_name_recibe = 'admin' AND warehouse_id = 28",
+                new MySqlParameter("@b", batch));
+            Assert.Equal("2 6.0000", Ayuda.Escalar("SELECT CONCAT_WS(' ', cantidad, costo_total) FROM pallet_detail WHERE id_pallet_header = @id AND codebar = @c",
+                new MySqlParameter("@id", id), new MySqlParameter("@c", cb)));
+            string pdf = TextoPdf("C:\\MerchantExport\\PIA_" + id + ".pdf");
+            Assert.Contains("recibe: admin", pdf);
+            Assert.Contains(mkz, pdf);
+            principal.Close();
+        }
+
+        [Fact]
+        public void CadaEscaneoImprimeLaEtiquetaDelProducto()
+        {
+            string mkz = "ETQ-" + Ayuda.Unico(8);
+            string cb = CreaProducto(mkz, 1m);
+            Principal principal = new Principal();
+            principal.Show();
+            GeneradorCodigoBarras frm = Abre<GeneradorCodigoBarras>(principal, "mnuCodigoBarras");
+            DataGridView grid = Ayuda.Campo<DataGridView>(frm, "gridGeneraCodigos");
+            DateTime desde = DateTime.Now.AddSeconds(-1);
+
+            Escanea(frm, cb);
+            Escanea(frm, cb);
+            Escanea(frm, "123456789012");
+
+            Assert.Equal("No es un número de guia válido.", frm.ErrorLbl.Text);
+            Assert.Equal(new[] { cb, "2", "0" }, Celdas(Assert.Single(grid.Rows.Cast<DataGridViewRow>()), "BarCode", "Pzas", "Bulto"));
+            string[] etiquetas = Spool(desde).Where(z => z.Contains("^FD" + cb + "^FS")).ToArray();
+            Assert.Equal(2, etiquetas.Length);
+            Assert.All(etiquetas, z => Assert.Contains("^FD" + mkz + "^FS", z));
+            Assert.True(File.Exists(Path.Combine("C:\\MerchantExport\\guias", cb + ".zpl")));
+            principal.Close();
+        }
+
+        [Fact]
+        public void ConBultosPreguntaYImprimeUnaEtiquetaPorBulto()
+        {
+            string mkz = "BTO-" + Ayuda.Unico(8);
+            string cb = CreaProducto(mkz, 1m);
+            GeneradorCodigoBarras frm = new GeneradorCodigoBarras { ds_userinfo = TraeUsuario() };
+            frm.Show();
+            DataGridView grid = Ayuda.Campo<DataGridView>(frm, "gridGeneraCodigos");
+            Ayuda.Campo<CheckBox>(frm, "chkBulto").Checked = true;
+
+            Assert.Equal(new[] { "Advertencia: La opción de escanear bultos está activada, desea continuar?" }, Escanea(frm, cb, DialogResult.Yes));
+            Escanea(frm, cb, DialogResult.Yes);
+            Escanea(frm, cb, DialogResult.No);
+            Assert.Equal(new[] { "Bulto: 1 de: 2", "Bulto: 2 de: 2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Bulto"].Value).ToArray());
+            Assert.Equal("2", frm.TotalCountTXT.Text);
+
+            DateTime desde = DateTime.Now.AddSeconds(-1);
+            Ayuda.Llama(frm, "btnLabelPrint_Click", null, EventArgs.Empty);
+            string[] etiquetas = Spool(desde).Where(z => z.Contains("^FD" + cb + "^FS")).ToArray();
+            Assert.Equal(2, etiquetas.Length);
+            Assert.Contains(etiquetas, z => z.Contains("^FDBulto: 2 de: 2^FS"));
+
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+            Ayuda.Llama(frm, "btnEliminar_Click", null, EventArgs.Empty);
+            Assert.Equal("Bulto: 2 de: 2", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["Bulto"].Value);
+            Ayuda.Llama(frm, "LnkLimpiar_LinkClicked", null, null);
+            Assert.Empty(grid.Rows);
+            frm.Close();
+        }
+
+        static DataSet TraeUsuario()
+        {
+            return new MerchantBLLWPF.Modelos.clsConexion().TraeDataSet("SELECT * FROM user WHERE user_id=1", new MySqlParameter[0], CommandType.Text);
+        }
+
+        [Fact]
+        public void LaBusquedaMasivaListaLosPedidosYElFiltroLosCuenta()
+        {
+            string mkz = "BUS-" + Ayuda.Unico(8);
+            CreaProducto(mkz, 1m);
+            string cliente = "Cliente " + mkz;
+            Ayuda.Escalar("INSERT INTO customer (customer_name) VALUES (@c)", new MySqlParameter("@c", cliente));
+            foreach (string guia in new[] { "G1" + mkz, "G2" + mkz, "G3" + mkz })
+                Ayuda.Escalar(@"INSERT INTO sale_order_header (reference_order_number, customer_id, sale_order_status_id, tracking_number, shipment_provider, shipping_city)
+                    SELECT @g, MAX(customer_id), 11, @g, 'DHL', @ciudad FROM customer WHERE customer_name = @c;
+                    INSERT INTO sale_order_detail (sale_order_id, product_id, quantity) SELECT LAST_INSERT_ID(), product_id, 1 FROM product WHERE seller_sku = @s",
+                    new MySqlParameter("@g", guia), new MySqlParameter("@c", cliente), new MySqlParameter("@s", mkz),
+                    new MySqlParameter("@ciudad", guia.StartsWith("G3") ? "Puebla" : "Toluca"));
+            Principal principal = new Principal();
+            principal.Show();
+            FormBusquedaMasiva frm = Abre<FormBusquedaMasiva>(principal, "mnuBusquedaMasiva");
+            TextBox txt = Ayuda.Campo<TextBox>(frm, "txtMkz");
+            RadGridView grid = Ayuda.Campo<RadGridView>(frm, "gridBusqueda");
+            GroupBox caja = Ayuda.Campo<GroupBox>(frm, "groupBox1");
+
+            Assert.Equal(new[] { "Advertencia: escanee o digite un código." }, Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "button1_Click", null, EventArgs.Empty)));
+            txt.Text = mkz;
+            Ayuda.Llama(frm, "button1_Click", null, EventArgs.Empty);
+
+            Assert.Equal("3 registros encontrados", caja.Text);
+            Assert.Equal(new object[] { cliente, mkz, "Embarcado", "DHL" },
+                new[] { grid.Rows[0].Cells["customer_name"].Value, grid.Rows[0].Cells["seller_sku"].Value, grid.Rows[0].Cells["status_name"].Value, grid.Rows[0].Cells["shipment_provider"].Value });
+
+            TextBox filtro = grid.Controls.OfType<TextBox>().Single();
+            filtro.Text = "shipping_city LIKE '%Toluca%'";
+            Ayuda.Llama(filtro, "OnKeyPress", new KeyPressEventArgs((char)13));
+            Assert.Equal("2 registros encontrados", caja.Text);
+            Assert.All(grid.Rows, r => Assert.Equal("Toluca", r.Cells["shipping_city"].Value));
+            filtro.Text = "";
+            Ayuda.Llama(filtro, "OnKeyPress", new KeyPressEventArgs((char)13));
+            Assert.Equal("3 registros encontrados", caja.Text);
+            principal.Close();
+        }
+    }
+}
