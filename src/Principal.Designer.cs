@@ -28,6 +28,9 @@ namespace MerchantBLLWinForm
             this.mnuDestruccionFiscal = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuBusquedaMasiva = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuCodigoBarras = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuReparaciones = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuCrearPalletReparacion = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuListadoReparaciones = new System.Windows.Forms.ToolStripMenuItem();
             this.menuPrincipal.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -36,6 +39,7 @@ namespace MerchantBLLWinForm
             this.menuPrincipal.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuDevoluciones,
             this.mnuPallets,
+            this.mnuReparaciones,
             this.mnuHerramientas});
             this.menuPrincipal.Location = new System.Drawing.Point(0, 0);
             this.menuPrincipal.Name = "menuPrincipal";
@@ -103,6 +107,26 @@ namespace MerchantBLLWinForm
             this.mnuDestruccionFiscal.Text = "Destruccion fiscal";
             this.mnuDestruccionFiscal.Click += new System.EventHandler(this.mnuDestruccionFiscal_Click);
             // 
+            // mnuReparaciones
+            // 
+            this.mnuReparaciones.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuCrearPalletReparacion,
+            this.mnuListadoReparaciones});
+            this.mnuReparaciones.Name = "mnuReparaciones";
+            this.mnuReparaciones.Text = "Reparaciones";
+            // 
+            // mnuCrearPalletReparacion
+            // 
+            this.mnuCrearPalletReparacion.Name = "mnuCrearPalletReparacion";
+            this.mnuCrearPalletReparacion.Text = "Crear pallet de reparacion";
+            this.mnuCrearPalletReparacion.Click += new System.EventHandler(this.mnuCrearPalletReparacion_Click);
+            // 
+            // mnuListadoReparaciones
+            // 
+            this.mnuListadoReparaciones.Name = "mnuListadoReparaciones";
+            this.mnuListadoReparaciones.Text = "Listado de reparaciones";
+            this.mnuListadoReparaciones.Click += new System.EventHandler(this.mnuListadoReparaciones_Click);
+            // 
             // mnuHerramientas
             // 
             this.mnuHerramientas.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -155,5 +179,8 @@ namespace MerchantBLLWinForm
         private System.Windows.Forms.ToolStripMenuItem mnuDestruccionFiscal;
         private System.Windows.Forms.ToolStripMenuItem mnuBusquedaMasiva;
         private System.Windows.Forms.ToolStripMenuItem mnuCodigoBarras;
+        private System.Windows.Forms.ToolStripMenuItem mnuReparaciones;
+        private System.Windows.Forms.ToolStripMenuItem mnuCrearPalletReparacion;
+        private System.Windows.Forms.ToolStripMenuItem mnuListadoReparaciones;
     }
 }

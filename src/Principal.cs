@@ -86,5 +86,15 @@ namespace MerchantBLLWinForm
         {
             Abre(new GeneradorCodigoBarras { ds_userinfo = ds_userinfo });
         }
+
+        private void mnuCrearPalletReparacion_Click(object sender, EventArgs e)
+        {
+            Abre(new Repairs.View.Create.WarehouseRepairModuleCreate { CurrentUserId = User_ID.ToString(), CurrentUserName = ds_userinfo.Tables[0].Rows[0]["user_name"].ToString() });
+        }
+
+        private void mnuListadoReparaciones_Click(object sender, EventArgs e)
+        {
+            Abre(new Repairs.View.List.WarehouseRepairModuleList { CurrentUserId = User_ID.ToString(), CurrentUserName = ds_userinfo.Tables[0].Rows[0]["user_name"].ToString() });
+        }
     }
 }

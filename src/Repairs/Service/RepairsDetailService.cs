@@ -136,7 +136,7 @@ namespace MerchantBLLWinForm.Repairs.Service
                         search = searchTBX.Text.Substring(searchTBX.Text.Length - 12);
                         break;
                     case 20:
-                        search = searchTBX.Text.Substring(10, 19);
+                        search = searchTBX.Text.Substring(10, 10);
                         break;
                 }
 
@@ -170,8 +170,8 @@ namespace MerchantBLLWinForm.Repairs.Service
 
                 _repoRepairs.AddRepair(4, "", "", "", repairId, "", "", "", "", newRow.sale_order_id, newRow.product_id);
 
-                mainDGV.Text = "";
-                mainDGV.Focus();
+                searchTBX.Text = "";
+                searchTBX.Focus();
             }
             catch (Exception ex)
             {

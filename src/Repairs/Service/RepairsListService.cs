@@ -89,7 +89,7 @@ namespace MerchantBLLWinForm.Repairs.Service
                 index = DG_repairsList.CurrentRow.Index;
                 batch = DG_repairsList.Rows[index].Cells[2].Value.ToString();
                 user_id = DG_repairsList.Rows[index].Cells[3].Value.ToString();
-                status_name = DG_repairsList.Rows[index].Cells[7].Value.ToString();
+                status_name = DG_repairsList.Rows[index].Cells[6].Value.ToString();
 
                 if (actionsMerch.SelectedIndex == 1 && status_name == "Asignado")
                 {

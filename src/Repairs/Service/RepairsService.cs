@@ -63,7 +63,7 @@ namespace MerchantBLLWinForm.Repairs.Service
                                 .Substring(windowProps.Search.Length - 12);
                         break;
                     case 20:
-                        windowProps.Search = windowProps.Search.ToString().Substring(10, 19);
+                        windowProps.Search = windowProps.Search.ToString().Substring(10, 10);
                         break;
                 }
 
@@ -110,8 +110,8 @@ namespace MerchantBLLWinForm.Repairs.Service
                     DateTime.Now.ToString()
                 );
 
-                mainDGV.Text = "";
-                mainDGV.Focus();
+                searchTBX.Text = "";
+                searchTBX.Focus();
             }
             catch (Exception ex)
             {
