@@ -142,8 +142,8 @@ namespace MerchantBLLWinForm
             }
             finally
             {
-                this.wbEspera.Visible = true;
-                this.GroupBox1.Enabled = false;
+                this.wbEspera.Visible = false;
+                this.GroupBox1.Enabled = true;
             }
         }
 
@@ -158,6 +158,17 @@ namespace MerchantBLLWinForm
                 document.AddTitle("Batch " + batch);
                 document.AddCreator("Lormelix");
                 document.Open();
+                document.Add(new Paragraph("Manifiesto de devoluciones - Batch " + batch + " - " + carrier_name + " - Total: " + dataset_list.Rows.Count));
+                PdfPTable tabla = new PdfPTable(3);
+                foreach (var titulo in new[] { "Fecha", "#Guia", "Paqueteria" }) tabla.AddCell(titulo);
+                foreach (DataRow guia in dataset_list.Rows)
+                {
+                    tabla.AddCell(guia["date_created"].ToString());
+                    tabla.AddCell(guia["trackingnumber_return"].ToString());
+                    tabla.AddCell(guia["carrier_name"].ToString());
+                }
+                document.Add(tabla);
+                document.Close();
             }
             catch (Exception ex)
             {
