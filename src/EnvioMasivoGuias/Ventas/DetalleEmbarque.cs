@@ -40,6 +40,7 @@ namespace MerchantBLLWinForm
         private System.Windows.Forms.GroupBox groupBox4;
         private System.Windows.Forms.ComboBox cbAction;
         internal Telerik.WinControls.UI.RadButton btnExportar;
+        internal Telerik.WinControls.UI.RadButton btnExportPDF;
         private System.Windows.Forms.GroupBox groupBox3;
         private Telerik.WinControls.UI.RadWaitingBar wbEsperaDev;
         private Telerik.WinControls.UI.WaitingBarIndicatorElement waitingBarIndicatorElement2;
@@ -973,7 +974,7 @@ namespace MerchantBLLWinForm
             dgw.Columns.Remove("batch");
             dgw.Columns.Remove("FechaSync");
             dgw.Columns.Remove("MotivoDevolucion");
-            dgw.Columns.Remove("id");
+            dgw.Columns.Remove("RMID");
 
             iTextSharp.text.pdf.BaseFont Helvetica = iTextSharp.text.pdf.BaseFont.CreateFont("Helvetica", "Cp1250", true);
             var pdfTable = new iTextSharp.text.pdf.PdfPTable(dgw.ColumnCount);
@@ -1107,6 +1108,7 @@ namespace MerchantBLLWinForm
             this.button1 = new System.Windows.Forms.Button();
             this.cbAction = new System.Windows.Forms.ComboBox();
             this.btnExportar = new Telerik.WinControls.UI.RadButton();
+            this.btnExportPDF = new Telerik.WinControls.UI.RadButton();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.dgvTemp1 = new System.Windows.Forms.DataGridView();
             this.wbEsperaDev = new Telerik.WinControls.UI.RadWaitingBar();
@@ -1302,6 +1304,7 @@ namespace MerchantBLLWinForm
             this.groupBox4.Controls.Add(this.button1);
             this.groupBox4.Controls.Add(this.cbAction);
             this.groupBox4.Controls.Add(this.btnExportar);
+            this.groupBox4.Controls.Add(this.btnExportPDF);
             this.groupBox4.Location = new System.Drawing.Point(600, 15);
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Size = new System.Drawing.Size(415, 107);
@@ -1370,6 +1373,14 @@ namespace MerchantBLLWinForm
             this.btnExportar.TabIndex = 9;
             this.btnExportar.TextWrap = true;
             this.btnExportar.Click += new System.EventHandler(this.btnExportar_Click_1);
+            // 
+            // btnExportPDF
+            // 
+            this.btnExportPDF.Location = new System.Drawing.Point(313, 21);
+            this.btnExportPDF.Name = "btnExportPDF";
+            this.btnExportPDF.Size = new System.Drawing.Size(45, 26);
+            this.btnExportPDF.Text = "PDF";
+            this.btnExportPDF.Click += new System.EventHandler(this.btnExportPDF_Click);
             // 
             // groupBox3
             // 
