@@ -505,8 +505,8 @@ namespace MerchantBLLWinForm
                     carrier_id = int.Parse(drv["carrier_id"].ToString()),
                     User_ID = this.User_ID
                 };
-                detalle.Show();
                 detalle.MdiParent = this.ParentForm;
+                detalle.Show();
                 detalle.StartPosition = FormStartPosition.CenterParent;
             }
             catch

@@ -188,6 +188,7 @@ namespace MerchantBLLWinForm.Tests
             DetalleEmbarque detalle = principal.MdiChildren.OfType<DetalleEmbarque>().Single();
             Assert.Equal(new[] { batch, "1", "1" }, new[] { Texto(detalle, "radtxtBatch"), Texto(detalle, "txtTotalSync"), Texto(detalle, "txtTotalNoSync") });
             Assert.Equal(2, Grid(detalle, "gridEmbarque").Rows.Count);
+            Assert.Equal("NoGuia", Grid(detalle, "gridEmbarque").Columns[1].Name);
 
             int idReturn = CreaDevolucion(pendiente);
             Aplica(detalle, "Sincronizar", DialogResult.OK);
