@@ -35,13 +35,14 @@ namespace Telerik.WinControls.UI
     public class GridViewColumn
     {
         private bool isVisible = true;
+        private bool readOnly;
         internal RadGridView Owner;
 
         public string Name { get; set; }
         public string HeaderText { get; set; }
         public int Width { get; set; } = 100;
-        public bool ReadOnly { get; set; }
-        public bool IsVisible { get { return isVisible; } set { isVisible = value; Owner?.RebuildView(); } }
+        public bool ReadOnly { get { return readOnly; } set { readOnly = value; Owner?.UpdateViewColumn(this); } }
+        public bool IsVisible { get { return isVisible; } set { isVisible = value; Owner?.UpdateViewColumn(this); } }
     }
 
     public class GridViewDataColumn : GridViewColumn
@@ -359,7 +360,7 @@ namespace Telerik.WinControls.UI
                 vc.HeaderText = c.HeaderText;
                 vc.Width = c.Width;
                 vc.Visible = c.IsVisible;
-                vc.ReadOnly = ReadOnly || !(c is GridViewCheckBoxColumn);
+                vc.ReadOnly = ReadOnly || c.ReadOnly || !MasterTemplate.AllowEditRow;
                 vc.SortMode = DataGridViewColumnSortMode.NotSortable;
                 view.Columns.Add(vc);
             }
@@ -369,6 +370,14 @@ namespace Telerik.WinControls.UI
                 ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.CellSelect;
             building = false;
             foreach (GridViewRowInfo row in Rows) AddViewRow(row);
+        }
+
+        internal void UpdateViewColumn(GridViewColumn column)
+        {
+            int c = Columns.IndexOf(column as GridViewDataColumn);
+            if (building || c < 0 || c >= view.Columns.Count) return;
+            view.Columns[c].Visible = column.IsVisible;
+            view.Columns[c].ReadOnly = ReadOnly || column.ReadOnly || !MasterTemplate.AllowEditRow;
         }
 
         internal void AddViewRow(GridViewRowInfo row)
