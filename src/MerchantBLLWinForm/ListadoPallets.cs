@@ -329,13 +329,13 @@ namespace MerchantBLLWinForm
                     return;
                 }
 
-                if (status == 2 && statusId == "Entregadoo")
+                if (status == 2 && statusId == "Entregado")
                 {
                     RadMessageBox.Show("El estatus del pallet ya se encuentra en Entregado, Verifique.", "Advertencia", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
                     return;
                 }
 
-                if (status == 1 && statusId == "Entregadoo")
+                if (status == 1 && statusId == "Entregado")
                 {
                     RadMessageBox.Show("No puede regresar a estatus Pendiente un pallet que ya se encuentra Entregado, Verifique.", "Advertencia", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
                     return;
@@ -488,6 +488,12 @@ namespace MerchantBLLWinForm
                             string updatePallet = "UPDATE pallet_header SET id_df = " + header_id.ToString() + " WHERE id = " + Detail.id_pallet.ToString() + ";";
                             fiscal.GetInfoPalletsScrap(updatePallet);
                         }
+
+                        FormDestruccionFiscal frm = new FormDestruccionFiscal(new DataTable(), Header.user_id.ToString(), ds_userinfo);
+                        frm.MdiParent = this.MdiParent;
+                        frm.Show();
+                        frm.SearchTxt.Text = header_id.ToString();
+                        frm.BuscarPorFiltros();
                     }
                     else
                     {

@@ -751,7 +751,7 @@ namespace MerchantBLLWinForm
                             string costo_unitario = Convert.ToString(dgvPalletDetail.Rows[index].Cells[7].Value);
                             string total = Convert.ToString(dgvPalletDetail.Rows[index].Cells[8].Value);
 
-                            RadMessageBox.Show(cn.DeleteFilaPalletDetail(Convert.ToInt64(id_pallet), internalsku, sellersku), "Info", MessageBoxButtons.OK, RadMessageIcon.Info);
+                            RadMessageBox.Show(cn.DeleteFilaPalletDetail(Convert.ToInt64(id_pallet), barcode_, sellersku), "Info", MessageBoxButtons.OK, RadMessageIcon.Info);
                             dtDetail = null;
                             dtDetail = cn.GetPalletDetail(Pallet);
                             dgvPalletDetail.DataSource = null;
@@ -775,7 +775,7 @@ namespace MerchantBLLWinForm
                             string costo_unitario = Convert.ToString(dgvPalletDetail.Rows[index].Cells[7].Value);
                             string total = Convert.ToString(dgvPalletDetail.Rows[index].Cells[8].Value);
 
-                            FrmDetalleFilaPallet frm = new FrmDetalleFilaPallet(id_pallet, internalsku,barcode_,sellersku,cantidad,description, costo_unitario, total);
+                            FrmDetalleFilaPallet frm = new FrmDetalleFilaPallet(id_pallet, barcode_, internalsku, sellersku, Convert.ToString(dgvPalletDetail.Rows[index].Cells[9].Value), cantidad, costo_unitario, total);
                             frm.ShowDialog();
                             dtDetail = null;
                             dtDetail = cn.GetPalletDetail(Pallet);
