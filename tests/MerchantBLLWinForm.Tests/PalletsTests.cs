@@ -62,7 +62,7 @@ namespace MerchantBLLWinForm.Tests
         {
             ListadoPallets listado = AbreListado();
             Busca(listado, pallet.ToString());
-            Ayuda.Llama(listado, "dgvPalletsList_CellContentDoubleClick", null, new DataGridViewCellEventArgs(2, 0));
+            Ayuda.Llama(listado.dgvPalletsList, "OnCellDoubleClick", new DataGridViewCellEventArgs(2, 0));
             FrmDetallePallet frm = Application.OpenForms.OfType<FrmDetallePallet>().Last();
             listado.MdiParent.Close();
             return frm;
