@@ -148,6 +148,12 @@ namespace MerchantBLLWinForm
                     cmbActionsDF.SelectedIndex = 0;
                 }
 
+                if (accion == 3)
+                {
+                    PrintPDF(dgvDetalleDF);
+                    cmbActionsDF.SelectedIndex = 0;
+                }
+
                 if (accion == 8)
                 {
                     if (status_name == "Destruido")
@@ -203,7 +209,7 @@ namespace MerchantBLLWinForm
                             }
                         }
 
-                        valid = dt.Rows.Count;
+                        valid = dtListDF.Rows.Count;
                         if(valid == response)
                         {
                             fiscal.UpdateStatusDF(Header);
@@ -521,7 +527,7 @@ namespace MerchantBLLWinForm
         private void btnAction_Click(object sender, EventArgs e)
         {
             Acciones();
-            DatagridLoad();
+            if (accion != 9) DatagridLoad();
             txtRefInterna.Text = "";
             txtRefExterna.Text = "";
         }
@@ -759,7 +765,7 @@ namespace MerchantBLLWinForm
                 {
                     foreach (DataGridViewRow row in dgvDocumentsDF.Rows)
                     {
-                        int index = dgvDocumentsDF.Rows.IndexOf(row);
+                        int index = dgvDocumentsDF.CurrentRow.Index;
 
                         if (dgvDocumentsDF.Rows.IndexOf(row) == index)
                         {
@@ -770,7 +776,7 @@ namespace MerchantBLLWinForm
                             RadMessageBox.Show(message, "Info", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
                         }
 
-                        if (Convert.ToBoolean( row.Cells["check"].Value.ToString()))
+                        if (row.Selected && dgvDocumentsDF.Rows.IndexOf(row) != index)
                         {
                             documents.id_df = Convert.ToInt64(df_id);
                             documents.document_name = row.Cells["document_name"].Value.ToString();
@@ -799,7 +805,7 @@ namespace MerchantBLLWinForm
                     {
                         e.Paint(e.CellBounds, DataGridViewPaintParts.All);
                         DataGridViewButtonCell button = (this.dgvDocumentsDF.Rows[e.RowIndex].Cells["Delete"] as DataGridViewButtonCell);
-                        Icon icon = new Icon(Environment.CurrentDirectory + @"\Resources\trash-can-icon-13.ico");
+                        Icon icon = new Icon(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "trash-can-icon-13.ico"));
                         e.Graphics.DrawIcon(icon, e.CellBounds.Left + 3, e.CellBounds.Top + 3);
                         this.dgvDocumentsDF.Rows[e.RowIndex].Height = (icon.Height) + 10;
                         this.dgvDocumentsDF.Columns[e.ColumnIndex].Width = icon.Width + 10;
@@ -811,7 +817,7 @@ namespace MerchantBLLWinForm
                 {
                     e.Paint(e.CellBounds, DataGridViewPaintParts.All);
                     DataGridViewButtonCell button = (this.dgvDocumentsDF.Rows[e.RowIndex].Cells["download"] as DataGridViewButtonCell);
-                    Icon icon = new Icon(Environment.CurrentDirectory + @"\Resources\download.ico");
+                    Icon icon = new Icon(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "download.ico"));
                     e.Graphics.DrawIcon(icon, e.CellBounds.Left + 3, e.CellBounds.Top + 3);
                     this.dgvDocumentsDF.Rows[e.RowIndex].Height = (icon.Height) + 10;
                     this.dgvDocumentsDF.Columns[e.ColumnIndex].Width = icon.Width + 10;
