@@ -11,17 +11,7 @@ namespace MerchantBLLWPF.Modelos
         public DataTable TraeDataTable(string strSql, MySqlParameter[] parameters, CommandType commandType)
         {
             DataTable dbResult = new DataTable();
-            using (MySqlConnection cnn = new MySqlConnection(cn.conexion))
-            {
-                MySqlCommand SelectCommand = new MySqlCommand(strSql, cnn);
-                SelectCommand.CommandType = commandType;
-                SelectCommand.Parameters.AddRange(parameters);
-
-                //Ejecutar el comando
-                cnn.Open();
-                new MySqlDataAdapter(SelectCommand).Fill(dbResult);
-                cnn.Close();
-            }
+            Ejecuta(strSql, parameters, commandType, adapter => adapter.Fill(dbResult));
             return dbResult;
         }
 
@@ -33,22 +23,25 @@ namespace MerchantBLLWPF.Modelos
         public DataSet TraeDataSet(string strSql, MySqlParameter[] parameters, CommandType commandType)
         {
             DataSet dbResult = new DataSet();
-            using (MySqlConnection cnn = new MySqlConnection(cn.conexion))
-            {
-                MySqlCommand SelectCommand = new MySqlCommand(strSql, cnn);
-                SelectCommand.CommandType = commandType;
-                SelectCommand.Parameters.AddRange(parameters);
-
-                cnn.Open();
-                new MySqlDataAdapter(SelectCommand).Fill(dbResult);
-                cnn.Close();
-            }
+            Ejecuta(strSql, parameters, commandType, adapter => adapter.Fill(dbResult));
             return dbResult;
         }
 
         public string EjecutaConsulta(string strSql, MySqlParameter[] parameters, CommandType commandType)
         {
-            int filas;
+            int filas = 0;
+            Ejecuta(strSql, parameters, commandType, adapter => filas = adapter.SelectCommand.ExecuteNonQuery());
+            return filas.ToString();
+        }
+
+        public string EjecutaConsulta(string strSql, params MySqlParameter[] parameters)
+        {
+            return EjecutaConsulta(strSql, parameters, CommandType.Text);
+        }
+
+        // Abre una conexion nueva, arma el comando (procedimiento por nombre o texto) y ejecuta la accion con el.
+        void Ejecuta(string strSql, MySqlParameter[] parameters, CommandType commandType, System.Action<MySqlDataAdapter> accion)
+        {
             using (MySqlConnection cnn = new MySqlConnection(cn.conexion))
             {
                 MySqlCommand command = new MySqlCommand(strSql, cnn);
@@ -56,15 +49,9 @@ namespace MerchantBLLWPF.Modelos
                 command.Parameters.AddRange(parameters);
 
                 cnn.Open();
-                filas = command.ExecuteNonQuery();
+                accion(new MySqlDataAdapter(command));
                 cnn.Close();
             }
-            return filas.ToString();
-        }
-
-        public string EjecutaConsulta(string strSql, params MySqlParameter[] parameters)
-        {
-            return EjecutaConsulta(strSql, parameters, CommandType.Text);
         }
     }
 }
