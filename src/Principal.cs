@@ -11,6 +11,7 @@ namespace MerchantBLLWinForm
     {
         public DataSet ds_userinfo;
         public int User_ID;
+        public string UserName;
 
         public Principal()
         {
@@ -27,7 +28,8 @@ namespace MerchantBLLWinForm
                 if (ds_userinfo.Tables[0].Rows.Count == 0)
                     throw new Exception("El usuario " + ConfigurationManager.AppSettings["user_id"] + " no existe");
                 User_ID = Convert.ToInt32(ds_userinfo.Tables[0].Rows[0]["user_id"]);
-                Text = "Merchant - " + ds_userinfo.Tables[0].Rows[0]["user_name"];
+                UserName = ds_userinfo.Tables[0].Rows[0]["user_name"].ToString();
+                Text = "Merchant - " + UserName;
             }
             catch (Exception ex)
             {
@@ -64,12 +66,12 @@ namespace MerchantBLLWinForm
 
         private void mnuScrap_Click(object sender, EventArgs e)
         {
-            Abre(new Scrap { UserId = User_ID.ToString(), UserName = ds_userinfo.Tables[0].Rows[0]["user_name"].ToString() });
+            Abre(new Scrap { UserId = User_ID.ToString(), UserName = UserName });
         }
 
         private void mnuPiasPiras_Click(object sender, EventArgs e)
         {
-            Abre(new ControlPiasPiras { UserId = User_ID.ToString(), UserName = ds_userinfo.Tables[0].Rows[0]["user_name"].ToString() });
+            Abre(new ControlPiasPiras { UserId = User_ID.ToString(), UserName = UserName });
         }
 
         private void mnuDestruccionFiscal_Click(object sender, EventArgs e)
@@ -89,12 +91,12 @@ namespace MerchantBLLWinForm
 
         private void mnuCrearPalletReparacion_Click(object sender, EventArgs e)
         {
-            Abre(new Repairs.View.Create.WarehouseRepairModuleCreate { CurrentUserId = User_ID.ToString(), CurrentUserName = ds_userinfo.Tables[0].Rows[0]["user_name"].ToString() });
+            Abre(new Repairs.View.Create.WarehouseRepairModuleCreate { CurrentUserId = User_ID.ToString(), CurrentUserName = UserName });
         }
 
         private void mnuListadoReparaciones_Click(object sender, EventArgs e)
         {
-            Abre(new Repairs.View.List.WarehouseRepairModuleList { CurrentUserId = User_ID.ToString(), CurrentUserName = ds_userinfo.Tables[0].Rows[0]["user_name"].ToString() });
+            Abre(new Repairs.View.List.WarehouseRepairModuleList { CurrentUserId = User_ID.ToString(), CurrentUserName = UserName });
         }
     }
 }
