@@ -8,6 +8,8 @@ namespace MerchantBLLWinForm.Clases
 {
     public static class RAWPOSPrinter
     {
+        static int trabajos;
+
         public static bool SendStringToPrinter(string szPrinterName, string szString)
         {
             string carpeta = ConfigurationManager.AppSettings["printer_spool"];
@@ -15,7 +17,7 @@ namespace MerchantBLLWinForm.Clases
             Directory.CreateDirectory(carpeta);
             string nombre = (szPrinterName ?? "").Trim();
             foreach (char c in Path.GetInvalidFileNameChars()) nombre = nombre.Replace(c, '_');
-            File.WriteAllText(Path.Combine(carpeta, nombre + "-" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".zpl"), szString);
+            File.WriteAllText(Path.Combine(carpeta, nombre + "-" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + "-" + System.Threading.Interlocked.Increment(ref trabajos) + ".zpl"), szString);
             return true;
         }
     }
