@@ -19,50 +19,13 @@ namespace Microsoft.VisualBasic
             string caption = Title == null ? AppTitle() : Title.ToString();
             int style = (int)Buttons;
 
-            MessageBoxButtons buttons;
-            switch (style & 0x0F)
-            {
-                case 1: buttons = MessageBoxButtons.OKCancel; break;
-                case 2: buttons = MessageBoxButtons.AbortRetryIgnore; break;
-                case 3: buttons = MessageBoxButtons.YesNoCancel; break;
-                case 4: buttons = MessageBoxButtons.YesNo; break;
-                case 5: buttons = MessageBoxButtons.RetryCancel; break;
-                default: buttons = MessageBoxButtons.OK; break;
-            }
-
-            MessageBoxIcon icon;
-            switch (style & 0x70)
-            {
-                case 16: icon = MessageBoxIcon.Hand; break;
-                case 32: icon = MessageBoxIcon.Question; break;
-                case 48: icon = MessageBoxIcon.Exclamation; break;
-                case 64: icon = MessageBoxIcon.Asterisk; break;
-                default: icon = MessageBoxIcon.None; break;
-            }
-
-            MessageBoxDefaultButton defaultButton;
-            switch (style & 0x300)
-            {
-                case 256: defaultButton = MessageBoxDefaultButton.Button2; break;
-                case 512: defaultButton = MessageBoxDefaultButton.Button3; break;
-                default: defaultButton = MessageBoxDefaultButton.Button1; break;
-            }
-
-            DialogResult result = MessageBox.Show(text, caption, buttons, icon, defaultButton);
-            switch (result)
-            {
-                case DialogResult.OK: return MsgBoxResult.Ok;
-                case DialogResult.Abort: return MsgBoxResult.Abort;
-                case DialogResult.Retry: return MsgBoxResult.Retry;
-                case DialogResult.Ignore: return MsgBoxResult.Ignore;
-                case DialogResult.Yes: return MsgBoxResult.Yes;
-                case DialogResult.No: return MsgBoxResult.No;
-                default: return MsgBoxResult.Cancel;
-            }
+            // The parts of MsgBoxStyle have the values of the WinForms buttons, icon and default button, and
+            // MsgBoxResult those of DialogResult; a box closed with no answer counts as Cancel.
+            DialogResult result = MessageBox.Show(text, caption, (MessageBoxButtons)(style & 0x0F), (MessageBoxIcon)(style & 0x70), (MessageBoxDefaultButton)(style & 0x300));
+            return result == DialogResult.None ? MsgBoxResult.Cancel : (MsgBoxResult)result;
         }
 
-        // XPos/YPos are in twips, as in VB; -1 (both) centres the dialog on the screen.
-        public static string InputBox(string Prompt, string Title = "", string DefaultResponse = "", int XPos = -1, int YPos = -1)
+        public static string InputBox(string Prompt, string Title = "")
         {
             using (Form form = new Form())
             using (Label label = new Label())
@@ -88,22 +51,13 @@ namespace Microsoft.VisualBasic
                 cancel.DialogResult = DialogResult.Cancel;
                 cancel.SetBounds(295, 42, 75, 25);
 
-                textBox.Text = DefaultResponse ?? "";
                 textBox.SetBounds(10, 95, 360, 20);
 
                 form.Controls.AddRange(new Control[] { label, textBox, ok, cancel });
                 form.AcceptButton = ok;
                 form.CancelButton = cancel;
 
-                if (XPos == -1 && YPos == -1)
-                {
-                    form.StartPosition = FormStartPosition.CenterScreen;
-                }
-                else
-                {
-                    form.StartPosition = FormStartPosition.Manual;
-                    form.Location = new Point(XPos == -1 ? 0 : XPos / 15, YPos == -1 ? 0 : YPos / 15);
-                }
+                form.StartPosition = FormStartPosition.CenterScreen;
 
                 return form.ShowDialog() == DialogResult.OK ? textBox.Text : "";
             }

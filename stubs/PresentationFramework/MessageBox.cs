@@ -46,33 +46,8 @@ namespace System.Windows
 
         public static MessageBoxResult Show(string messageBoxText, string caption, MessageBoxButton button, MessageBoxImage icon)
         {
-            Forms.MessageBoxButtons buttons;
-            switch (button)
-            {
-                case MessageBoxButton.OKCancel: buttons = Forms.MessageBoxButtons.OKCancel; break;
-                case MessageBoxButton.YesNoCancel: buttons = Forms.MessageBoxButtons.YesNoCancel; break;
-                case MessageBoxButton.YesNo: buttons = Forms.MessageBoxButtons.YesNo; break;
-                default: buttons = Forms.MessageBoxButtons.OK; break;
-            }
-
-            Forms.MessageBoxIcon formsIcon;
-            switch (icon)
-            {
-                case MessageBoxImage.Hand: formsIcon = Forms.MessageBoxIcon.Hand; break;
-                case MessageBoxImage.Question: formsIcon = Forms.MessageBoxIcon.Question; break;
-                case MessageBoxImage.Exclamation: formsIcon = Forms.MessageBoxIcon.Exclamation; break;
-                case MessageBoxImage.Asterisk: formsIcon = Forms.MessageBoxIcon.Asterisk; break;
-                default: formsIcon = Forms.MessageBoxIcon.None; break;
-            }
-
-            switch (Forms.MessageBox.Show(messageBoxText ?? "", caption ?? "", buttons, formsIcon))
-            {
-                case Forms.DialogResult.OK: return MessageBoxResult.OK;
-                case Forms.DialogResult.Cancel: return MessageBoxResult.Cancel;
-                case Forms.DialogResult.Yes: return MessageBoxResult.Yes;
-                case Forms.DialogResult.No: return MessageBoxResult.No;
-                default: return MessageBoxResult.None;
-            }
+            // The three enums have the values of their WinForms twins.
+            return (MessageBoxResult)Forms.MessageBox.Show(messageBoxText ?? "", caption ?? "", (Forms.MessageBoxButtons)button, (Forms.MessageBoxIcon)icon);
         }
     }
 }

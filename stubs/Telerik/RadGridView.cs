@@ -390,25 +390,32 @@ namespace Telerik.WinControls.UI
             building = false;
         }
 
-        internal void UpdateViewCell(GridViewRowInfo row, GridViewDataColumn column, object value)
+        // The shown cell of that row and column; null while the view does not show it.
+        private DataGridViewCell ViewCell(GridViewRowInfo row, GridViewDataColumn column)
         {
             int r = Rows.IndexOf(row), c = Columns.IndexOf(column);
-            if (building || r < 0 || r >= view.Rows.Count || c < 0 || c >= view.Columns.Count) return;
+            return r >= 0 && r < view.Rows.Count && c >= 0 && c < view.Columns.Count ? view.Rows[r].Cells[c] : null;
+        }
+
+        internal void UpdateViewCell(GridViewRowInfo row, GridViewDataColumn column, object value)
+        {
+            DataGridViewCell cell = ViewCell(row, column);
+            if (building || cell == null) return;
             building = true;
-            view.Rows[r].Cells[c].Value = value;
+            cell.Value = value;
             building = false;
         }
 
         internal bool IsViewCellSelected(GridViewRowInfo row, GridViewDataColumn column)
         {
-            int r = Rows.IndexOf(row), c = Columns.IndexOf(column);
-            return r >= 0 && r < view.Rows.Count && c >= 0 && c < view.Columns.Count && view.Rows[r].Cells[c].Selected;
+            DataGridViewCell cell = ViewCell(row, column);
+            return cell != null && cell.Selected;
         }
 
         internal void SelectViewCell(GridViewRowInfo row, GridViewDataColumn column, bool selected)
         {
-            int r = Rows.IndexOf(row), c = Columns.IndexOf(column);
-            if (r >= 0 && r < view.Rows.Count && c >= 0 && c < view.Columns.Count) view.Rows[r].Cells[c].Selected = selected;
+            DataGridViewCell cell = ViewCell(row, column);
+            if (cell != null) cell.Selected = selected;
         }
 
         void ISupportInitialize.BeginInit() { }

@@ -19,20 +19,23 @@ namespace MerchantBLLWPF.Modelos
 
         public string EjecutaConsulta(string strSql, MySqlParameter[] parameters, CommandType commandType)
         {
-            MySqlCommand command = new MySqlCommand(strSql, cnn, transaccion);
-            command.CommandType = commandType;
-            command.Parameters.AddRange(parameters);
-            return command.ExecuteNonQuery().ToString();
+            return Comando(strSql, parameters, commandType).ExecuteNonQuery().ToString();
         }
 
         public DataTable TraeDataTable(string strSql, MySqlParameter[] parameters, CommandType commandType)
         {
             DataTable dbResult = new DataTable();
-            MySqlCommand SelectCommand = new MySqlCommand(strSql, cnn, transaccion);
-            SelectCommand.CommandType = commandType;
-            SelectCommand.Parameters.AddRange(parameters);
-            new MySqlDataAdapter(SelectCommand).Fill(dbResult);
+            new MySqlDataAdapter(Comando(strSql, parameters, commandType)).Fill(dbResult);
             return dbResult;
+        }
+
+        // El comando (procedimiento por nombre o texto) sobre la conexion y la transaccion abiertas.
+        MySqlCommand Comando(string strSql, MySqlParameter[] parameters, CommandType commandType)
+        {
+            MySqlCommand command = new MySqlCommand(strSql, cnn, transaccion);
+            command.CommandType = commandType;
+            command.Parameters.AddRange(parameters);
+            return command;
         }
 
         public void Termina()

@@ -21,14 +21,6 @@ namespace Microsoft.VisualBasic.Devices
             PlaySound(() => new SoundPlayer(stream), playMode);
         }
 
-        public void Play(string location, AudioPlayMode playMode)
-        {
-            if (string.IsNullOrEmpty(location))
-                throw new ArgumentNullException("location");
-            CheckMode(playMode);
-            PlaySound(() => new SoundPlayer(location), playMode);
-        }
-
         private static void CheckMode(AudioPlayMode playMode)
         {
             if (playMode < AudioPlayMode.WaitToComplete || playMode > AudioPlayMode.BackgroundLoop)
