@@ -79,7 +79,8 @@ BEGIN
 END$$
 
 -- 1 alta de la reparacion de un pallet, 2 renglones de una reparacion, 3 terminar un renglon
--- (la ubicacion llega en var_product_id), 4 agregar una orden a la reparacion.
+-- (la ubicacion llega en var_product_id), 4 agregar una orden a la reparacion, 7 estatus de la reparacion
+-- de un pallet, 8 asignar un renglon a reparador y mesa, 9 razon y comentario de un renglon.
 CREATE PROCEDURE SP_RMA_CRUD2(IN var_option INT, IN var_pallet_id VARCHAR(50), IN var_batch VARCHAR(50),
     IN var_status_id VARCHAR(20), IN var_user_id VARCHAR(20), IN var_date_created VARCHAR(30),
     IN var_date_assigned VARCHAR(30), IN var_date_end VARCHAR(30), IN var_repair_id VARCHAR(20),
@@ -121,6 +122,17 @@ BEGIN
         INSERT INTO rma_detail (repair_id, pallet_id, sale_order_id, product_id, status_id, date_created)
         SELECT repair_id, pallet_id, var_sale_order_id, var_product_id, 1, NOW()
           FROM rma_header WHERE repair_id = var_repair_id;
+    ELSEIF var_option = 7 THEN
+        UPDATE rma_header
+           SET status_id = var_status_id, date_assigned = IF(var_status_id = 2, NOW(), date_assigned),
+               date_end = IF(var_status_id = 3, NOW(), date_end)
+         WHERE pallet_id = var_pallet_id;
+    ELSEIF var_option = 8 THEN
+        UPDATE rma_detail
+           SET status_id = var_status_id, repairer_id = var_repairer_id, workbench_id = var_workbench_id
+         WHERE detail_id = var_detail_id;
+    ELSEIF var_option = 9 THEN
+        UPDATE rma_detail SET reason_id = var_reason_id, comments = var_comments WHERE detail_id = var_detail_id;
     END IF;
 END$$
 

@@ -5,6 +5,7 @@ using MySqlConnector;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Xunit;
@@ -113,7 +114,7 @@ namespace MerchantBLLWinForm.Tests
 
             Assert.StartsWith("Informacion: Se guardo el pallet " + batch, Assert.Single(cuadros));
             Assert.Equal("6|1|2|34|1", Ayuda.Escalar("SELECT CONCAT_WS('|', id_pallet_type, user_id_entrega, user_name_recibe, warehouse_id, pallet_status_id) FROM pallet_header WHERE batch = @b", new MySqlParameter("@b", batch)));
-            Assert.Equal("CB" + guiaA + "|REP-" + guiaA + "|87|1|150.5000|CB" + guiaB, Ayuda.Escalar(@"SELECT CONCAT_WS('|', MIN(d.codebar), MIN(d.seller_sku), MIN(d.proveedor), MIN(d.cantidad), MIN(d.costo_total), MAX(d.codebar))
+            Assert.Equal("CB" + guiaA + "|REP-" + guiaA + "|87|1|150.5000|150.5000|CB" + guiaB, Ayuda.Escalar(@"SELECT CONCAT_WS('|', MIN(d.codebar), MIN(d.seller_sku), MIN(d.proveedor), MIN(d.cantidad), MIN(d.costo_unitario), MIN(d.costo_total), MAX(d.codebar))
                 FROM pallet_detail d JOIN pallet_header h ON h.id = d.id_pallet_header WHERE h.batch = @b", new MySqlParameter("@b", batch)));
             Assert.Equal(ordenA + "," + ordenB, Ayuda.Escalar(@"SELECT GROUP_CONCAT(d.sale_order_id ORDER BY d.detail_id) FROM rma_detail d JOIN rma_header h ON h.repair_id = d.repair_id
                 WHERE h.batch = @b AND h.status_id = 1 AND h.workbench_id = 2", new MySqlParameter("@b", batch)));
@@ -181,11 +182,12 @@ namespace MerchantBLLWinForm.Tests
         }
 
         [Fact]
-        public void ElCambioDeEstatusDelListadoRevisaElEstatusDelPallet()
+        public void ElCambioDeEstatusDelListadoRevisaElEstatusDelPalletYLoGuarda()
         {
-            string terminado = "R" + Ayuda.Unico(10), asignado = "R" + Ayuda.Unico(10);
+            string terminado = "R" + Ayuda.Unico(10), asignado = "R" + Ayuda.Unico(10), creado = "R" + Ayuda.Unico(10);
             CreaReparacion(terminado, 3);
             CreaReparacion(asignado, 2);
+            string repair = CreaReparacion(creado, 1);
             WarehouseRepairModuleList lista = new WarehouseRepairModuleList { CurrentUserId = "1", CurrentUserName = "admin" };
             lista.Show();
             ComboBox acciones = Ayuda.Campo<ComboBox>(lista, "CBX_actions");
@@ -203,6 +205,15 @@ namespace MerchantBLLWinForm.Tests
             DataGridView grid = Busca(lista, asignado);
             grid.CurrentCell = grid.Rows[0].Cells[1];
             Assert.Equal("Advertencia: No puede regresar a estatus Creado un pallet que ya esta Asignado, Verifique.", aplica(1));
+
+            grid = Busca(lista, creado);
+            Assert.Equal("Info: El estatus del pallet " + creado + " se cambio a Asignado.", aplica(2));
+            Assert.Equal(new[] { "Asignado", "" }, new[] { "_status_name", "_date_end" }.Select(c => grid.Rows[0].Cells[c].Value));
+            Assert.NotEqual("", grid.Rows[0].Cells["_date_assigned"].Value);
+            Assert.Equal("Info: El estatus del pallet " + creado + " se cambio a Terminado.", aplica(3));
+            Assert.Equal("Terminado", grid.Rows[0].Cells["_status_name"].Value);
+            Assert.NotEqual("", grid.Rows[0].Cells["_date_end"].Value);
+            Assert.Equal(3, Ayuda.Escalar("SELECT status_id FROM rma_header WHERE repair_id = @r", new MySqlParameter("@r", repair)));
             lista.Close();
         }
 
@@ -234,6 +245,45 @@ namespace MerchantBLLWinForm.Tests
             Assert.Equal("3|1|2|2|A-01|Cambio de motor|2", Ayuda.Escalar(@"SELECT CONCAT_WS('|', MIN(status_id), MIN(reason_id), MIN(repairer_id), MIN(workbench_id), MIN(location_id), MIN(comments), COUNT(date_end))
                 FROM rma_detail WHERE repair_id = @r", new MySqlParameter("@r", repair)));
             Assert.Equal(3, Ayuda.Escalar("SELECT status_id FROM rma_header WHERE repair_id = @r", new MySqlParameter("@r", repair)));
+            principal.Close();
+        }
+
+        [Fact]
+        public void ElDetalleAsignaTodoCambiaRazonYExportaPdf()
+        {
+            string batch = "R" + Ayuda.Unico(10);
+            string ordenA = CreaOrden(Ayuda.Unico(12)), ordenB = CreaOrden(Ayuda.Unico(12));
+            string repair = CreaReparacion(batch, 1, ordenA, ordenB);
+            Principal principal = new Principal();
+            principal.Show();
+            WarehouseRepairModuleList lista = Abre<WarehouseRepairModuleList>(principal, "mnuListadoReparaciones");
+            Busca(lista, batch);
+            Ayuda.Llama(lista, "DGV_repairs_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
+            WarehouseRepairModuleDetail detalle = Assert.IsType<WarehouseRepairModuleDetail>(principal.MdiChildren.Last());
+            DataGridView grid = Ayuda.Campo<DataGridView>(detalle, "DGV_detailRepairs");
+            Func<int, int[], List<string>> aplica = (accion, filas) =>
+            {
+                foreach (int i in filas) grid.Rows[i].Cells[0].Value = true;
+                Ayuda.Campo<ComboBox>(detalle, "CBX_actions").SelectedIndex = accion;
+                return Termina("", () => Ayuda.Llama(detalle, "BTN_apply_Click", null, EventArgs.Empty));
+            };
+            Func<string> renglones = () => Ayuda.Escalar(@"SELECT GROUP_CONCAT(CONCAT_WS('|', status_id, repairer_id, workbench_id, reason_id, comments, date_end) ORDER BY detail_id SEPARATOR ',')
+                FROM rma_detail WHERE repair_id = @r", new MySqlParameter("@r", repair)).ToString();
+
+            Assert.Equal(new[] { "Aviso", "Asignar Todo" }, aplica(1, new[] { 0, 1 }));
+            Assert.Equal("2|2|2,2|2|2", renglones());
+            Assert.Equal(new[] { "Asignado", "Reparador 2", "Mesa 2" }, new[] { "_status_name", "_repairer_name", "_workbench_name" }.Select(c => grid.Rows[1].Cells[c].Value));
+
+            Assert.Equal(new[] { "Aviso", "Cambiar Razon/comentarios", "Información" }, aplica(3, new[] { 1 }));
+            Assert.Equal("2|2|2,2|2|2|1|Cambio de motor", renglones());
+            Assert.Equal("Reparado", grid.Rows[1].Cells["_reason_name"].Value);
+
+            aplica(4, new[] { 0 });
+            string texto = Encoding.ASCII.GetString(new iTextSharp.text.pdf.PdfReader(@"C:\MerchantExport\Reparacion_" + repair + ".pdf").GetPageContent(1));
+            Assert.Contains("(Reparacion_" + repair, texto);
+            Assert.Contains("(" + ordenA + ")", texto);
+            Assert.Contains("(" + ordenB + ")", texto);
+            Assert.Contains("(Reparado)", texto);
             principal.Close();
         }
 

@@ -58,7 +58,7 @@ namespace MerchantBLLWinForm.Repairs.Repository
                 var productName = dgvContent.product_name.Replace("'", "");
 
                 _cn.EjecutaConsulta("CALL SP_InsertPalletDetail(@pallet_id, @codebar, @product_id, @seller_sku, " +
-                                    "@provider, 1, @id_costo, @ultimo_costo, @product_name);",
+                                    "@provider, 1, @ultimo_costo, @ultimo_costo, @product_name);",
                     new[]
                     {
                         new MySqlParameter("@pallet_id", dgvContent.pallet_id),
@@ -66,7 +66,6 @@ namespace MerchantBLLWinForm.Repairs.Repository
                         new MySqlParameter("@product_id", dgvContent.product_id),
                         new MySqlParameter("@seller_sku", dgvContent.seller_sku),
                         new MySqlParameter("@provider", dgvContent.provider),
-                        new MySqlParameter("@id_costo", dgvContent.id_costo),
                         new MySqlParameter("@ultimo_costo", dgvContent.ultimo_costo),
                         new MySqlParameter("@product_name", productName)
                     },

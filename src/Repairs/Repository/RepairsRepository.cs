@@ -215,17 +215,24 @@ namespace MerchantBLLWinForm.Repairs.Repository
             int detailId = 0,
             int userId = 0,
             string saleOrderId = "",
-            int reasonId = 0)
+            int reasonId = 0,
+            int repairerId = 0,
+            int workbenchId = 0)
         {
             try
             {
                 switch (option)
                 {
                     case 3:
+                        CRUDRepairs<bool>(7, palletId.ToString(), var_status_id: statusId.ToString());
                         break;
                     case 4:
+                        CRUDRepairs<bool>(8, var_status_id: statusId.ToString(), var_repairer_id: repairerId.ToString(),
+                            var_workbench_id: workbenchId.ToString(), var_detail_id: detailId.ToString());
                         break;
                     case 5:
+                        CRUDRepairs<bool>(9, var_reason_id: reasonId.ToString(), var_comments: comment,
+                            var_detail_id: detailId.ToString());
                         break;
                     case 6:
                         break;

@@ -1,9 +1,13 @@
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+using MerchantBLLWinForm.Clases;
 using MerchantBLLWinForm.Repairs.Model;
 using MerchantBLLWinForm.Repairs.Repository;
 using MerchantBLLWPF.Modelos;
 using Microsoft.VisualBasic;
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using MerchantBLLWinForm.Repairs.View.Detail;
@@ -55,6 +59,8 @@ namespace MerchantBLLWinForm.Repairs.Service
                     return;
                 }
 
+                WarehouseRepairModuleEndRepairModal asignacion = null;
+
                 foreach (DataGridViewRow checkedRow in checkedRows)
                 {
                     string repairdStatus = string.IsNullOrEmpty(checkedRow.Cells[15].Value.ToString())
@@ -70,9 +76,27 @@ namespace MerchantBLLWinForm.Repairs.Service
                     switch (CBX_actions.Text)
                     {
                         case "Asignar Todo":
+                            if (asignacion == null)
+                            {
+                                asignacion = new WarehouseRepairModuleEndRepairModal(_repoRepairs) { accion = CBX_actions.Text };
+                                asignacion.StartPosition = FormStartPosition.CenterParent;
+                                asignacion.pallet_id = checkedRow.Cells["_pallet_id"].Value.ToString();
+                                asignacion.ShowDialog();
+
+                                if (!asignacion.Response)
+                                {
+                                    System.Windows.MessageBox.Show("No se guardo la informacion, vuelva a intentarlo",
+                                        "Error", MessageBoxButton.OK, MessageBoxImage.Information);
+                                    return;
+                                }
+                            }
+
+                            _repoRepairs.UpdateRepair(4, 0, 2, detailId: Convert.ToInt32(checkedRow.Cells["_detail_id"].Value),
+                                repairerId: asignacion.repairer_id, workbenchId: asignacion.workbench_id);
                             break;
                         case "Terminar":
-                            WarehouseRepairModuleEndRepairModal wre = new WarehouseRepairModuleEndRepairModal(_repoRepairs);
+                        case "Cambiar Razon/comentarios":
+                            WarehouseRepairModuleEndRepairModal wre = new WarehouseRepairModuleEndRepairModal(_repoRepairs) { accion = CBX_actions.Text };
 
                             wre.StartPosition = FormStartPosition.CenterParent;
                             wre.repair_detail_id = checkedRow.Cells["_detail_id"].Value.ToString();
@@ -97,17 +121,20 @@ namespace MerchantBLLWinForm.Repairs.Service
                             string detail_id = checkedRow.Cells["_detail_id"].Value.ToString();
                             string repair_id = checkedRow.Cells["_repair_id"].Value.ToString();
 
-                            _repoRepairs.AddRepair(3, "3", workbench_id, detail_id, repair_id, repairer_id, reason_id,
-                                comment, location_id, "", "");
+                            if (CBX_actions.Text == "Terminar")
+                                _repoRepairs.AddRepair(3, "3", workbench_id, detail_id, repair_id, repairer_id, reason_id,
+                                    comment, location_id, "", "");
+                            else
+                                _repoRepairs.UpdateRepair(5, 0, comment: comment, detailId: Convert.ToInt32(detail_id),
+                                    reasonId: wre.reason_id);
 
                             System.Windows.MessageBox.Show("La información se guardo correctammente.", "Información",
                                 MessageBoxButton.OK, MessageBoxImage.Information);
 
                             break;
-                        case "Cambiar Razon/comentarios":
-                            break;
                         case "Exportar PDF":
-                            break;
+                            ExportarPDF(DGV_detailRepairs);
+                            return;
                     }
 
 
@@ -119,6 +146,35 @@ namespace MerchantBLLWinForm.Repairs.Service
                 string msgError = ex.ToString();
                 Interaction.MsgBox(msgError, MsgBoxStyle.Exclamation, @"Advertencia");
             }
+        }
+
+        private void ExportarPDF(DataGridView dgw)
+        {
+            string repairId = dgw.Rows[0].Cells["_repair_id"].Value.ToString();
+            PdfPTable tablita = new PdfPTable(dgw.ColumnCount - 1);
+            tablita.WidthPercentage = 100;
+            iTextSharp.text.Font estiloFuente_Cabecera = FontFactory.GetFont("Arial", 10);
+            iTextSharp.text.Font estiloFuente = FontFactory.GetFont("Arial", 8);
+
+            foreach (DataGridViewColumn columna in dgw.Columns.ToList<DataGridViewColumn>().Skip(1))
+                tablita.AddCell(new PdfPCell(new Phrase(columna.HeaderText, estiloFuente_Cabecera)) { BackgroundColor = new BaseColor(240, 240, 240) });
+            foreach (DataGridViewRow fila in dgw.Rows)
+                foreach (DataGridViewCell celda in fila.Cells.ToList<DataGridViewCell>().Skip(1))
+                    tablita.AddCell(new Phrase(celda.Value == null ? "" : celda.Value.ToString(), estiloFuente));
+
+            string carpeta = @"C:\MerchantExport\";
+            if (!Directory.Exists(carpeta))
+                Directory.CreateDirectory(carpeta);
+            using (FileStream stream = new FileStream(carpeta + "Reparacion_" + repairId + ".pdf", FileMode.Create))
+            {
+                Document pdfDoc = new Document(PageSize.Letter.Rotate(), 30f, 20f, 50f, 40f);
+                PdfWriter writer = PdfWriter.GetInstance(pdfDoc, stream);
+                writer.PageEvent = new HeaderFoterDetail(dgw.Rows[0].Cells["_batch"].Value.ToString(), "", "", "Reparacion", repairId);
+                pdfDoc.Open();
+                pdfDoc.Add(tablita);
+                pdfDoc.Close();
+            }
+            System.Diagnostics.Process.Start(@"C:\MerchantExport");
         }
 
         public void DGVAddRow(ref DataGridView mainDGV, ref RadTextBox searchTBX, ref RadTextBox errorsTBX,

@@ -1,5 +1,6 @@
 using MerchantBLLWinForm.Repairs.Repository;
 using MerchantBLLWPF.Modelos;
+using MySqlConnector;
 using System;
 using System.Data;
 using System.Linq;
@@ -111,6 +112,12 @@ namespace MerchantBLLWinForm.Repairs.Service
                         RadMessageIcon.Exclamation);
                     return;
                 }
+
+                DataTable pallet = _cn.TraeDataTable("CALL SP_GetBatch(@batch)",
+                    new[] { new MySqlParameter("@batch", batch) }, CommandType.Text);
+                _repoRepairs.UpdateRepair(3, Convert.ToInt32(pallet.Rows[0]["id"]), actionsMerch.SelectedIndex);
+                RadMessageBox.Show(@"El estatus del pallet " + batch + @" se cambio a " + actionsMerch.Text + @".",
+                    @"Info", MessageBoxButtons.OK, RadMessageIcon.Info);
             }
             catch (Exception ex)
             {

@@ -13,6 +13,8 @@ namespace MerchantBLLWinForm.Repairs.View.Detail
         public string pallet_id { get; set; }
         public string sale_order_id { get; set; }
         public string seller_sku { get; set; }
+        // Terminar, Asignar Todo (reparador y mesa) o Cambiar Razon/comentarios (razon y comentario)
+        public string accion { get; set; } = "Terminar";
 
         public bool Response { get; private set; }
         public int reason_id { get; private set; }
@@ -34,6 +36,10 @@ namespace MerchantBLLWinForm.Repairs.View.Detail
                 txtPallet.Text = pallet_id;
                 txtOrden.Text = sale_order_id;
                 txtSellerSku.Text = seller_sku;
+                if (accion != "Terminar") Text = accion;
+                cmbRazon.Enabled = txtComentario.Enabled = accion != "Asignar Todo";
+                cmbReparador.Enabled = cmbMesa.Enabled = accion != "Cambiar Razon/comentarios";
+                txtUbicacion.Enabled = accion == "Terminar";
 
                 clsConexion con = new clsConexion();
                 cmbRazon.DataSource = con.TraeDataTable(@"SELECT 0 AS id, '- Seleccione -' AS reason_name
@@ -56,10 +62,10 @@ namespace MerchantBLLWinForm.Repairs.View.Detail
         {
             try
             {
-                if (cmbRazon.SelectedIndex <= 0) throw new Exception("Seleccione una razon.");
-                if (cmbReparador.SelectedIndex <= 0) throw new Exception("Seleccione un reparador.");
-                if (cmbMesa.SelectedIndex <= 0) throw new Exception("Seleccione una mesa de trabajo.");
-                if (txtUbicacion.Text.Trim() == "") throw new Exception("Capture la ubicacion.");
+                if (cmbRazon.Enabled && cmbRazon.SelectedIndex <= 0) throw new Exception("Seleccione una razon.");
+                if (cmbReparador.Enabled && cmbReparador.SelectedIndex <= 0) throw new Exception("Seleccione un reparador.");
+                if (cmbMesa.Enabled && cmbMesa.SelectedIndex <= 0) throw new Exception("Seleccione una mesa de trabajo.");
+                if (txtUbicacion.Enabled && txtUbicacion.Text.Trim() == "") throw new Exception("Capture la ubicacion.");
 
                 reason_id = Convert.ToInt32(cmbRazon.SelectedValue);
                 repairer_id = Convert.ToInt32(cmbReparador.SelectedValue);
