@@ -299,11 +299,15 @@ namespace MerchantBLLWinForm.Tests
             Assert.Equal(new[] { "1", "1" }, new[] { Texto(detalle, "txtTotalSync"), Texto(detalle, "txtTotalNoSync") });
             Assert.Equal(2, Grid(detalle, "gridEmbarque").Rows.Count);
 
+            string[] columnas = Grid(detalle, "gridEmbarque").Columns.Select(c => c.Name).ToArray();
             Exporta(detalle, "btnExportPDF_Click");
             string pdf = TextoPdf("C:\\MerchantExport\\Detalle Recepcion_" + batch + ".pdf");
             Assert.Contains(guia, pdf);
             Assert.Contains(tarde, pdf);
             Assert.DoesNotContain("RMID", pdf);
+            Assert.Equal(columnas, Grid(detalle, "gridEmbarque").Columns.Select(c => c.Name));
+            Assert.Empty(Lee(detalle, guia));
+            Assert.Equal(true, Fila(detalle, guia).Cells[0].Value);
             detalle.Close();
         }
 

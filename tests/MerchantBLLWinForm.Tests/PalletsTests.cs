@@ -250,20 +250,18 @@ namespace MerchantBLLWinForm.Tests
             Assert.Contains("entrega: admin", texto);
             Assert.Contains("recibe: R" + u, texto);
             Assert.Contains("(C" + u + ")Tj", texto);
-            frm.Close();
 
-            frm = AbreDetalle(pallet);
             string[] antes = Directory.GetFiles(Directory.CreateDirectory(PdfPrintingNet.PdfPrint.SpoolFolder).FullName, "PIA_" + pallet + "*.pdf");
             Aplica(frm, "Imprimir");
             string impreso = Directory.GetFiles(PdfPrintingNet.PdfPrint.SpoolFolder, "PIA_" + pallet + "*.pdf").Except(antes).Single();
             Assert.Contains("recibe: R" + u, TextoPdf(impreso));
-            frm.Close();
 
-            frm = AbreDetalle(pallet);
             Assert.EndsWith(": Se exporto correctamente", Aplica(frm, "Exportar Excel")[1]);
             string csv = File.ReadAllText(Directory.GetFiles(".", "*Detalle_PIA-" + pallet + "*.csv").OrderBy(File.GetLastWriteTime).Last());
             Assert.Contains("SellerSKU", csv);
             Assert.Contains("MKZ-C" + u, csv);
+            Assert.Contains("Id Pallet", csv);
+            Assert.Equal("Seleccionar", grid.Columns[0].HeaderText);
             frm.Close();
         }
 

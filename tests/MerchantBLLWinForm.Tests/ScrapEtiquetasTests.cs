@@ -100,6 +100,8 @@ namespace MerchantBLLWinForm.Tests
             Ayuda.Llama(frm, "lnkLimpiar_LinkClicked", null, null);
             Assert.Empty(grid.Rows);
             Assert.NotEqual(batch, Ayuda.Campo<TextBox>(frm, "txtbatchControl").Text);
+            Escanea(frm, cb1);
+            Assert.Equal(new[] { cb1, "12.5", "admin" }, Celdas(Assert.Single(grid.Rows.Cast<DataGridViewRow>()), "CodeBar", "CostoUnitario", "Entrega_FENVEVIA"));
             principal.Close();
         }
 
@@ -150,6 +152,11 @@ namespace MerchantBLLWinForm.Tests
             string pdf = TextoPdf("C:\\MerchantExport\\PIA_" + id + ".pdf");
             Assert.Contains("recibe: admin", pdf);
             Assert.Contains(mkz, pdf);
+
+            Ayuda.Llama(frm, "lnkLimpiar_LinkClicked", null, null);
+            pia.Checked = true;
+            Escanea(frm, cb);
+            Assert.Equal(new[] { cb, "3", "admin" }, Celdas(Assert.Single(Ayuda.Campo<DataGridView>(frm, "dgvControlPiasPiras").Rows.Cast<DataGridViewRow>()), "CodeBar", "CostoUnitario", "Entrega_FENVEVIA"));
             principal.Close();
         }
 

@@ -969,6 +969,7 @@ namespace MerchantBLLWinForm
         }
         public void ExportarPDF(Telerik.WinControls.UI.RadGridView dgw)
         {
+            List<Telerik.WinControls.UI.GridViewDataColumn> columnas = dgw.Columns.ToList();
             dgw.Columns.RemoveAt(0);
 
             dgw.Columns.Remove("batch");
@@ -1034,6 +1035,7 @@ namespace MerchantBLLWinForm
                 pdfDoc.Close();
                 stream.Close();
             }
+            for (int i = 0; i < columnas.Count; i++) if (!dgw.Columns.Contains(columnas[i])) dgw.Columns.Insert(i, columnas[i]);
 
             System.Diagnostics.Process.Start(@"C:\MerchantExport");
         }

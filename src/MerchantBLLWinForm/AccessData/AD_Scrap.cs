@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
@@ -62,6 +63,7 @@ namespace MerchantBLLWinForm.AccessData
 
         public void ExportPDF1(string batch, string UserName, DataGridView dgw, string namerecibe, string tipopallet)
         {
+            DataGridViewColumn[] columnas = dgw.Columns.Cast<DataGridViewColumn>().ToArray();
             dgw.Columns.Remove("Date");
             dgw.Columns.Remove("Entrega_FENVEVIA");
             dgw.Columns.Remove("CostoUnitario");
@@ -112,6 +114,7 @@ namespace MerchantBLLWinForm.AccessData
                 doc.Close();
                 stream.Close();
             }
+            for (int i = 0; i < columnas.Length; i++) if (!dgw.Columns.Contains(columnas[i])) dgw.Columns.Insert(i, columnas[i]);
             System.Diagnostics.Process.Start("C:\\MerchantExport");
         }
     }

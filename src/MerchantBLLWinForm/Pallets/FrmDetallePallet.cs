@@ -155,6 +155,7 @@ namespace MerchantBLLWinForm
 
         public void ExportarPDF(DataGridView dgw)
         {
+            DataGridViewColumn seleccionar = dgw.Columns[0];
             dgw.Columns.RemoveAt(0);
             dtUsers = cn.GetUsersDeliveryReceptPallet(Pallet);
             string fecha = dtUsers.Rows[0]["batch"].ToString();
@@ -217,6 +218,7 @@ namespace MerchantBLLWinForm
 
                 stream.Close();
             }
+            dgw.Columns.Insert(0, seleccionar);
             System.Diagnostics.Process.Start(@"C:\MerchantExport");
 
         }
@@ -227,6 +229,7 @@ namespace MerchantBLLWinForm
 
         public void PrintPDF(DataGridView dgw)
         {
+            DataGridViewColumn seleccionar = dgw.Columns[0];
             dgw.Columns.RemoveAt(0);
             
             PdfPrintingNet.PdfPrint pdfprint = new PdfPrintingNet.PdfPrint("demoCompany", "demoKey");
@@ -282,6 +285,7 @@ namespace MerchantBLLWinForm
 
                 stream.Close();
             }
+            dgw.Columns.Insert(0, seleccionar);
             PrinterSettings setting = new PrinterSettings();
             string printer;
             try
@@ -324,6 +328,7 @@ namespace MerchantBLLWinForm
         {
             StringBuilder csvExport = new StringBuilder();
 
+            DataGridViewColumn seleccionar = dgvPalletDetail.Columns[0];
             dgvPalletDetail.Columns.RemoveAt(0);
             IEnumerable<DataGridViewColumn> columnsQry = from DataGridViewColumn column in dgvPalletDetail.Columns select column;
             csvExport.AppendLine(string.Join(",", columnsQry.Cast<DataGridViewColumn>()
@@ -334,6 +339,7 @@ namespace MerchantBLLWinForm
                 csvExport.AppendLine(string.Join(",", cellsQry.Cast<DataGridViewCell>()
                                                   .Select(cell => "\"" + cell.Value?.ToString() + "\"").ToArray()));
             }
+            dgvPalletDetail.Columns.Insert(0, seleccionar);
 
         }
 
@@ -895,11 +901,13 @@ namespace MerchantBLLWinForm
             string csv = "C:\\MerchantExport";
             if (!System.IO.Directory.Exists(csv))
                 System.IO.Directory.CreateDirectory(csv);
+            DataGridViewColumn seleccionar = dgvPalletDetail.Columns[0];
             dgvPalletDetail.Columns.RemoveAt(0);
             dgvPalletDetail.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
             dgvPalletDetail.SelectAll();
             DataObject dataObject = dgvPalletDetail.GetClipboardContent();
             System.IO.File.WriteAllText(csv + "\\Detalle_" + Tipo + "-" + Pallet + Now.Month.ToString() + Now.Day.ToString() + Now.Minute.ToString() + ".csv", dataObject.GetText(TextDataFormat.CommaSeparatedValue));
+            dgvPalletDetail.Columns.Insert(0, seleccionar);
 
 
             Microsoft.VisualBasic.Interaction.MsgBox("Se exporto correctamente", Microsoft.VisualBasic.MsgBoxStyle.OkOnly, null);

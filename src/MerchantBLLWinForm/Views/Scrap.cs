@@ -260,11 +260,6 @@ namespace MerchantBLLWinForm
 
                         RadMessageBox.Show("La información se guardo correctammente.", "Información", MessageBoxButtons.OK);
                         scrap.ExportPDF1(pallet_Header.Batch, UserName, dgvScrap, pallet_Header.UserName_Recibe, "Scrap");
-
-                        dgvScrap.Columns.Add("Date", "Fecha");
-                        dgvScrap.Columns.Add("Entrega_FENVEVIA", "Entrega FENVEVIA");
-                        dgvScrap.Columns.Add("CostoUnitario", "Costo Unitario");
-                        dgvScrap.Columns.Add("CostoTotal", "Costo Total");
                     }
                 }
                 else

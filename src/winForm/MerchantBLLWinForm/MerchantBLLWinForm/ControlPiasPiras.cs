@@ -437,6 +437,7 @@ namespace MerchantBLLWinForm
 
         public void ExportPDF1(string batch, DataGridView dgw, string namerecibe, string tipopallet)
         {
+            DataGridViewColumn[] columnas = dgw.Columns.Cast<DataGridViewColumn>().ToArray();
             dgw.Columns.Remove("Date");
             dgw.Columns.Remove("Entrega_FENVEVIA");
             dgw.Columns.Remove("CostoUnitario");
@@ -492,6 +493,7 @@ namespace MerchantBLLWinForm
                 pdfDoc.Close();
                 stream.Close();
             }
+            for (int i = 0; i < columnas.Length; i++) if (!dgw.Columns.Contains(columnas[i])) dgw.Columns.Insert(i, columnas[i]);
             Process.Start(@"C:\MerchantExport");
         }
 
