@@ -212,6 +212,8 @@ namespace MerchantBLLWinForm
                         valid = dtListDF.Rows.Count;
                         if(valid == response)
                         {
+                            Header.id_df = Convert.ToInt64(df_id);
+                            Header.status_id = 3;
                             fiscal.UpdateStatusDF(Header);
                         }                        
                         else

@@ -233,6 +233,7 @@ namespace MerchantBLLWinForm.Tests
             Assert.Empty(AccionDetalle(det, 8));
             Assert.Equal("ok", grid.Rows[0].Cells["status"].Value);
             Assert.Equal(2L, Existencia(pallet));
+            Assert.Equal(3L, Num("SELECT status_id FROM df_header WHERE id_df=@p0", id));
             det.Close();
             principal.Close();
         }
