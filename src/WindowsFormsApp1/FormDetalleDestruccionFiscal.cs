@@ -662,13 +662,13 @@ namespace MerchantBLLWinForm
                            MessageBoxButtons.YesNo, Telerik.WinControls.RadMessageIcon.Question) == DialogResult.Yes)
                         {
                             dtresult = fiscal.UpdateReferenciasDF(referencia_interna, referencia_externa, Convert.ToInt64(df_id));
+
+                            referencia_interna = dtresult.Rows[0]["referencia_interna"].ToString();
+                            lblRefInterna.Text = "Referencia Interna: " + referencia_interna;
+
+                            RadMessageBox.Show("La referencia interna se actualizó correctamente.", "Info", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
+                            txtRefInterna.Text = "";
                         }
-
-                        referencia_interna = dtresult.Rows[0]["referencia_interna"].ToString();
-                        lblRefInterna.Text = "Referencia Interna: " + referencia_interna;
-
-                        RadMessageBox.Show("La referencia interna se actualizó correctamente.", "Info", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
-                        txtRefInterna.Text = "";
                     }
                     else
                     {
@@ -739,13 +739,13 @@ namespace MerchantBLLWinForm
                            MessageBoxButtons.YesNo, Telerik.WinControls.RadMessageIcon.Question) == DialogResult.Yes)
                         {
                             dtresult = fiscal.UpdateReferenciasDF(referencia_interna, referencia_externa, Convert.ToInt64(df_id));
+
+                            referencia_externa = dtresult.Rows[0]["referencia_externa"].ToString();
+                            lblRefExt.Text = "Referencia Externa: " + referencia_externa;
+
+                            RadMessageBox.Show("La referencia externa se actualizó correctamente.", "Info", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
+                            txtRefExterna.Text = "";
                         }
-
-                        referencia_externa = dtresult.Rows[0]["referencia_externa"].ToString();
-                        lblRefExt.Text = "Referencia Externa: " + referencia_externa;
-
-                        RadMessageBox.Show("La referencia externa se actualizó correctamente.", "Info", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
-                        txtRefExterna.Text = "";
                     }
                     else
                     {

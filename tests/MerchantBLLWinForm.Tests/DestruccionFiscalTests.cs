@@ -264,6 +264,11 @@ namespace MerchantBLLWinForm.Tests
             Principal principal = new Principal();
             FormDetalleDestruccionFiscal det = AbreDetalle(AbreListado(principal), refi);
             TextBox interna = Ayuda.Campo<TextBox>(det, "txtRefInterna"), externa = Ayuda.Campo<TextBox>(det, "txtRefExterna");
+            foreach (TextBox caja in new[] { interna, externa })
+            {
+                caja.Text = "NO-" + refi;
+                Assert.StartsWith("Realizar cambio masivo: ", Assert.Single(Ayuda.Responder(DialogResult.No, () => Ayuda.Llama(det, caja.Name + "_KeyPress", caja, new KeyPressEventArgs((char)13)))));
+            }
 
             interna.Text = "NUEVA-" + refi;
             List<string> cuadros = Ayuda.Responder(DialogResult.Yes, () => Ayuda.Llama(det, "txtRefInterna_KeyPress", interna, new KeyPressEventArgs((char)13)));
