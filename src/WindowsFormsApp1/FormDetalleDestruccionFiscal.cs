@@ -860,7 +860,7 @@ namespace MerchantBLLWinForm
 
                         if (File.Exists(@"C:\\MerchantExport\\" + name))
                         {
-                            File.AppendAllText(@"C:\\MerchantExport\\" + name, name);
+                            File.WriteAllBytes(@"C:\\MerchantExport\\" + name, content);
                         }
                         else
                         {

@@ -301,7 +301,8 @@ namespace MerchantBLLWinForm.Tests
             Assert.Equal("acta-" + refi + ".pdf", Assert.Single(docs.Rows.Cast<DataGridViewRow>()).Cells["document_name"].Value);
 
             docs.CurrentCell = docs.Rows[0].Cells[0];
-            Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(det, "dgvDocumentsDF_CellContentClick", docs, new DataGridViewCellEventArgs(3, 0)));
+            for (int vez = 0; vez < 2; vez++)
+                Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(det, "dgvDocumentsDF_CellContentClick", docs, new DataGridViewCellEventArgs(3, 0)));
             Assert.Equal("contenido " + refi, File.ReadAllText(@"C:\\MerchantExport\\acta-" + refi + ".pdf"));
 
             Assert.Equal(new[] { "Info: El documento se eliminó con éxito." }, Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(det, "dgvDocumentsDF_CellContentClick", docs, new DataGridViewCellEventArgs(2, 0))));
