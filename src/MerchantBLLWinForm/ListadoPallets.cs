@@ -388,7 +388,10 @@ namespace MerchantBLLWinForm
 
                         foreach (DataRow row in dtPallets.Rows)
                         {
-                            this.row = new string[] { "false", row["Tipo"].ToString(), row["PalletID"].ToString(), row["Batch"].ToString(), row["Almacen"].ToString(), row["Entrego"].ToString(), row["Recibio"].ToString(), row["Fecha de Creacion"].ToString(), row["piezas"].ToString(), row["pallet_status_name"].ToString() };
+                            if (row["destruccion_fiscal"].ToString() == "") enDf = "NO";
+                            if (row["destruccion_fiscal"].ToString() == "1") enDf = "SI";
+
+                            this.row = new string[] { "false", row["Tipo"].ToString(), row["PalletID"].ToString(), row["Batch"].ToString(), row["Almacen"].ToString(), row["Entrego"].ToString(), row["Recibio"].ToString(), row["Fecha de Creacion"].ToString(), row["piezas"].ToString(), row["pallet_status_name"].ToString(), enDf, row["id_df"].ToString() };
                             dgvPalletsList.Rows.Add(this.row);
                         }
                     }

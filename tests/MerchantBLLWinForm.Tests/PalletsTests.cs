@@ -168,16 +168,19 @@ namespace MerchantBLLWinForm.Tests
         public void CambiarEstatusActualizaElPalletYLoMuestra()
         {
             string u = Ayuda.Unico(10);
-            int pallet = CreaPallet(1, 1, "R" + u, 34);
+            int pallet = CreaPallet(4, 1, "R" + u, 34);
             ListadoPallets frm = AbreListado();
             Busca(frm, pallet.ToString());
 
             List<string> cuadros = CambiaEstatus(frm, 0, 2);
 
-            Assert.Equal(new[] { "Advertencia: El estatus del pallet tipo: PIA No." + pallet + " se actualizará a Entregado deseas continuar?",
+            Assert.Equal(new[] { "Advertencia: El estatus del pallet tipo: SCRAP No." + pallet + " se actualizará a Entregado deseas continuar?",
                 "Info: El estatus se actualizó con exito." }, cuadros);
             Assert.Equal(2, Estatus(pallet));
             Assert.Equal("Entregado", Assert.Single(Filas(frm))[9]);
+            frm.dgvPalletsList.Rows[0].Cells["chk"].Value = true;
+            Assert.StartsWith("Question: ", CambiaEstatus(frm, 0, 0, true, DialogResult.OK)[0]);
+            Assert.Equal(1, Entero("SELECT COUNT(*) FROM df_detail WHERE id_pallet=@p", P("@p", pallet)));
             frm.MdiParent.Close();
         }
 
