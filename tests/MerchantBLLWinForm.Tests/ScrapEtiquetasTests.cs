@@ -181,6 +181,12 @@ namespace MerchantBLLWinForm.Tests
             Assert.Equal(2, etiquetas.Length);
             Assert.All(etiquetas, z => Assert.Contains("^FD" + mkz + "^FS", z));
             Assert.True(File.Exists(Path.Combine("C:\\MerchantExport\\guias", cb + ".zpl")));
+
+            string otro = CreaProducto(mkz + "B", 1m);
+            Escanea(frm, otro);
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+            Ayuda.Llama(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+            Assert.Equal(otro, Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["BarCode"].Value);
             principal.Close();
         }
 

@@ -81,6 +81,7 @@ namespace MerchantBLLWinForm
             // gridGeneraCodigos
             // 
             this.gridGeneraCodigos.AllowUserToAddRows = false;
+            this.gridGeneraCodigos.AllowUserToDeleteRows = false;
             this.gridGeneraCodigos.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
