@@ -129,10 +129,14 @@ namespace MerchantBLLWinForm
                         new MySqlParameter[] {
                         new MySqlParameter("@product_id", txtSKU.Text),
                         new MySqlParameter("@quantity", txtCantidad.Text),
-                        new MySqlParameter("@trackingNumber_forward", string.Empty),
+                        new MySqlParameter("@trackingNumber_forward", dtDevolucion["trackingNumber_forward"]),
                         new MySqlParameter("@carrierName_return", cmbPaqueteria.Text),
                         new MySqlParameter("@trackingNumber_return", txtGuiaDevolucion.Text),
                         new MySqlParameter("@comments", txtComentario.Text),
+                        new MySqlParameter("@id_return", dtDevolucion["id_return"]) }, CommandType.Text);
+                    tran.EjecutaConsulta("UPDATE return_header SET return_reason_id=@return_reason_id WHERE id_return=@id_return",
+                        new MySqlParameter[] {
+                        new MySqlParameter("@return_reason_id", cmbMotivo.SelectedValue),
                         new MySqlParameter("@id_return", dtDevolucion["id_return"]) }, CommandType.Text);
                     if (string.Compare(guiaOriginal, txtGuiaDevolucion.Text, StringComparison.CurrentCultureIgnoreCase) != 0)
                         AgregaCambio(guiaOriginal, txtGuiaDevolucion.Text, paqueteraOriginal, cmbPaqueteria.Text,

@@ -222,6 +222,8 @@ namespace MerchantBLLWinForm.Tests
             Assert.Equal("Informacion guardada: Los cambios se guardaron correctamente.", Assert.Single(cuadros));
             Assert.Equal("DEV" + u + ",NUEVA" + u + ",DHL,Fedex,2,1", Ayuda.Escalar(@"SELECT CONCAT_WS(',', trackingreturn_original, trackingreturn_new, carrier_original,
                 carrier_new, reason_original, reason_new) FROM return_changes WHERE id_return=@id", new MySqlParameter("@id", id)));
+            Assert.Equal("ENV" + u + ",1", Ayuda.Escalar(@"SELECT CONCAT_WS(',', D.trackingNumber_forward, H.return_reason_id) FROM return_detail D
+                JOIN return_header H ON H.id_return=D.id_return WHERE D.id_return=@id", new MySqlParameter("@id", id)));
             GridViewRowInfo fila = Assert.Single(Grid(l).Rows);
             Assert.Equal("NUEVA" + u, fila.Cells["trackingNumber_return"].Value);
 
