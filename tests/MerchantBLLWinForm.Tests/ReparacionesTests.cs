@@ -60,6 +60,16 @@ namespace MerchantBLLWinForm.Tests
             return Ayuda.Campo<DataGridView>(lista, "DGV_repairs");
         }
 
+        // Abre el listado desde el menu, busca el batch y abre su detalle con doble clic.
+        static WarehouseRepairModuleDetail AbreDetalle(Principal principal, string batch)
+        {
+            principal.Show();
+            WarehouseRepairModuleList lista = Abre<WarehouseRepairModuleList>(principal, "mnuListadoReparaciones");
+            Busca(lista, batch);
+            Ayuda.Llama(lista, "DGV_repairs_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
+            return Assert.IsType<WarehouseRepairModuleDetail>(principal.MdiChildren.Last());
+        }
+
         // Contesta Si a cada cuadro y llena y guarda el cuadro de fin de reparacion (o lo cancela si ubicacion es null).
         static List<string> Termina(string ubicacion, Action accion)
         {
@@ -224,11 +234,7 @@ namespace MerchantBLLWinForm.Tests
             string ordenA = CreaOrden(Ayuda.Unico(12)), ordenB = CreaOrden(guia);
             string repair = CreaReparacion(batch, 1, ordenA);
             Principal principal = new Principal();
-            principal.Show();
-            WarehouseRepairModuleList lista = Abre<WarehouseRepairModuleList>(principal, "mnuListadoReparaciones");
-            Busca(lista, batch);
-            Ayuda.Llama(lista, "DGV_repairs_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
-            WarehouseRepairModuleDetail detalle = Assert.IsType<WarehouseRepairModuleDetail>(principal.MdiChildren.Last());
+            WarehouseRepairModuleDetail detalle = AbreDetalle(principal, batch);
             DataGridView grid = Ayuda.Campo<DataGridView>(detalle, "DGV_detailRepairs");
 
             Escanea(detalle, guia);
@@ -255,11 +261,7 @@ namespace MerchantBLLWinForm.Tests
             string ordenA = CreaOrden(Ayuda.Unico(12)), ordenB = CreaOrden(Ayuda.Unico(12));
             string repair = CreaReparacion(batch, 1, ordenA, ordenB);
             Principal principal = new Principal();
-            principal.Show();
-            WarehouseRepairModuleList lista = Abre<WarehouseRepairModuleList>(principal, "mnuListadoReparaciones");
-            Busca(lista, batch);
-            Ayuda.Llama(lista, "DGV_repairs_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
-            WarehouseRepairModuleDetail detalle = Assert.IsType<WarehouseRepairModuleDetail>(principal.MdiChildren.Last());
+            WarehouseRepairModuleDetail detalle = AbreDetalle(principal, batch);
             DataGridView grid = Ayuda.Campo<DataGridView>(detalle, "DGV_detailRepairs");
             Func<int, int[], List<string>> aplica = (accion, filas) =>
             {
