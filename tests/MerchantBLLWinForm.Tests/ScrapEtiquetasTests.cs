@@ -154,9 +154,19 @@ namespace MerchantBLLWinForm.Tests
             Assert.Contains(mkz, pdf);
 
             Ayuda.Llama(frm, "lnkLimpiar_LinkClicked", null, null);
-            pia.Checked = true;
+            pira.Checked = true;
             Escanea(frm, cb);
             Assert.Equal(new[] { cb, "3", "admin" }, Celdas(Assert.Single(Ayuda.Campo<DataGridView>(frm, "dgvControlPiasPiras").Rows.Cast<DataGridViewRow>()), "CodeBar", "CostoUnitario", "Entrega_FENVEVIA"));
+            frm.cmbUsers.SelectedValue = 1;
+            frm.WarehouseIdCB.SelectedValue = 28;
+            Assert.Equal("Información: La información se guardo correctammente.",
+                Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty))[0]);
+            string batch2 = Ayuda.Campo<TextBox>(frm, "txtbatchControl").Text;
+            Assert.NotEqual(batch, batch2);
+            object id2 = Ayuda.Escalar("SELECT id FROM pallet_header WHERE batch = @b AND id_pallet_type = 2", new MySqlParameter("@b", batch2));
+            Assert.Equal("1 3.0000", Ayuda.Escalar("SELECT GROUP_CONCAT(CONCAT_WS(' ', cantidad, costo_total)) FROM pallet_detail WHERE id_pallet_header = @id",
+                new MySqlParameter("@id", id2)));
+            Assert.Contains(mkz, TextoPdf("C:\\MerchantExport\\PIRA_" + id2 + ".pdf"));
             principal.Close();
         }
 

@@ -509,6 +509,8 @@ namespace MerchantBLLWinForm
             Random ran = new Random();
             a = ran.Next(10000, 99999);
             txtbatchControl.Text = a.ToString() + DateTime.Now.ToString("yyyyMMdd");
+            pallet = txtbatchControl.Text;
+            batch = txtbatchControl.Text;
 
             ChkPIA.Checked = false;
             ChkPIRA.Checked = false;
