@@ -296,20 +296,26 @@ namespace MerchantBLLWinForm.Tests
             string u = Ayuda.Unico(10);
             int fba = CreaProducto("A" + u, 87, 428, 2, 9, 4);
             int fbm = CreaProducto("M" + u, 87, 439, 3);
-            int pallet = CreaPallet(4, 1, "R" + u, 34, "A" + u, "M" + u);
+            int fba8 = CreaProducto("B" + u, 87, 8, 4);
+            int fbm76 = CreaProducto("N" + u, 87, 7, 1, 6, 5);
+            int fbm6 = CreaProducto("O" + u, 87, 6, 4);
+            int pallet = CreaPallet(4, 1, "R" + u, 34, "A" + u, "M" + u, "B" + u, "N" + u, "O" + u);
             FrmDetallePallet frm = AbreDetalle(pallet);
             DataGridView grid = Ayuda.Campo<DataGridView>(frm, "dgvPalletDetail");
             Ayuda.Campo<CheckBox>(frm, "checkBox1").Checked = true;
 
             grid.Rows[0].Cells[0].Value = true;
+            grid.Rows[2].Cells[0].Value = true;
             Ayuda.Campo<ComboBox>(frm, "cmbOrigen").Text = "FBA";
             Aplica(frm, "Transferir", "CTI SCRAP");
-            grid.Rows[1].Cells[0].Value = true;
+            foreach (int i in new[] { 1, 3, 4 }) grid.Rows[i].Cells[0].Value = true;
             Ayuda.Campo<ComboBox>(frm, "cmbOrigen").Text = "FBM";
             Aplica(frm, "Transferir", "CTI SCRAP");
 
             Assert.Equal(new[] { 0, 3, 3, 0, 3 }, new[] { Existencia(fba, 428), Existencia(fba, 9), Existencia(fba, 420), Existencia(fbm, 439), Existencia(fbm, 420) });
-            Assert.Equal("9|420|Transferido Correctamente;439|420|Transferido Correctamente", Detalle(pallet, "source_location_id, destination_location_id, transfer_status"));
+            Assert.Equal(new[] { 1, 3, 0, 3, 3, 1, 3 }, new[] { Existencia(fba8, 8), Existencia(fba8, 420), Existencia(fbm76, 7), Existencia(fbm76, 6), Existencia(fbm76, 420), Existencia(fbm6, 6), Existencia(fbm6, 420) });
+            Assert.Equal("9|420|Transferido Correctamente;439|420|Transferido Correctamente;8|420|Transferido Correctamente;6|420|Transferido Correctamente;6|420|Transferido Correctamente",
+                Detalle(pallet, "source_location_id, destination_location_id, transfer_status"));
             Assert.Equal(3, Estatus(pallet));
             frm.Close();
         }

@@ -566,12 +566,12 @@ namespace MerchantBLLWinForm
                                         {
 
                                             datos = _getLocationFull(9, product_id, quantity);
-                                            cantidad_disponible = Convert.ToInt32(datos.Rows[0]["quantity"].ToString());
+                                            cantidad_disponible = datos.Rows.Count > 0 ? Convert.ToInt32(datos.Rows[0]["quantity"].ToString()) : 0;
 
                                             if (datos == null || datos.Rows.Count == 0 || cantidad_disponible == 0)
                                             {
                                                 datos = _getLocationFull(8, product_id, quantity);
-                                                cantidad_disponible = Convert.ToInt32(datos.Rows[0]["quantity"].ToString());
+                                                cantidad_disponible = datos.Rows.Count > 0 ? Convert.ToInt32(datos.Rows[0]["quantity"].ToString()) : 0;
 
                                                 if (datos.Rows.Count == 0 || cantidad_disponible <= 0)
                                                 {
@@ -615,17 +615,17 @@ namespace MerchantBLLWinForm
                                             Transferencia = true;
                                             datos = _getLocationFull(439, product_id, quantity);
 
-                                            cantidad_disponible = Convert.ToInt32(datos.Rows[0]["quantity"].ToString());
+                                            cantidad_disponible = datos.Rows.Count > 0 ? Convert.ToInt32(datos.Rows[0]["quantity"].ToString()) : 0;
 
                                             if (datos == null || datos.Rows.Count == 0 || cantidad_disponible == 0)
                                             {
                                                 datos = _getLocationFull(7, product_id, quantity);
-                                                cantidad_disponible = Convert.ToInt32(datos.Rows[0]["quantity"].ToString());
+                                                cantidad_disponible = datos.Rows.Count > 0 ? Convert.ToInt32(datos.Rows[0]["quantity"].ToString()) : 0;
 
                                                 if (datos == null || datos.Rows.Count == 0 || cantidad_disponible == 0)
                                                 {
                                                     datos = _getLocationFull(6, product_id, quantity);
-                                                    cantidad_disponible = Convert.ToInt32(datos.Rows[0]["quantity"].ToString());
+                                                    cantidad_disponible = datos.Rows.Count > 0 ? Convert.ToInt32(datos.Rows[0]["quantity"].ToString()) : 0;
 
                                                     if (datos.Rows.Count == 0 || cantidad_disponible <= 0)
                                                     {
@@ -659,12 +659,12 @@ namespace MerchantBLLWinForm
                                         if (datos == null || datos.Rows.Count == 0 || cantidad_disponible == 0)
                                         {
                                             datos = _getLocationFull(7, product_id, quantity);
-                                            cantidad_disponible = Convert.ToInt32(datos.Rows[0]["quantity"].ToString());
+                                            cantidad_disponible = datos.Rows.Count > 0 ? Convert.ToInt32(datos.Rows[0]["quantity"].ToString()) : 0;
 
                                             if (datos == null || datos.Rows.Count == 0 || cantidad_disponible == 0)
                                             {
                                                 datos = _getLocationFull(6, product_id, quantity);
-                                                cantidad_disponible = Convert.ToInt32(datos.Rows[0]["quantity"].ToString());
+                                                cantidad_disponible = datos.Rows.Count > 0 ? Convert.ToInt32(datos.Rows[0]["quantity"].ToString()) : 0;
 
                                                 if (datos.Rows.Count == 0 || cantidad_disponible <= 0)
                                                 {
