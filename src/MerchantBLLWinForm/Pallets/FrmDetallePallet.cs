@@ -459,8 +459,7 @@ namespace MerchantBLLWinForm
                                     {
 
                                         source_to_location_id = Convert.ToInt32(datos.Rows[0]["location_id"].ToString());
-                                        cn.Transfer(Convert.ToInt32(product_id), quantity, 2, idaqui, reference, source_to_location_id, transfer_to_location_id);
-                                        msg = "Transferido Correctamente";
+                                        msg = cn.Transfer(Convert.ToInt32(product_id), quantity, 2, idaqui, reference, source_to_location_id, transfer_to_location_id);
                                         cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
                                     }
                                 }
