@@ -373,15 +373,20 @@ namespace MerchantBLLWinForm.Tests
 
             grid.CurrentCell = grid.Rows[1].Cells[1];
             string[] campos = null;
+            Exception tecleo = null;
             cuadros = ConDialogo<FrmDetalleFilaPallet>(frm, "Editar Fila", d =>
             {
                 campos = new[] { "txtidpallet", "txtcodebar", "txtsku", "txtseller_sku", "txtidproveedor", "txtcantidad", "txtcostoU" }
                     .Select(n => Ayuda.Campo<TextBox>(d, n).Text).ToArray();
+                tecleo = Record.Exception(() => Ayuda.Campo<TextBox>(d, "txtcantidad").Text = "1.5");
+                Ayuda.Llama(d, "btnActualizar_Click", null, EventArgs.Empty);
                 Ayuda.Campo<TextBox>(d, "txtcantidad").Text = "6";
                 Ayuda.Llama(d, "btnActualizar_Click", null, EventArgs.Empty);
             });
+            Assert.Null(tecleo);
             Assert.Equal(new[] { pallet.ToString(), "N" + u, Convert.ToString(grid.Rows[1].Cells[2].Value), "MKZ-N" + u, "87", "4", "2.5000" }, campos);
-            Assert.Equal("Información: El registro se actualizó con exito", cuadros[1]);
+            Assert.StartsWith("Error: ", cuadros[1]);
+            Assert.Equal("Información: El registro se actualizó con exito", cuadros[2]);
 
             grid.CurrentCell = grid.Rows[0].Cells[1];
             Assert.Contains("Info: El registro se eliminó con exito.", Aplica(frm, "Eliminar Fila"));

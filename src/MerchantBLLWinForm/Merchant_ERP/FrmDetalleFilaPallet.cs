@@ -65,7 +65,8 @@ namespace MerchantBLLWinForm
                 txtcantidad.Text = "0";
             }
 
-            int primero = Convert.ToInt32(txtcantidad.Text);
+            int primero;
+            if (!int.TryParse(txtcantidad.Text, out primero)) return;
             costoS = primero * Convert.ToDouble(costoU);
             txtcostoT.Text = Convert.ToString(costoS);
         }
@@ -75,7 +76,7 @@ namespace MerchantBLLWinForm
             try
             {
                 costoS = Convert.ToDouble(txtcostoT.Text);
-                detail.Cantidad = txtcantidad.Text;
+                detail.Cantidad = Convert.ToInt32(txtcantidad.Text).ToString();
                 detail.CostoTotal = Convert.ToDouble(txtcostoT.Text);
 
                 detail.IdPalletHeader = Convert.ToInt64(idpallet);
