@@ -392,6 +392,10 @@ namespace MerchantBLLWinForm.Tests
             Assert.Contains("Info: El registro se eliminó con exito.", Aplica(frm, "Eliminar Fila"));
             Assert.Equal("N" + u + "|6|15.0000", Detalle(pallet, "codebar, cantidad, costo_total"));
             Assert.Equal("N" + u, Convert.ToString(Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells[3].Value));
+            grid.CurrentCell = grid.Rows[0].Cells[1];
+            Aplica(frm, "Eliminar Fila");
+            Assert.StartsWith("Advertencia: ", Aplica(frm, "Exportar Excel").Last());
+            Assert.Equal("Seleccionar", grid.Columns[0].HeaderText);
             frm.Close();
         }
 

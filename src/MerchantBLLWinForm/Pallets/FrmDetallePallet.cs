@@ -378,6 +378,7 @@ namespace MerchantBLLWinForm
                     if (cmbAlmacen.Text == "CTI Stock") transfer_to_location_id = 398;
                     if (cmbAlmacen.Text == "Sydarex2 Stock") transfer_to_location_id = 430;
                     if (cmbAlmacen.Text == "CTI SCRAP") transfer_to_location_id = 420;
+                    DataGridViewColumn seleccionar = dgvPalletDetail.Columns[0];
 
 
                     try
@@ -793,6 +794,8 @@ namespace MerchantBLLWinForm
                     {
                         msg = ex.Message;
                         cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                        if (!dgvPalletDetail.Columns.Contains(seleccionar)) dgvPalletDetail.Columns.Insert(0, seleccionar);
+                        Microsoft.VisualBasic.Interaction.MsgBox(msg, Microsoft.VisualBasic.MsgBoxStyle.Exclamation, "Advertencia");
                     }
                   
                 }
