@@ -427,6 +427,13 @@ namespace MerchantBLLWinForm
                     {
                         destruccion = row.Cells["destruccion_fiscal"].Value.ToString();
                         id = row.Cells["pallet_id"].Value.ToString();
+                        pallet_type = row.Cells["tipo_pallet"].Value.ToString();
+
+                        if (pallet_type != "SCRAP")
+                        {
+                            RadMessageBox.Show("No se puede mandar a destruccion fiscal el pallet No. " + id + " de tipo " + pallet_type + ", verifique.", "Advertencia", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
+                            return;
+                        }
 
                         if (destruccion == "SI")
                         {
@@ -446,6 +453,11 @@ namespace MerchantBLLWinForm
                 result = result.TrimEnd(',');
                 result = "'" + result;
 
+                if (dtIds.Rows.Count == 0)
+                {
+                    RadMessageBox.Show("Debe seleccionar al menos un pallet de la lista, verifique.", "Advertencia", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
+                    return;
+                }
 
                 SaveHeaderDf(dtIds);
 

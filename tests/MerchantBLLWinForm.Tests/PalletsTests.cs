@@ -188,6 +188,7 @@ namespace MerchantBLLWinForm.Tests
         public void ElEstatusNoRegresaNiSaltaPasosYSoloScrapVaADestruccion()
         {
             string u = Ayuda.Unico(10);
+            int scrap = CreaPallet(4, 1, "R" + u, 34);
             int pendiente = CreaPallet(2, 1, "R" + u, 34);
             int entregado = CreaPallet(2, 2, "R" + u, 34);
             int inventario = CreaPallet(2, 3, "R" + u, 34);
@@ -201,10 +202,12 @@ namespace MerchantBLLWinForm.Tests
             Assert.Contains("Entregado un pallet que ya se encuentra en inventario", Assert.Single(CambiaEstatus(frm, 0, 2)));
             Assert.Contains("Debe seleccionar un estatus", Assert.Single(CambiaEstatus(frm, 0, 0)));
             Assert.Contains("No se puede mandar a destruccion fiscal un pallet de tipo PIRA", Assert.Single(CambiaEstatus(frm, 2, 0, true)));
+            frm.dgvPalletsList.Rows[0].Cells["chk"].Value = true;
+            Assert.Contains("pallet No. " + inventario + " de tipo PIRA", Assert.Single(CambiaEstatus(frm, 3, 0, true, DialogResult.OK)));
 
             Assert.Equal(new[] { 1, 2, 3 }, new[] { Estatus(pendiente), Estatus(entregado), Estatus(inventario) });
-            Assert.Equal(0, Entero("SELECT COUNT(*) FROM pallet_header WHERE id IN (@a,@b,@c) AND id_df IS NOT NULL",
-                P("@a", pendiente), P("@b", entregado), P("@c", inventario)));
+            Assert.Equal(0, Entero("SELECT COUNT(*) FROM pallet_header WHERE id IN (@a,@b,@c,@d) AND id_df IS NOT NULL",
+                P("@a", pendiente), P("@b", entregado), P("@c", inventario), P("@d", scrap)));
             frm.MdiParent.Close();
         }
 
