@@ -188,6 +188,7 @@ namespace MerchantBLLWinForm.Tests
         public void ElEstatusNoRegresaNiSaltaPasosYSoloScrapVaADestruccion()
         {
             string u = Ayuda.Unico(10);
+            int scrap = CreaPallet(4, 1, "R" + u, 34);
             int pendiente = CreaPallet(2, 1, "R" + u, 34);
             int entregado = CreaPallet(2, 2, "R" + u, 34);
             int inventario = CreaPallet(2, 3, "R" + u, 34);
@@ -201,10 +202,12 @@ namespace MerchantBLLWinForm.Tests
             Assert.Contains("Entregado un pallet que ya se encuentra en inventario", Assert.Single(CambiaEstatus(frm, 0, 2)));
             Assert.Contains("Debe seleccionar un estatus", Assert.Single(CambiaEstatus(frm, 0, 0)));
             Assert.Contains("No se puede mandar a destruccion fiscal un pallet de tipo PIRA", Assert.Single(CambiaEstatus(frm, 2, 0, true)));
+            frm.dgvPalletsList.Rows[0].Cells["chk"].Value = true;
+            Assert.Contains("pallet No. " + inventario + " de tipo PIRA", Assert.Single(CambiaEstatus(frm, 3, 0, true, DialogResult.OK)));
 
             Assert.Equal(new[] { 1, 2, 3 }, new[] { Estatus(pendiente), Estatus(entregado), Estatus(inventario) });
-            Assert.Equal(0, Entero("SELECT COUNT(*) FROM pallet_header WHERE id IN (@a,@b,@c) AND id_df IS NOT NULL",
-                P("@a", pendiente), P("@b", entregado), P("@c", inventario)));
+            Assert.Equal(0, Entero("SELECT COUNT(*) FROM pallet_header WHERE id IN (@a,@b,@c,@d) AND id_df IS NOT NULL",
+                P("@a", pendiente), P("@b", entregado), P("@c", inventario), P("@d", scrap)));
             frm.MdiParent.Close();
         }
 
@@ -296,20 +299,26 @@ namespace MerchantBLLWinForm.Tests
             string u = Ayuda.Unico(10);
             int fba = CreaProducto("A" + u, 87, 428, 2, 9, 4);
             int fbm = CreaProducto("M" + u, 87, 439, 3);
-            int pallet = CreaPallet(4, 1, "R" + u, 34, "A" + u, "M" + u);
+            int fba8 = CreaProducto("B" + u, 87, 8, 4);
+            int fbm76 = CreaProducto("N" + u, 87, 7, 1, 6, 5);
+            int fbm6 = CreaProducto("O" + u, 87, 6, 4);
+            int pallet = CreaPallet(4, 1, "R" + u, 34, "A" + u, "M" + u, "B" + u, "N" + u, "O" + u);
             FrmDetallePallet frm = AbreDetalle(pallet);
             DataGridView grid = Ayuda.Campo<DataGridView>(frm, "dgvPalletDetail");
             Ayuda.Campo<CheckBox>(frm, "checkBox1").Checked = true;
 
             grid.Rows[0].Cells[0].Value = true;
+            grid.Rows[2].Cells[0].Value = true;
             Ayuda.Campo<ComboBox>(frm, "cmbOrigen").Text = "FBA";
             Aplica(frm, "Transferir", "CTI SCRAP");
-            grid.Rows[1].Cells[0].Value = true;
+            foreach (int i in new[] { 1, 3, 4 }) grid.Rows[i].Cells[0].Value = true;
             Ayuda.Campo<ComboBox>(frm, "cmbOrigen").Text = "FBM";
             Aplica(frm, "Transferir", "CTI SCRAP");
 
             Assert.Equal(new[] { 0, 3, 3, 0, 3 }, new[] { Existencia(fba, 428), Existencia(fba, 9), Existencia(fba, 420), Existencia(fbm, 439), Existencia(fbm, 420) });
-            Assert.Equal("9|420|Transferido Correctamente;439|420|Transferido Correctamente", Detalle(pallet, "source_location_id, destination_location_id, transfer_status"));
+            Assert.Equal(new[] { 1, 3, 0, 3, 3, 1, 3 }, new[] { Existencia(fba8, 8), Existencia(fba8, 420), Existencia(fbm76, 7), Existencia(fbm76, 6), Existencia(fbm76, 420), Existencia(fbm6, 6), Existencia(fbm6, 420) });
+            Assert.Equal("9|420|Transferido Correctamente;439|420|Transferido Correctamente;8|420|Transferido Correctamente;6|420|Transferido Correctamente;6|420|Transferido Correctamente",
+                Detalle(pallet, "source_location_id, destination_location_id, transfer_status"));
             Assert.Equal(3, Estatus(pallet));
             frm.Close();
         }
@@ -367,20 +376,29 @@ namespace MerchantBLLWinForm.Tests
 
             grid.CurrentCell = grid.Rows[1].Cells[1];
             string[] campos = null;
+            Exception tecleo = null;
             cuadros = ConDialogo<FrmDetalleFilaPallet>(frm, "Editar Fila", d =>
             {
                 campos = new[] { "txtidpallet", "txtcodebar", "txtsku", "txtseller_sku", "txtidproveedor", "txtcantidad", "txtcostoU" }
                     .Select(n => Ayuda.Campo<TextBox>(d, n).Text).ToArray();
+                tecleo = Record.Exception(() => Ayuda.Campo<TextBox>(d, "txtcantidad").Text = "1.5");
+                Ayuda.Llama(d, "btnActualizar_Click", null, EventArgs.Empty);
                 Ayuda.Campo<TextBox>(d, "txtcantidad").Text = "6";
                 Ayuda.Llama(d, "btnActualizar_Click", null, EventArgs.Empty);
             });
+            Assert.Null(tecleo);
             Assert.Equal(new[] { pallet.ToString(), "N" + u, Convert.ToString(grid.Rows[1].Cells[2].Value), "MKZ-N" + u, "87", "4", "2.5000" }, campos);
-            Assert.Equal("Información: El registro se actualizó con exito", cuadros[1]);
+            Assert.StartsWith("Error: ", cuadros[1]);
+            Assert.Equal("Información: El registro se actualizó con exito", cuadros[2]);
 
             grid.CurrentCell = grid.Rows[0].Cells[1];
             Assert.Contains("Info: El registro se eliminó con exito.", Aplica(frm, "Eliminar Fila"));
             Assert.Equal("N" + u + "|6|15.0000", Detalle(pallet, "codebar, cantidad, costo_total"));
             Assert.Equal("N" + u, Convert.ToString(Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells[3].Value));
+            grid.CurrentCell = grid.Rows[0].Cells[1];
+            Aplica(frm, "Eliminar Fila");
+            Assert.StartsWith("Advertencia: ", Aplica(frm, "Exportar Excel").Last());
+            Assert.Equal("Seleccionar", grid.Columns[0].HeaderText);
             frm.Close();
         }
 

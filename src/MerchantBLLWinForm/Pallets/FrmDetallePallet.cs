@@ -378,6 +378,7 @@ namespace MerchantBLLWinForm
                     if (cmbAlmacen.Text == "CTI Stock") transfer_to_location_id = 398;
                     if (cmbAlmacen.Text == "Sydarex2 Stock") transfer_to_location_id = 430;
                     if (cmbAlmacen.Text == "CTI SCRAP") transfer_to_location_id = 420;
+                    DataGridViewColumn seleccionar = dgvPalletDetail.Columns[0];
 
 
                     try
@@ -459,8 +460,7 @@ namespace MerchantBLLWinForm
                                     {
 
                                         source_to_location_id = Convert.ToInt32(datos.Rows[0]["location_id"].ToString());
-                                        cn.Transfer(Convert.ToInt32(product_id), quantity, 2, idaqui, reference, source_to_location_id, transfer_to_location_id);
-                                        msg = "Transferido Correctamente";
+                                        msg = cn.Transfer(Convert.ToInt32(product_id), quantity, 2, idaqui, reference, source_to_location_id, transfer_to_location_id);
                                         cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
                                     }
                                 }
@@ -566,12 +566,12 @@ namespace MerchantBLLWinForm
                                         {
 
                                             datos = _getLocationFull(9, product_id, quantity);
-                                            cantidad_disponible = Convert.ToInt32(datos.Rows[0]["quantity"].ToString());
+                                            cantidad_disponible = datos.Rows.Count > 0 ? Convert.ToInt32(datos.Rows[0]["quantity"].ToString()) : 0;
 
                                             if (datos == null || datos.Rows.Count == 0 || cantidad_disponible == 0)
                                             {
                                                 datos = _getLocationFull(8, product_id, quantity);
-                                                cantidad_disponible = Convert.ToInt32(datos.Rows[0]["quantity"].ToString());
+                                                cantidad_disponible = datos.Rows.Count > 0 ? Convert.ToInt32(datos.Rows[0]["quantity"].ToString()) : 0;
 
                                                 if (datos.Rows.Count == 0 || cantidad_disponible <= 0)
                                                 {
@@ -615,17 +615,17 @@ namespace MerchantBLLWinForm
                                             Transferencia = true;
                                             datos = _getLocationFull(439, product_id, quantity);
 
-                                            cantidad_disponible = Convert.ToInt32(datos.Rows[0]["quantity"].ToString());
+                                            cantidad_disponible = datos.Rows.Count > 0 ? Convert.ToInt32(datos.Rows[0]["quantity"].ToString()) : 0;
 
                                             if (datos == null || datos.Rows.Count == 0 || cantidad_disponible == 0)
                                             {
                                                 datos = _getLocationFull(7, product_id, quantity);
-                                                cantidad_disponible = Convert.ToInt32(datos.Rows[0]["quantity"].ToString());
+                                                cantidad_disponible = datos.Rows.Count > 0 ? Convert.ToInt32(datos.Rows[0]["quantity"].ToString()) : 0;
 
                                                 if (datos == null || datos.Rows.Count == 0 || cantidad_disponible == 0)
                                                 {
                                                     datos = _getLocationFull(6, product_id, quantity);
-                                                    cantidad_disponible = Convert.ToInt32(datos.Rows[0]["quantity"].ToString());
+                                                    cantidad_disponible = datos.Rows.Count > 0 ? Convert.ToInt32(datos.Rows[0]["quantity"].ToString()) : 0;
 
                                                     if (datos.Rows.Count == 0 || cantidad_disponible <= 0)
                                                     {
@@ -659,12 +659,12 @@ namespace MerchantBLLWinForm
                                         if (datos == null || datos.Rows.Count == 0 || cantidad_disponible == 0)
                                         {
                                             datos = _getLocationFull(7, product_id, quantity);
-                                            cantidad_disponible = Convert.ToInt32(datos.Rows[0]["quantity"].ToString());
+                                            cantidad_disponible = datos.Rows.Count > 0 ? Convert.ToInt32(datos.Rows[0]["quantity"].ToString()) : 0;
 
                                             if (datos == null || datos.Rows.Count == 0 || cantidad_disponible == 0)
                                             {
                                                 datos = _getLocationFull(6, product_id, quantity);
-                                                cantidad_disponible = Convert.ToInt32(datos.Rows[0]["quantity"].ToString());
+                                                cantidad_disponible = datos.Rows.Count > 0 ? Convert.ToInt32(datos.Rows[0]["quantity"].ToString()) : 0;
 
                                                 if (datos.Rows.Count == 0 || cantidad_disponible <= 0)
                                                 {
@@ -794,6 +794,8 @@ namespace MerchantBLLWinForm
                     {
                         msg = ex.Message;
                         cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                        if (!dgvPalletDetail.Columns.Contains(seleccionar)) dgvPalletDetail.Columns.Insert(0, seleccionar);
+                        Microsoft.VisualBasic.Interaction.MsgBox(msg, Microsoft.VisualBasic.MsgBoxStyle.Exclamation, "Advertencia");
                     }
                   
                 }
