@@ -80,7 +80,7 @@ SELECT warehouse_id, reference FROM warehouse WHERE active=1 AND warehouse_type_
 				wbEspera.Visible = true;
 				gridDevoluciones.Visible = false;
 
-				bwSincroniza.RunWorkerAsync();
+				bwSincroniza.RunWorkerAsync(new string[] { BatchTxt.Text, CarrierListCB.Text });
 			}
 		}
 
@@ -265,7 +265,7 @@ SELECT warehouse_id, reference FROM warehouse WHERE active=1 AND warehouse_type_
 				}
 
 
-				if (dt_syncInfo.Rows.Count > 0 || dt_syncInfo != null)
+				if (dt_syncInfo.Rows.Count > 0 && dt_syncInfo != null)
 				{
 					if (id_return != "")
 					{
@@ -330,8 +330,8 @@ SELECT warehouse_id, reference FROM warehouse WHERE active=1 AND warehouse_type_
 
 		private void bwSincroniza_DoWork(object sender, DoWorkEventArgs e)
 		{
-			string batch = BatchTxt.Text;
-			string carrier = CarrierListCB.Text;
+			string batch = ((string[])e.Argument)[0];
+			string carrier = ((string[])e.Argument)[1];
 
 			clsConexion conn = new clsConexion();
 
@@ -452,7 +452,7 @@ SELECT warehouse_id, reference FROM warehouse WHERE active=1 AND warehouse_type_
 			this.gridDevoluciones.MasterTemplate.AllowEditRow = false;
 			this.gridDevoluciones.MasterTemplate.AutoGenerateColumns = false;
 			this.gridDevoluciones.MasterTemplate.AutoSizeColumnsMode = Telerik.WinControls.UI.GridViewAutoSizeColumnsMode.Fill;
-			gridViewTextBoxColumn1.FieldName = "carrier_name";
+			gridViewTextBoxColumn1.FieldName = "tracking_number";
 			gridViewTextBoxColumn1.HeaderText = "Tracking number";
 			gridViewTextBoxColumn1.Name = "carrier_name";
 			gridViewTextBoxColumn1.ReadOnly = true;

@@ -223,7 +223,7 @@ namespace MerchantBLLWinForm
             this.gridDevoluciones.MasterTemplate.AllowEditRow = false;
             this.gridDevoluciones.MasterTemplate.AutoGenerateColumns = false;
             this.gridDevoluciones.MasterTemplate.AutoSizeColumnsMode = Telerik.WinControls.UI.GridViewAutoSizeColumnsMode.Fill;
-            gridViewTextBoxColumn1.FieldName = "carrier_name";
+            gridViewTextBoxColumn1.FieldName = "tracking_number";
             gridViewTextBoxColumn1.HeaderText = "Tracking number";
             gridViewTextBoxColumn1.Name = "l";
             gridViewTextBoxColumn1.ReadOnly = true;

@@ -201,7 +201,7 @@ namespace MerchantBLLWinForm
             wbEspera.StartWaiting();
             wbEspera.Visible = true;
             gridDevoluciones.Visible = false;
-            bwSincroniza.RunWorkerAsync();
+            bwSincroniza.RunWorkerAsync(new string[] { BatchTxt.Text, CarrierListCB.Text });
         }
 
         private bool _validTrackingNumber(object tracking_number)
@@ -271,7 +271,7 @@ namespace MerchantBLLWinForm
                     var_code_product = "";
                 }
 
-                if (dt2.Rows.Count > 0 || dt2 != null)
+                if (dt2.Rows.Count > 0 && dt2 != null)
                 {
                     if (var_code_product != "")
                     {
@@ -331,8 +331,8 @@ namespace MerchantBLLWinForm
 
         private void bwSincroniza_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            string var_batch = BatchTxt.Text;
-            string var_Paqueteria = CarrierListCB.Text;
+            string var_batch = ((string[])e.Argument)[0];
+            string var_Paqueteria = ((string[])e.Argument)[1];
 
             clsConexion objConexion = new clsConexion();
             objConexion.EjecutaConsulta("SP_ReturnManifest", new MySqlParameter[] { new MySqlParameter("in_batch", var_batch) }, CommandType.StoredProcedure);
