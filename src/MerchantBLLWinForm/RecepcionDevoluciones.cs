@@ -197,7 +197,7 @@ namespace MerchantBLLWinForm
                 var hasta = this.dtFin.Value.ToString("yyyy-MM-dd");
                 var paqueterias = this.lstPaqueteria.SelectedItems.Cast<RadListDataItem>().Aggregate(
                     string.Empty, (current, item) => current + item["carrier_id"]?.ToString() + ",");
-                paqueterias = paqueterias.Substring(0, paqueterias.Length - 1);
+                paqueterias = paqueterias.TrimEnd(',');
                 var batch = this.SearchTxt.Text;
 
                 var query = "SELECT" +
@@ -210,7 +210,7 @@ namespace MerchantBLLWinForm
                     "\r\n	                    d.user_name," +
                     "\r\n	                    COUNT( a.trackingnumber_return ) AS total," +
                     "\r\n	                    ( SELECT x.date_created FROM return_manifest AS x WHERE x.batch = a.batch ORDER BY x.date_created DESC LIMIT 1 ) AS date_created," +
-                    "\r\n	                    ( SELECT x.date_sync FROM return_manifest AS x WHERE x.batch = a.batch AND ( x.id_return <> 0 OR x.id_return IS NOT NULL ) ORDER BY x.date_sync DESC LIMIT 1 ) AS date_sync," +
+                    "\r\n	                    ( SELECT x.date_sync FROM return_manifest AS x WHERE x.batch = a.batch AND ( x.id_return <> 0 AND x.id_return IS NOT NULL ) ORDER BY x.date_sync DESC LIMIT 1 ) AS date_sync," +
                     "\r\n	                    (" +
                     "\r\n	                    SELECT" +
                     "\r\n		                    COUNT( x.trackingnumber_return )" +
@@ -218,7 +218,7 @@ namespace MerchantBLLWinForm
                     "\r\n		                    return_manifest AS x" +
                     "\r\n	                    WHERE" +
                     "\r\n		                    x.batch = a.batch" +
-                    "\r\n		                    AND ( x.id_return <> 0 OR x.id_return IS NOT NULL )" +
+                    "\r\n		                    AND ( x.id_return <> 0 AND x.id_return IS NOT NULL )" +
                     "\r\n	                    ORDER BY" +
                     "\r\n		                    x.date_sync DESC" +
                     "\r\n		                    LIMIT 1" +
@@ -287,7 +287,7 @@ namespace MerchantBLLWinForm
                 var hasta = this.dtFin.Value.ToString("yyyy-MM-dd");
                 var paqueterias = this.lstPaqueteria.SelectedItems.Cast<RadListDataItem>().Aggregate(
                     string.Empty, (current, item) => current + item["carrier_id"]?.ToString() + ",");
-                paqueterias = paqueterias.Substring(0, paqueterias.Length - 1);
+                paqueterias = paqueterias.TrimEnd(',');
                 var batch = this.SearchTxt.Text;
 
                 var query = "SELECT" +
@@ -355,7 +355,7 @@ namespace MerchantBLLWinForm
                     hasta = this.dtFin.Value.ToString("yyyy-MM-dd");
                     paqueterias = this.lstPaqueteria.SelectedItems.Cast<RadListDataItem>().Aggregate(
                         string.Empty, (current, item) => current + item["carrier_id"]?.ToString() + ",");
-                    paqueterias = paqueterias.Substring(0, paqueterias.Length - 1);
+                    paqueterias = paqueterias.TrimEnd(',');
 
                     query = "SELECT" +
                        "\r\n	                    b.carrier_name," +
@@ -367,7 +367,7 @@ namespace MerchantBLLWinForm
                        "\r\n	                    d.user_name," +
                        "\r\n	                    COUNT( a.trackingnumber_return ) AS total," +
                        "\r\n	                    ( SELECT x.date_created FROM return_manifest AS x WHERE x.batch = a.batch ORDER BY x.date_created DESC LIMIT 1 ) AS date_created," +
-                       "\r\n	                    ( SELECT x.date_sync FROM return_manifest AS x WHERE x.batch = a.batch AND ( x.id_return <> 0 OR x.id_return IS NOT NULL ) ORDER BY x.date_sync DESC LIMIT 1 ) AS date_sync," +
+                       "\r\n	                    ( SELECT x.date_sync FROM return_manifest AS x WHERE x.batch = a.batch AND ( x.id_return <> 0 AND x.id_return IS NOT NULL ) ORDER BY x.date_sync DESC LIMIT 1 ) AS date_sync," +
                        "\r\n	                    (" +
                        "\r\n	                    SELECT" +
                        "\r\n		                    COUNT( x.trackingnumber_return )" +
@@ -375,7 +375,7 @@ namespace MerchantBLLWinForm
                        "\r\n		                    return_manifest AS x" +
                        "\r\n	                    WHERE" +
                        "\r\n		                    x.batch = a.batch" +
-                       "\r\n		                    AND ( x.id_return <> 0 OR x.id_return IS NOT NULL )" +
+                       "\r\n		                    AND ( x.id_return <> 0 AND x.id_return IS NOT NULL )" +
                        "\r\n	                    ORDER BY" +
                        "\r\n		                    x.date_sync DESC" +
                        "\r\n		                    LIMIT 1" +
@@ -386,7 +386,7 @@ namespace MerchantBLLWinForm
                        "\r\n                                            SELECT COUNT(x.trackingnumber_return) " +
                        "\r\n                                            FROM return_manifest AS x " +
                        "\r\n                                            WHERE x.batch = a.batch " +
-                       "\r\n                                            AND (x.id_return <> 0 OR x.id_return IS NOT NULL) " +
+                       "\r\n                                            AND (x.id_return <> 0 AND x.id_return IS NOT NULL) " +
                        "\r\n                                            ORDER BY x.date_sync DESC " +
                        "\r\n                                            LIMIT 1" +
                        "\r\n                                        ) = COUNT(a.trackingnumber_return)" +
@@ -521,7 +521,7 @@ namespace MerchantBLLWinForm
             {
                 if (itemrow.Cells["chk"].Value != null && (bool)itemrow.Cells["chk"].Value)
                 {
-                    this.wbEspera.Text = "procesando batch " + itemrow.Cells["batch"].Value.ToString();
+                    this.Invoke((Action)(() => this.wbEspera.Text = "procesando batch " + itemrow.Cells["batch"].Value.ToString()));
 
                     var conexion = new clsConexion();
                     conexion.EjecutaConsulta("SP_ReturnManifest", new[]
@@ -534,7 +534,7 @@ namespace MerchantBLLWinForm
 
                 }
             }
-            this.wbEspera.Text = "";
+            this.Invoke((Action)(() => this.wbEspera.Text = ""));
         }
 
         private void bwSincroniza_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -554,6 +554,7 @@ namespace MerchantBLLWinForm
             {
                 RadMessageBox.ShowInTaskbar = true;
                 RadMessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, RadMessageIcon.Error);
+                this.cmdBuscar_Click(sender, null);
             }
             finally
             {

@@ -89,6 +89,7 @@ namespace MerchantBLLWinForm.Tests
             string batch = "B" + Ayuda.Unico(12), guia = Ayuda.Unico(22);
             Escanea(batch, guia, CreaDevolucion(guia));
             Escanea(batch, Ayuda.Unico(22), null);
+            Escanea(batch, Ayuda.Unico(22), 0);
             Principal principal = new Principal();
             principal.Show();
             RecepcionDevoluciones frm = AbreBatches(principal);
@@ -96,7 +97,7 @@ namespace MerchantBLLWinForm.Tests
             Assert.Empty(Busca(frm, batch));
 
             GridViewRowInfo fila = Assert.Single(Grid(frm, "gridDevoluciones").Rows);
-            Assert.Equal(new object[] { batch, "CARS", "CTI", 2L, 1L },
+            Assert.Equal(new object[] { batch, "CARS", "CTI", 3L, 1L },
                 new[] { "batch", "carrier_name", "warehouse_name", "total", "total_sync" }.Select(c => fila.Cells[c].Value));
             Assert.Equal("1 registros.", frm.grpDevoluciones.Text);
             principal.Close();
@@ -148,11 +149,18 @@ namespace MerchantBLLWinForm.Tests
             grid.Rows.Single(r => r.Cells["batch"].Value.Equals(batch)).Cells["chk"].Value = true;
 
             frm.cmbAccion.SelectedIndex = 1;
-            List<string> cuadros = Ayuda.Responder(DialogResult.Yes, () =>
+            // Como Windows bajo el depurador: tocar un control desde el hilo del BackgroundWorker lanza una excepcion.
+            Control.CheckForIllegalCrossThreadCalls = true;
+            List<string> cuadros;
+            try
             {
-                frm.cmdAplicar.PerformClick();
-                Ayuda.Esperar(() => frm.GroupBox1.Enabled && grid.Visible && grid.Rows.Any(r => r.Cells["total_sync"].Value.Equals(1L)));
-            });
+                cuadros = Ayuda.Responder(DialogResult.Yes, () =>
+                {
+                    frm.cmdAplicar.PerformClick();
+                    Ayuda.Esperar(() => frm.GroupBox1.Enabled && grid.Visible && grid.Rows.Any(r => r.Cells["total_sync"].Value.Equals(1L)));
+                });
+            }
+            finally { Control.CheckForIllegalCrossThreadCalls = false; }
 
             Assert.Equal(new[] { "Realizar cambio masivo: Esta a punto de hacer un cambio masivo en Merchant, ¿Desea continuar?", "Aviso: El proceso termino con exito." }, cuadros);
             Assert.Equal(idReturn, Manifiesto("id_return", guia));
