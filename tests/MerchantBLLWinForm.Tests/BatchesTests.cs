@@ -30,6 +30,13 @@ namespace MerchantBLLWinForm.Tests
                 P("@so", pedido), P("@p", producto), P("@st", estatus), P("@g", guia)));
         }
 
+        // La linea de la devolucion se queda sin producto.
+        static int SinProducto(int idReturn)
+        {
+            Ayuda.Escalar("UPDATE return_detail SET product_id = NULL WHERE id_return=@id", P("@id", idReturn));
+            return idReturn;
+        }
+
         static void Escanea(string batch, string guia, int? idReturn, int almacen = 34, int paqueteria = 7)
         {
             Ayuda.Escalar(@"INSERT INTO return_manifest (batch, carrier_id, warehouse_id, user_id, trackingnumber_return, id_return, date_sync)
@@ -248,19 +255,20 @@ namespace MerchantBLLWinForm.Tests
         [Fact]
         public void LasAccionesEditanBorranEIngresanAInventarioLasGuiasMarcadas()
         {
-            string batch = "A" + Ayuda.Unico(12), dao = Ayuda.Unico(22), otro = Ayuda.Unico(22), borrar = Ayuda.Unico(22), cerrada = Ayuda.Unico(22);
-            int idDao = CreaDevolucion(dao, 86), idOtro = CreaDevolucion(otro, 87);
+            string batch = "A" + Ayuda.Unico(12), dao = Ayuda.Unico(22), otro = Ayuda.Unico(22), borrar = Ayuda.Unico(22), cerrada = Ayuda.Unico(22), sinProducto = Ayuda.Unico(22);
+            int idDao = CreaDevolucion(dao, 86), idOtro = CreaDevolucion(otro, 87), idSinProducto = SinProducto(CreaDevolucion(sinProducto));
             Escanea(batch, dao, idDao);
             Escanea(batch, otro, idOtro);
             Escanea(batch, borrar, null);
             Escanea(batch, cerrada, CreaDevolucion(cerrada, 87, 5));
+            Escanea(batch, sinProducto, idSinProducto);
             DetalleEmbarque detalle = AbreDetalle(batch);
 
             Assert.Equal("Ingreso Inventario: Proceso termiando correctamente.", Aplica(detalle, "IngresarInventario").Last());
             Assert.Equal(0L, Ayuda.Escalar("SELECT COUNT(*) FROM stock_move WHERE comments IN (@a, @b)", P("@a", idDao), P("@b", idOtro)));
 
-            Marca(detalle, dao, otro);
-            Aplica(detalle, "IngresarInventario");
+            Marca(detalle, dao, otro, borrar);
+            Assert.Equal("Ingreso Inventario: Proceso termiando correctamente.", Aplica(detalle, "IngresarInventario").Last());
             foreach (var caso in new[] { new { id = idDao, ubicacion = 416 }, new { id = idOtro, ubicacion = 436 } })
             {
                 Assert.Equal("18,2,5,2", Ayuda.Escalar("SELECT CONCAT_WS(',', source_location_id, quantity, move_type_id, status_id) FROM stock_move WHERE comments=@c AND destination_location_id=@u", P("@c", caso.id), P("@u", caso.ubicacion)));
@@ -272,6 +280,10 @@ namespace MerchantBLLWinForm.Tests
 
             Marca(detalle, cerrada);
             Assert.Contains("no se puede ingresar, porque ya esta en inventario.", Aplica(detalle, "IngresarInventario").Last());
+            Ayuda.Llama(detalle, "linkLabel2_LinkClicked", null, null);
+            Marca(detalle, sinProducto);
+            Assert.StartsWith("Error: La devolucion " + idSinProducto + " no se pudo ingresar a inventario.", Aplica(detalle, "IngresarInventario").Last());
+            Assert.Equal(2, Ayuda.Escalar("SELECT status_id FROM return_header WHERE id_return=@id", P("@id", idSinProducto)));
             Marca(detalle, dao);
             Assert.Contains("no se puede eliminar, porque ya esta en inventario.", Aplica(detalle, "Borrar").Last());
             Ayuda.Llama(detalle, "linkLabel2_LinkClicked", null, null);
@@ -283,8 +295,8 @@ namespace MerchantBLLWinForm.Tests
             Marca(detalle, borrar + "X");
             Aplica(detalle, "Borrar");
             Assert.Null(Manifiesto("batch", borrar + "X"));
-            Assert.Equal(3, Grid(detalle, "gridEmbarque").Rows.Count);
-            Assert.Equal(new[] { "3", "0" }, new[] { Texto(detalle, "txtTotalSync"), Texto(detalle, "txtTotalNoSync") });
+            Assert.Equal(4, Grid(detalle, "gridEmbarque").Rows.Count);
+            Assert.Equal(new[] { "4", "0" }, new[] { Texto(detalle, "txtTotalSync"), Texto(detalle, "txtTotalNoSync") });
             detalle.Close();
         }
 
@@ -313,6 +325,8 @@ namespace MerchantBLLWinForm.Tests
             Assert.Contains(guia, pdf);
             Assert.Contains(tarde, pdf);
             Assert.DoesNotContain("RMID", pdf);
+            using (new FileStream("C:\\MerchantExport\\Detalle Recepcion_" + batch + ".pdf", FileMode.Open, FileAccess.Read, FileShare.None))
+                Assert.IsType<IOException>(Assert.Throws<TargetInvocationException>(() => Ayuda.Llama(detalle, "btnExportPDF_Click", null, EventArgs.Empty)).InnerException);
             Assert.Equal(columnas, Grid(detalle, "gridEmbarque").Columns.Select(c => c.Name));
             Assert.Empty(Lee(detalle, guia));
             Assert.Equal(true, Fila(detalle, guia).Cells[0].Value);

@@ -278,9 +278,9 @@ namespace MerchantBLLWinForm
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                System.Windows.MessageBox.Show(ex.Message, "Error", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+                throw;
             }
         }
 
@@ -435,6 +435,7 @@ namespace MerchantBLLWinForm
                                     else
                                     {
                                         DataRowView rowView = (DataRowView)row.DataBoundItem;
+                                        if (row.Cells["Dev_ID"].Value.ToString() == "") continue; // guia sin devolucion: nada que ingresar
                                         dev_id_loop = int.Parse(row.Cells["Dev_ID"].Value.ToString());
                                         var sku_id = row.Cells["SKU"].Value;
                                         var quantity = int.Parse(row.Cells["Cantidad"].Value.ToString());
@@ -462,7 +463,8 @@ namespace MerchantBLLWinForm
                                                 {
                                                     foreach (DataRow component in product_componets.Rows)
                                                     {
-                                                        ProductStockUpdate(component["product_id"].ToString(), (int.Parse(component["quantity"].ToString()) * quantity), 5 /*Entrada*/, sale_order_id, dev_id_loop.ToString(), 18 /*Devolucion*/, location_id_dest);
+                                                        if (!ProductStockUpdate(component["product_id"].ToString(), (int.Parse(component["quantity"].ToString()) * quantity), 5 /*Entrada*/, sale_order_id, dev_id_loop.ToString(), 18 /*Devolucion*/, location_id_dest))
+                                                            throw new Exception("La devolucion " + dev_id_loop + " no se pudo ingresar a inventario.");
                                                     }
                                                     conectar.EjecutaConsulta("UPDATE return_detail SET location_id = @location_id WHERE id_return = @id_return",
                                                             new MySqlParameter[] { new MySqlParameter("@location_id", location_id_dest), new MySqlParameter("@id_return", dev_id_loop) },
@@ -471,6 +473,7 @@ namespace MerchantBLLWinForm
                                                     InsertReturnTracking(5 /*Cerrada*/, dev_id_loop, User_ID);
                                                 }
                                             }
+                                            else throw new Exception("No se encontraron componentes");
 
                                         }
                                         else
@@ -478,7 +481,8 @@ namespace MerchantBLLWinForm
                                             conectar.EjecutaConsulta("UPDATE return_detail SET location_id = @location_id WHERE id_return = @id_return",
                                                     new MySqlParameter[] { new MySqlParameter("@location_id", location_id_dest), new MySqlParameter("@id_return", dev_id_loop) },
                                                     System.Data.CommandType.Text);
-                                            ProductStockUpdate(sku_id, quantity, 5 /*Entrada*/, sale_order_id, dev_id_loop.ToString(), 18 /*Devolucion*/, location_id_dest);
+                                            if (!ProductStockUpdate(sku_id, quantity, 5 /*Entrada*/, sale_order_id, dev_id_loop.ToString(), 18 /*Devolucion*/, location_id_dest))
+                                                throw new Exception("La devolucion " + dev_id_loop + " no se pudo ingresar a inventario.");
                                             UpdReturnStatus(5 /*Cerrada*/, dev_id_loop);
                                             InsertReturnTracking(5 /*Cerrada*/, dev_id_loop, User_ID);
                                         }
@@ -534,7 +538,7 @@ namespace MerchantBLLWinForm
 
                 int cantidad = quantity;
 
-                AddStockMove(User_ID, product_id, source_location_id, destination_location_id, status_id, move_type, source_id, cantidad, comments);
+                if (!AddStockMove(User_ID, product_id, source_location_id, destination_location_id, status_id, move_type, source_id, cantidad, comments)) return false;
 
                 return true;
 
@@ -970,72 +974,78 @@ namespace MerchantBLLWinForm
         public void ExportarPDF(Telerik.WinControls.UI.RadGridView dgw)
         {
             List<Telerik.WinControls.UI.GridViewDataColumn> columnas = dgw.Columns.ToList();
-            dgw.Columns.RemoveAt(0);
-
-            dgw.Columns.Remove("batch");
-            dgw.Columns.Remove("FechaSync");
-            dgw.Columns.Remove("MotivoDevolucion");
-            dgw.Columns.Remove("RMID");
-
-            iTextSharp.text.pdf.BaseFont Helvetica = iTextSharp.text.pdf.BaseFont.CreateFont("Helvetica", "Cp1250", true);
-            var pdfTable = new iTextSharp.text.pdf.PdfPTable(dgw.ColumnCount);
-            pdfTable.DefaultCell.Padding = 3;
-            pdfTable.WidthPercentage = 100;
-            pdfTable.HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT;
-            pdfTable.DefaultCell.BorderWidth = 1;
-
-            iTextSharp.text.Font times7 = iTextSharp.text.FontFactory.GetFont("Arial", 10);
-            iTextSharp.text.Font times = iTextSharp.text.FontFactory.GetFont("Arial", 8);
-
-            foreach (Telerik.WinControls.UI.GridViewColumn item in dgw.Columns)
+            try
             {
-                iTextSharp.text.pdf.PdfPCell celdas = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(item.HeaderText, times7));
-                celdas.BackgroundColor = new iTextSharp.text.BaseColor(240, 240, 240);
-                pdfTable.AddCell(celdas);
-            }
-            foreach (Telerik.WinControls.UI.GridViewRowInfo fila in dgw.Rows)
-            {
-                foreach (Telerik.WinControls.UI.GridViewCellInfo celd in fila.Cells)
+                dgw.Columns.RemoveAt(0);
+
+                dgw.Columns.Remove("batch");
+                dgw.Columns.Remove("FechaSync");
+                dgw.Columns.Remove("MotivoDevolucion");
+                dgw.Columns.Remove("RMID");
+
+                iTextSharp.text.pdf.BaseFont Helvetica = iTextSharp.text.pdf.BaseFont.CreateFont("Helvetica", "Cp1250", true);
+                var pdfTable = new iTextSharp.text.pdf.PdfPTable(dgw.ColumnCount);
+                pdfTable.DefaultCell.Padding = 3;
+                pdfTable.WidthPercentage = 100;
+                pdfTable.HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT;
+                pdfTable.DefaultCell.BorderWidth = 1;
+
+                iTextSharp.text.Font times7 = iTextSharp.text.FontFactory.GetFont("Arial", 10);
+                iTextSharp.text.Font times = iTextSharp.text.FontFactory.GetFont("Arial", 8);
+
+                foreach (Telerik.WinControls.UI.GridViewColumn item in dgw.Columns)
                 {
-                    try
+                    iTextSharp.text.pdf.PdfPCell celdas = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(item.HeaderText, times7));
+                    celdas.BackgroundColor = new iTextSharp.text.BaseColor(240, 240, 240);
+                    pdfTable.AddCell(celdas);
+                }
+                foreach (Telerik.WinControls.UI.GridViewRowInfo fila in dgw.Rows)
+                {
+                    foreach (Telerik.WinControls.UI.GridViewCellInfo celd in fila.Cells)
                     {
-                        string word = "";
-
-                        if (celd.Value == null)
+                        try
                         {
-                            word = "";
+                            string word = "";
+
+                            if (celd.Value == null)
+                            {
+                                word = "";
+                            }
+                            else
+                            {
+                                word = celd.Value.ToString();
+                            }
+
+                            pdfTable.AddCell(new iTextSharp.text.Phrase(word, times));
                         }
-                        else
+                        catch
                         {
-                            word = celd.Value.ToString();
+
                         }
-
-                        pdfTable.AddCell(new iTextSharp.text.Phrase(word, times));
-                    }
-                    catch
-                    {
-
                     }
                 }
-            }
-            string folserver = @"C:\MerchantExport\";
-            if (!System.IO.Directory.Exists(folserver))
-            {
-                System.IO.Directory.CreateDirectory(folserver);
-            }
+                string folserver = @"C:\MerchantExport\";
+                if (!System.IO.Directory.Exists(folserver))
+                {
+                    System.IO.Directory.CreateDirectory(folserver);
+                }
 
-            using (var stream = new System.IO.FileStream(folserver + "Detalle Recepcion_" + Batch.ToString() + ".pdf", System.IO.FileMode.Create))
-            {
-                iTextSharp.text.Document pdfDoc = new iTextSharp.text.Document(iTextSharp.text.PageSize.Letter.Rotate(), 30.0f, 20.0f, 50f, 40f);
+                using (var stream = new System.IO.FileStream(folserver + "Detalle Recepcion_" + Batch.ToString() + ".pdf", System.IO.FileMode.Create))
+                {
+                    iTextSharp.text.Document pdfDoc = new iTextSharp.text.Document(iTextSharp.text.PageSize.Letter.Rotate(), 30.0f, 20.0f, 50f, 40f);
 
-                iTextSharp.text.pdf.PdfWriter writer = iTextSharp.text.pdf.PdfWriter.GetInstance(pdfDoc, stream);
-                writer.PageEvent = new Clases.HeaderFoterDetail("", "", "", Batch.ToString(), "");
-                pdfDoc.Open();
-                pdfDoc.Add(pdfTable);
-                pdfDoc.Close();
-                stream.Close();
+                    iTextSharp.text.pdf.PdfWriter writer = iTextSharp.text.pdf.PdfWriter.GetInstance(pdfDoc, stream);
+                    writer.PageEvent = new Clases.HeaderFoterDetail("", "", "", Batch.ToString(), "");
+                    pdfDoc.Open();
+                    pdfDoc.Add(pdfTable);
+                    pdfDoc.Close();
+                    stream.Close();
+                }
             }
-            for (int i = 0; i < columnas.Count; i++) if (!dgw.Columns.Contains(columnas[i])) dgw.Columns.Insert(i, columnas[i]);
+            finally
+            {
+                for (int i = 0; i < columnas.Count; i++) if (!dgw.Columns.Contains(columnas[i])) dgw.Columns.Insert(i, columnas[i]);
+            }
 
             System.Diagnostics.Process.Start(@"C:\MerchantExport");
         }
