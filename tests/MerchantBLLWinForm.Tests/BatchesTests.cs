@@ -69,24 +69,24 @@ namespace MerchantBLLWinForm.Tests
             return detalle;
         }
 
-        static List<string> Aplica(DetalleEmbarque detalle, string accion, DialogResult respuesta = DialogResult.Yes)
+        static List<string> Aplica(Form detalle, string accion, DialogResult respuesta = DialogResult.Yes)
         {
             Ayuda.Campo<ComboBox>(detalle, "cbAction").SelectedItem = accion;
             return Ayuda.Responder(respuesta, () => Ayuda.Campo<Button>(detalle, "button1").PerformClick());
         }
 
-        static List<string> Lee(DetalleEmbarque detalle, string guia, DialogResult respuesta = DialogResult.Yes)
+        static List<string> Lee(Form detalle, string guia, DialogResult respuesta = DialogResult.Yes)
         {
             Ayuda.Campo<TextBox>(detalle, "txtTrackingNumber").Text = guia;
             return Ayuda.Responder(respuesta, () => Ayuda.Llama(detalle, "txtTrackingNumber_KeyPress", null, new KeyPressEventArgs((char)13)));
         }
 
-        static GridViewRowInfo Fila(DetalleEmbarque detalle, string guia)
+        static GridViewRowInfo Fila(Form detalle, string guia)
         {
             return Grid(detalle, "gridEmbarque").Rows.Single(r => r.Cells["NoGuia"].Value.Equals(guia));
         }
 
-        static void Marca(DetalleEmbarque detalle, params string[] guias) { foreach (string g in guias) Fila(detalle, g).Cells[0].Value = true; }
+        static void Marca(Form detalle, params string[] guias) { foreach (string g in guias) Fila(detalle, g).Cells[0].Value = true; }
 
         static string Texto(DetalleEmbarque detalle, string control) { return Ayuda.Campo<Control>(detalle, control).Text; }
 
@@ -346,10 +346,37 @@ namespace MerchantBLLWinForm.Tests
         }
 
         // El clic exporta; abrir la carpeta con el shell (Process.Start) falla donde no hay explorador de archivos.
-        static void Exporta(DetalleEmbarque detalle, string boton)
+        static void Exporta(Form detalle, string boton)
         {
             try { Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(detalle, boton, null, EventArgs.Empty)); }
             catch (TargetInvocationException e) when (e.InnerException is System.ComponentModel.Win32Exception) { }
+        }
+
+        // DetailSyncReturns, la otra pantalla de detalle del batch.
+        [Fact]
+        public void ElDetalleDeSincronizacionExportaEIngresaAInventario()
+        {
+            string batch = "R" + Ayuda.Unico(12), guia = Ayuda.Unico(22), pendiente = Ayuda.Unico(22), sinProducto = Ayuda.Unico(22);
+            int idReturn = CreaDevolucion(guia), idSinProducto = SinProducto(CreaDevolucion(sinProducto));
+            Escanea(batch, guia, idReturn);
+            Escanea(batch, pendiente, null);
+            Escanea(batch, sinProducto, idSinProducto);
+            DetailSyncReturns detalle = new DetailSyncReturns { Batch = batch, CarrierName = "CARS", carrier_id = 7, User_ID = 1 };
+            detalle.Show();
+            string[] columnas = Grid(detalle, "gridEmbarque").Columns.Select(c => c.Name).ToArray();
+
+            Exporta(detalle, "btnExportPDF_Click");
+            Assert.Equal(columnas, Grid(detalle, "gridEmbarque").Columns.Select(c => c.Name));
+            Assert.Empty(Lee(detalle, guia));
+            Marca(detalle, pendiente);
+            Assert.Equal("Ingreso Inventario: Proceso termiando correctamente.", Aplica(detalle, "IngresarInventario").Last());
+            Assert.Equal(5, Ayuda.Escalar("SELECT status_id FROM return_header WHERE id_return=@id", P("@id", idReturn)));
+
+            Ayuda.Llama(detalle, "linkLabel2_LinkClicked", null, null);
+            Marca(detalle, sinProducto);
+            Assert.StartsWith("Error: La devolucion " + idSinProducto + " no se pudo ingresar a inventario.", Aplica(detalle, "IngresarInventario").Last());
+            Assert.Equal(2, Ayuda.Escalar("SELECT status_id FROM return_header WHERE id_return=@id", P("@id", idSinProducto)));
+            detalle.Close();
         }
 
         [Fact]

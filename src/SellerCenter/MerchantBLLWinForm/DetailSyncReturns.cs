@@ -272,9 +272,9 @@ namespace MerchantBLLWinForm
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                System.Windows.MessageBox.Show(ex.Message, "Error", MessageBoxButton.OK, MessageBoxImage.Hand);
+                throw;
             }
 
         }
@@ -469,6 +469,7 @@ namespace MerchantBLLWinForm
                                         var dr = (DataRowView)item.DataBoundItem;
 
 
+                                        if (item.Cells["Dev_ID"].Value.ToString() == "") continue; // guia sin devolucion: nada que ingresar
                                         var_id_return = int.Parse(item.Cells["Dev_ID"].Value.ToString());
                                         var product_id = item.Cells["SKU"].Value;
                                         int quantity_to_insert = int.Parse(item.Cells["Cantidad"].Value.ToString());
@@ -500,12 +501,13 @@ namespace MerchantBLLWinForm
 
                                                     foreach (DataRow row in dt.Rows)
                                                     {
-                                                        if (!_HasStockMove(sale_order_id, row["product_id"].ToString(), var_id_return.ToString()))
+                                                        if (!_HasStockMove(sale_order_id, row["product_id"].ToString(), var_id_return.ToString() + "," + tracking_number))
                                                         {
                                                             throw new Exception("La devolucion " + var_id_return.ToString() + " no se puede ingresar, porque ya tiene un movimiento de devolucion registrado en traza.");
                                                         }
 
-                                                        ProductStockUpdate(row["product_id"].ToString(), int.Parse(row["quantity"].ToString()) * quantity_to_insert, 5, sale_order_id, var_id_return.ToString() + "," + tracking_number, 18, location_to_insert);
+                                                        if (!ProductStockUpdate(row["product_id"].ToString(), int.Parse(row["quantity"].ToString()) * quantity_to_insert, 5, sale_order_id, var_id_return.ToString() + "," + tracking_number, 18, location_to_insert))
+                                                            throw new Exception("La devolucion " + var_id_return.ToString() + " no se pudo ingresar a inventario.");
 
 
                                                     }
@@ -517,17 +519,19 @@ namespace MerchantBLLWinForm
 
 
                                             }
+                                            else throw new Exception("No se encontraron componentes");
 
                                         }
                                         else
                                         {
 
-                                            if (!_HasStockMove(sale_order_id, product_id.ToString(), var_id_return.ToString()))
+                                            if (!_HasStockMove(sale_order_id, product_id.ToString(), var_id_return.ToString() + "," + tracking_number))
                                             {
                                                 throw new Exception("La devolucion " + var_id_return.ToString() + " no se puede ingresar, porque ya tiene un movimiento de devolucion registrado en traza.");
                                             }
 
-                                            ProductStockUpdate(product_id, quantity_to_insert, 5, sale_order_id, var_id_return.ToString() + "," + tracking_number, 18, location_to_insert);
+                                            if (!ProductStockUpdate(product_id, quantity_to_insert, 5, sale_order_id, var_id_return.ToString() + "," + tracking_number, 18, location_to_insert))
+                                                throw new Exception("La devolucion " + var_id_return.ToString() + " no se pudo ingresar a inventario.");
 
                                             UpdReturnStatus(5, var_id_return);
                                             InsertReturnTracking(5, var_id_return, User_ID);
@@ -634,7 +638,7 @@ namespace MerchantBLLWinForm
                 int assignedQantity = quantity;
 
 
-                AddStockMove(User_ID, product_id, source_location_id, destination_location_id, var_status_id, move_type, source_id, assignedQantity, comments);
+                if (!AddStockMove(User_ID, product_id, source_location_id, destination_location_id, var_status_id, move_type, source_id, assignedQantity, comments)) return false;
 
                 return true;
 
@@ -1203,68 +1207,76 @@ namespace MerchantBLLWinForm
 
         public void ExportarPDF(RadGridView dgw)
         {
-            dgw.Columns.RemoveAt(0);
-            dgw.Columns.Remove("batch");
-            dgw.Columns.Remove("FechaSync");
-            dgw.Columns.Remove("MotivoDevolucion");
-            dgw.Columns.Remove("id");
-
-            BaseFont bf = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1250, BaseFont.EMBEDDED);
-            PdfPTable table = new PdfPTable(dgw.ColumnCount);
-            table.DefaultCell.Padding = 3;
-            table.WidthPercentage = 100;
-            table.HorizontalAlignment = Element.ALIGN_LEFT;
-            table.DefaultCell.BorderWidth = 1;
-
-            Font text = FontFactory.GetFont("Arial", 10);
-            Font text5 = FontFactory.GetFont("Arial", 8);
-
-            foreach (GridViewColumn column in dgw.Columns)
+            List<GridViewDataColumn> columnas = dgw.Columns.ToList();
+            try
             {
-                PdfPCell cell = new PdfPCell(new Phrase(column.HeaderText, text));
-                cell.BackgroundColor = new BaseColor(240, 240, 240);
-                table.AddCell(cell);
-            }
+                dgw.Columns.RemoveAt(0);
+                dgw.Columns.Remove("batch");
+                dgw.Columns.Remove("FechaSync");
+                dgw.Columns.Remove("MotivoDevolucion");
+                dgw.Columns.Remove("id");
 
-            foreach (GridViewRowInfo row in dgw.Rows)
-            {
+                BaseFont bf = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1250, BaseFont.EMBEDDED);
+                PdfPTable table = new PdfPTable(dgw.ColumnCount);
+                table.DefaultCell.Padding = 3;
+                table.WidthPercentage = 100;
+                table.HorizontalAlignment = Element.ALIGN_LEFT;
+                table.DefaultCell.BorderWidth = 1;
 
-                foreach (GridViewCellInfo cell in row.Cells)
+                Font text = FontFactory.GetFont("Arial", 10);
+                Font text5 = FontFactory.GetFont("Arial", 8);
+
+                foreach (GridViewColumn column in dgw.Columns)
                 {
-                    try
+                    PdfPCell cell = new PdfPCell(new Phrase(column.HeaderText, text));
+                    cell.BackgroundColor = new BaseColor(240, 240, 240);
+                    table.AddCell(cell);
+                }
+
+                foreach (GridViewRowInfo row in dgw.Rows)
+                {
+
+                    foreach (GridViewCellInfo cell in row.Cells)
                     {
-                        string cell_value = "";
-                        if (cell.Value == null)
+                        try
                         {
-                            cell_value = "";
+                            string cell_value = "";
+                            if (cell.Value == null)
+                            {
+                                cell_value = "";
+                            }
+                            else
+                            {
+                                cell_value = cell.Value.ToString();
+                            }
+                            table.AddCell(new Phrase(cell_value, text5));
                         }
-                        else
-                        {
-                            cell_value = cell.Value.ToString();
-                        }
-                        table.AddCell(new Phrase(cell_value, text5));
+                        catch { }
                     }
-                    catch { }
+                }
+
+                var strpath = @"C:\MerchantExport\";
+                if (!Directory.Exists(strpath))
+                {
+                    Directory.CreateDirectory(@"C:\MerchantExport\");
+                }
+
+                using (FileStream stream = new FileStream(@"C:\MerchantExport\" + "Detalle Recepcion_" + Batch.ToString() + ".pdf", FileMode.Create))
+                {
+                    iTextSharp.text.Document doc = new iTextSharp.text.Document(PageSize.Letter.Rotate(), 30f, 20f, 50f, 40f);
+                    PdfWriter writer = PdfWriter.GetInstance(doc, stream);
+
+                    writer.PageEvent = new Clases.HeaderFoterDetail("", "", "", Batch.ToString(), "");
+
+                    doc.Open();
+                    doc.Add(table);
+                    doc.Close();
+                    stream.Close();
                 }
             }
-
-            var strpath = @"C:\MerchantExport\";
-            if (!Directory.Exists(strpath))
+            finally
             {
-                Directory.CreateDirectory(@"C:\MerchantExport\");
-            }
-
-            using (FileStream stream = new FileStream(@"C:\MerchantExport\" + "Detalle Recepcion_" + Batch.ToString() + ".pdf", FileMode.Create))
-            {
-                iTextSharp.text.Document doc = new iTextSharp.text.Document(PageSize.Letter.Rotate(), 30f, 20f, 50f, 40f);
-                PdfWriter writer = PdfWriter.GetInstance(doc, stream);
-
-                writer.PageEvent = new Clases.HeaderFoterDetail("", "", "", Batch.ToString(), "");
-
-                doc.Open();
-                doc.Add(table);
-                doc.Close();
-                stream.Close();
+                for (int i = 0; i < columnas.Count; i++) if (!dgw.Columns.Contains(columnas[i])) dgw.Columns.Insert(i, columnas[i]);
             }
 
             Process.Start(@"C:\MerchantExport");
