@@ -30,6 +30,13 @@ namespace MerchantBLLWinForm.Tests
                 P("@so", pedido), P("@p", producto), P("@st", estatus), P("@g", guia)));
         }
 
+        // La linea de la devolucion se queda sin producto.
+        static int SinProducto(int idReturn)
+        {
+            Ayuda.Escalar("UPDATE return_detail SET product_id = NULL WHERE id_return=@id", P("@id", idReturn));
+            return idReturn;
+        }
+
         static void Escanea(string batch, string guia, int? idReturn, int almacen = 34, int paqueteria = 7)
         {
             Ayuda.Escalar(@"INSERT INTO return_manifest (batch, carrier_id, warehouse_id, user_id, trackingnumber_return, id_return, date_sync)
@@ -62,24 +69,24 @@ namespace MerchantBLLWinForm.Tests
             return detalle;
         }
 
-        static List<string> Aplica(DetalleEmbarque detalle, string accion, DialogResult respuesta = DialogResult.Yes)
+        static List<string> Aplica(Form detalle, string accion, DialogResult respuesta = DialogResult.Yes)
         {
             Ayuda.Campo<ComboBox>(detalle, "cbAction").SelectedItem = accion;
             return Ayuda.Responder(respuesta, () => Ayuda.Campo<Button>(detalle, "button1").PerformClick());
         }
 
-        static List<string> Lee(DetalleEmbarque detalle, string guia, DialogResult respuesta = DialogResult.Yes)
+        static List<string> Lee(Form detalle, string guia, DialogResult respuesta = DialogResult.Yes)
         {
             Ayuda.Campo<TextBox>(detalle, "txtTrackingNumber").Text = guia;
             return Ayuda.Responder(respuesta, () => Ayuda.Llama(detalle, "txtTrackingNumber_KeyPress", null, new KeyPressEventArgs((char)13)));
         }
 
-        static GridViewRowInfo Fila(DetalleEmbarque detalle, string guia)
+        static GridViewRowInfo Fila(Form detalle, string guia)
         {
             return Grid(detalle, "gridEmbarque").Rows.Single(r => r.Cells["NoGuia"].Value.Equals(guia));
         }
 
-        static void Marca(DetalleEmbarque detalle, params string[] guias) { foreach (string g in guias) Fila(detalle, g).Cells[0].Value = true; }
+        static void Marca(Form detalle, params string[] guias) { foreach (string g in guias) Fila(detalle, g).Cells[0].Value = true; }
 
         static string Texto(DetalleEmbarque detalle, string control) { return Ayuda.Campo<Control>(detalle, control).Text; }
 
@@ -89,6 +96,7 @@ namespace MerchantBLLWinForm.Tests
             string batch = "B" + Ayuda.Unico(12), guia = Ayuda.Unico(22);
             Escanea(batch, guia, CreaDevolucion(guia));
             Escanea(batch, Ayuda.Unico(22), null);
+            Escanea(batch, Ayuda.Unico(22), 0);
             Principal principal = new Principal();
             principal.Show();
             RecepcionDevoluciones frm = AbreBatches(principal);
@@ -96,7 +104,7 @@ namespace MerchantBLLWinForm.Tests
             Assert.Empty(Busca(frm, batch));
 
             GridViewRowInfo fila = Assert.Single(Grid(frm, "gridDevoluciones").Rows);
-            Assert.Equal(new object[] { batch, "CARS", "CTI", 2L, 1L },
+            Assert.Equal(new object[] { batch, "CARS", "CTI", 3L, 1L },
                 new[] { "batch", "carrier_name", "warehouse_name", "total", "total_sync" }.Select(c => fila.Cells[c].Value));
             Assert.Equal("1 registros.", frm.grpDevoluciones.Text);
             principal.Close();
@@ -148,11 +156,18 @@ namespace MerchantBLLWinForm.Tests
             grid.Rows.Single(r => r.Cells["batch"].Value.Equals(batch)).Cells["chk"].Value = true;
 
             frm.cmbAccion.SelectedIndex = 1;
-            List<string> cuadros = Ayuda.Responder(DialogResult.Yes, () =>
+            // Como Windows bajo el depurador: tocar un control desde el hilo del BackgroundWorker lanza una excepcion.
+            Control.CheckForIllegalCrossThreadCalls = true;
+            List<string> cuadros;
+            try
             {
-                frm.cmdAplicar.PerformClick();
-                Ayuda.Esperar(() => frm.GroupBox1.Enabled && grid.Visible && grid.Rows.Any(r => r.Cells["total_sync"].Value.Equals(1L)));
-            });
+                cuadros = Ayuda.Responder(DialogResult.Yes, () =>
+                {
+                    frm.cmdAplicar.PerformClick();
+                    Ayuda.Esperar(() => frm.GroupBox1.Enabled && grid.Visible && grid.Rows.Any(r => r.Cells["total_sync"].Value.Equals(1L)));
+                });
+            }
+            finally { Control.CheckForIllegalCrossThreadCalls = false; }
 
             Assert.Equal(new[] { "Realizar cambio masivo: Esta a punto de hacer un cambio masivo en Merchant, ¿Desea continuar?", "Aviso: El proceso termino con exito." }, cuadros);
             Assert.Equal(idReturn, Manifiesto("id_return", guia));
@@ -240,19 +255,20 @@ namespace MerchantBLLWinForm.Tests
         [Fact]
         public void LasAccionesEditanBorranEIngresanAInventarioLasGuiasMarcadas()
         {
-            string batch = "A" + Ayuda.Unico(12), dao = Ayuda.Unico(22), otro = Ayuda.Unico(22), borrar = Ayuda.Unico(22), cerrada = Ayuda.Unico(22);
-            int idDao = CreaDevolucion(dao, 86), idOtro = CreaDevolucion(otro, 87);
+            string batch = "A" + Ayuda.Unico(12), dao = Ayuda.Unico(22), otro = Ayuda.Unico(22), borrar = Ayuda.Unico(22), cerrada = Ayuda.Unico(22), sinProducto = Ayuda.Unico(22);
+            int idDao = CreaDevolucion(dao, 86), idOtro = CreaDevolucion(otro, 87), idSinProducto = SinProducto(CreaDevolucion(sinProducto));
             Escanea(batch, dao, idDao);
             Escanea(batch, otro, idOtro);
             Escanea(batch, borrar, null);
             Escanea(batch, cerrada, CreaDevolucion(cerrada, 87, 5));
+            Escanea(batch, sinProducto, idSinProducto);
             DetalleEmbarque detalle = AbreDetalle(batch);
 
             Assert.Equal("Ingreso Inventario: Proceso termiando correctamente.", Aplica(detalle, "IngresarInventario").Last());
             Assert.Equal(0L, Ayuda.Escalar("SELECT COUNT(*) FROM stock_move WHERE comments IN (@a, @b)", P("@a", idDao), P("@b", idOtro)));
 
-            Marca(detalle, dao, otro);
-            Aplica(detalle, "IngresarInventario");
+            Marca(detalle, dao, otro, borrar);
+            Assert.Equal("Ingreso Inventario: Proceso termiando correctamente.", Aplica(detalle, "IngresarInventario").Last());
             foreach (var caso in new[] { new { id = idDao, ubicacion = 416 }, new { id = idOtro, ubicacion = 436 } })
             {
                 Assert.Equal("18,2,5,2", Ayuda.Escalar("SELECT CONCAT_WS(',', source_location_id, quantity, move_type_id, status_id) FROM stock_move WHERE comments=@c AND destination_location_id=@u", P("@c", caso.id), P("@u", caso.ubicacion)));
@@ -264,6 +280,10 @@ namespace MerchantBLLWinForm.Tests
 
             Marca(detalle, cerrada);
             Assert.Contains("no se puede ingresar, porque ya esta en inventario.", Aplica(detalle, "IngresarInventario").Last());
+            Ayuda.Llama(detalle, "linkLabel2_LinkClicked", null, null);
+            Marca(detalle, sinProducto);
+            Assert.StartsWith("Error: La devolucion " + idSinProducto + " no se pudo ingresar a inventario.", Aplica(detalle, "IngresarInventario").Last());
+            Assert.Equal(2, Ayuda.Escalar("SELECT status_id FROM return_header WHERE id_return=@id", P("@id", idSinProducto)));
             Marca(detalle, dao);
             Assert.Contains("no se puede eliminar, porque ya esta en inventario.", Aplica(detalle, "Borrar").Last());
             Ayuda.Llama(detalle, "linkLabel2_LinkClicked", null, null);
@@ -275,8 +295,8 @@ namespace MerchantBLLWinForm.Tests
             Marca(detalle, borrar + "X");
             Aplica(detalle, "Borrar");
             Assert.Null(Manifiesto("batch", borrar + "X"));
-            Assert.Equal(3, Grid(detalle, "gridEmbarque").Rows.Count);
-            Assert.Equal(new[] { "3", "0" }, new[] { Texto(detalle, "txtTotalSync"), Texto(detalle, "txtTotalNoSync") });
+            Assert.Equal(4, Grid(detalle, "gridEmbarque").Rows.Count);
+            Assert.Equal(new[] { "4", "0" }, new[] { Texto(detalle, "txtTotalSync"), Texto(detalle, "txtTotalNoSync") });
             detalle.Close();
         }
 
@@ -305,6 +325,8 @@ namespace MerchantBLLWinForm.Tests
             Assert.Contains(guia, pdf);
             Assert.Contains(tarde, pdf);
             Assert.DoesNotContain("RMID", pdf);
+            using (new FileStream("C:\\MerchantExport\\Detalle Recepcion_" + batch + ".pdf", FileMode.Open, FileAccess.Read, FileShare.None))
+                Assert.IsType<IOException>(Assert.Throws<TargetInvocationException>(() => Ayuda.Llama(detalle, "btnExportPDF_Click", null, EventArgs.Empty)).InnerException);
             Assert.Equal(columnas, Grid(detalle, "gridEmbarque").Columns.Select(c => c.Name));
             Assert.Empty(Lee(detalle, guia));
             Assert.Equal(true, Fila(detalle, guia).Cells[0].Value);
@@ -324,10 +346,37 @@ namespace MerchantBLLWinForm.Tests
         }
 
         // El clic exporta; abrir la carpeta con el shell (Process.Start) falla donde no hay explorador de archivos.
-        static void Exporta(DetalleEmbarque detalle, string boton)
+        static void Exporta(Form detalle, string boton)
         {
             try { Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(detalle, boton, null, EventArgs.Empty)); }
             catch (TargetInvocationException e) when (e.InnerException is System.ComponentModel.Win32Exception) { }
+        }
+
+        // DetailSyncReturns, la otra pantalla de detalle del batch.
+        [Fact]
+        public void ElDetalleDeSincronizacionExportaEIngresaAInventario()
+        {
+            string batch = "R" + Ayuda.Unico(12), guia = Ayuda.Unico(22), pendiente = Ayuda.Unico(22), sinProducto = Ayuda.Unico(22);
+            int idReturn = CreaDevolucion(guia), idSinProducto = SinProducto(CreaDevolucion(sinProducto));
+            Escanea(batch, guia, idReturn);
+            Escanea(batch, pendiente, null);
+            Escanea(batch, sinProducto, idSinProducto);
+            DetailSyncReturns detalle = new DetailSyncReturns { Batch = batch, CarrierName = "CARS", carrier_id = 7, User_ID = 1 };
+            detalle.Show();
+            string[] columnas = Grid(detalle, "gridEmbarque").Columns.Select(c => c.Name).ToArray();
+
+            Exporta(detalle, "btnExportPDF_Click");
+            Assert.Equal(columnas, Grid(detalle, "gridEmbarque").Columns.Select(c => c.Name));
+            Assert.Empty(Lee(detalle, guia));
+            Marca(detalle, pendiente);
+            Assert.Equal("Ingreso Inventario: Proceso termiando correctamente.", Aplica(detalle, "IngresarInventario").Last());
+            Assert.Equal(5, Ayuda.Escalar("SELECT status_id FROM return_header WHERE id_return=@id", P("@id", idReturn)));
+
+            Ayuda.Llama(detalle, "linkLabel2_LinkClicked", null, null);
+            Marca(detalle, sinProducto);
+            Assert.StartsWith("Error: La devolucion " + idSinProducto + " no se pudo ingresar a inventario.", Aplica(detalle, "IngresarInventario").Last());
+            Assert.Equal(2, Ayuda.Escalar("SELECT status_id FROM return_header WHERE id_return=@id", P("@id", idSinProducto)));
+            detalle.Close();
         }
 
         [Fact]
