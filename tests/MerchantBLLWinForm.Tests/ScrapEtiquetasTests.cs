@@ -197,6 +197,11 @@ namespace MerchantBLLWinForm.Tests
             grid.CurrentCell = grid.Rows[0].Cells[0];
             Ayuda.Llama(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
             Assert.Equal(otro, Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["BarCode"].Value);
+
+            // un producto sin MKZ tambien imprime su etiqueta
+            string sinMkz = CreaProducto(null, 1m);
+            Escanea(frm, sinMkz);
+            Assert.Single(Spool(desde), z => z.Contains("^FD" + sinMkz + "^FS"));
             principal.Close();
         }
 
@@ -227,6 +232,13 @@ namespace MerchantBLLWinForm.Tests
             Assert.Equal("Bulto: 2 de: 2", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["Bulto"].Value);
             Ayuda.Llama(frm, "LnkLimpiar_LinkClicked", null, null);
             Assert.Empty(grid.Rows);
+
+            string sinMkz = CreaProducto(null, 1m);
+            Ayuda.Campo<CheckBox>(frm, "chkBulto").Checked = true;
+            Escanea(frm, sinMkz, DialogResult.Yes);
+            desde = DateTime.Now.AddSeconds(-1);
+            Ayuda.Llama(frm, "btnLabelPrint_Click", null, EventArgs.Empty);
+            Assert.Contains("^FDBulto: 1 de: 1^FS", Assert.Single(Spool(desde), z => z.Contains("^FD" + sinMkz + "^FS")));
             frm.Close();
         }
 

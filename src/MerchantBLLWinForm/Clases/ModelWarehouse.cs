@@ -43,7 +43,7 @@ namespace MerchantBLLWinForm.Clases
 
                 string sknn;
 
-                if (datos.Tables[0].Rows[0]["seller_sku"].ToString() == null)
+                if (datos.Tables[0].Rows[0]["seller_sku"] == DBNull.Value)
                 {
                     sknn = "NA";
                 }
@@ -120,7 +120,7 @@ namespace MerchantBLLWinForm.Clases
 
                 string sknn;
 
-                if (datos.Tables[0].Rows[0]["seller_sku"].ToString() == null)
+                if (datos.Tables[0].Rows[0]["seller_sku"] == DBNull.Value)
                 {
                     sknn = "NA";
                 }
