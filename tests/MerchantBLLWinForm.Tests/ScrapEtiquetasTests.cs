@@ -202,6 +202,13 @@ namespace MerchantBLLWinForm.Tests
             string sinMkz = CreaProducto(null, 1m);
             Escanea(frm, sinMkz);
             Assert.Single(Spool(desde), z => z.Contains("^FD" + sinMkz + "^FS"));
+
+            // una guia que contiene el codigo del producto no impide agregarlo por su MKZ
+            Escanea(frm, cb + "1");
+            Ayuda.Campo<TextBox>(frm, "txtBuscar").Text = mkz;
+            Ayuda.Llama(frm, "btnBuscar_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { cb + "1", cb }, grid.Rows.Cast<DataGridViewRow>().Skip(2).Select(r => r.Cells["BarCode"].Value).ToArray());
+            Assert.Equal(3, Spool(desde).Count(z => z.Contains("^FD" + cb + "^FS")));
             principal.Close();
         }
 
@@ -233,9 +240,13 @@ namespace MerchantBLLWinForm.Tests
             Ayuda.Llama(frm, "LnkLimpiar_LinkClicked", null, null);
             Assert.Empty(grid.Rows);
 
+            // el mismo codigo ya escaneado por piezas empieza sus bultos en 1
+            Escanea(frm, cb);
             string sinMkz = CreaProducto(null, 1m);
             Ayuda.Campo<CheckBox>(frm, "chkBulto").Checked = true;
+            Escanea(frm, cb, DialogResult.Yes);
             Escanea(frm, sinMkz, DialogResult.Yes);
+            Assert.Equal(new[] { "0", "Bulto: 1 de: 1", "Bulto: 1 de: 1" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Bulto"].Value).ToArray());
             desde = DateTime.Now.AddSeconds(-1);
             Ayuda.Llama(frm, "btnLabelPrint_Click", null, EventArgs.Empty);
             Assert.Contains("^FDBulto: 1 de: 1^FS", Assert.Single(Spool(desde), z => z.Contains("^FD" + sinMkz + "^FS")));

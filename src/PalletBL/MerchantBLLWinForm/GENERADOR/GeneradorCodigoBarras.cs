@@ -100,7 +100,7 @@ namespace MerchantBLLWinForm
                                                     item,
                                                     Tracking = Convert.ToString(item.Cells["BarCode"].Value ?? string.Empty),
                                                 })
-                                                .Where(x => x.Tracking.Contains(var_tracking_number))
+                                                .Where(x => x.Tracking == var_tracking_number)
                                                 .Select(f => f.item)
                                                 .ToList();
                     }
@@ -183,7 +183,7 @@ namespace MerchantBLLWinForm
                                 item,
                                 Tracking = Convert.ToString(item.Cells["BarCode"].Value ?? string.Empty),
                             })
-                            .Where(e => e.Tracking.Contains(codebar))
+                            .Where(e => e.Tracking == codebar)
                             .Select(f => f.item)
                             .ToList();
                     }
@@ -320,9 +320,11 @@ namespace MerchantBLLWinForm
 
         private void SumarBultos()
         {
+            contadorBto = 1;
+            cantBultos = 1;
             foreach (DataGridViewRow row in this.gridGeneraCodigos.Rows)
             {
-                if (row.Cells["BarCode"].Value.ToString() == var_tracking_number)
+                if (row.Cells["BarCode"].Value.ToString() == var_tracking_number && row.Cells["Bulto"].Value.ToString() != "0")
                 {
                     NumBulto = Convert.ToString(row.Cells["Bulto"].Value);
                     NumBulto = NumBulto.Replace("Bulto: ", "");
