@@ -291,7 +291,7 @@ namespace MerchantBLLWinForm
                     pallet_Detail.Item = row["item"].ToString();
                     idcosto = Convert.ToInt32(row["idCosto"].ToString());
                     //validacion por si el no tiene costo unitario ultimo ,por que no ha sido agregado
-                    if (row["UltimoCostoAgregado"] == null)
+                    if (row["UltimoCostoAgregado"] == DBNull.Value)
                     {
                         pallet_Detail.CostoUnitario = 0;
                     }
@@ -389,7 +389,7 @@ namespace MerchantBLLWinForm
                                 pallet_Detail.Item = dr["item"].ToString();
                                 idcosto = Convert.ToInt32(dr["idCosto"].ToString());
                                 //validacion por si el no tiene costo unitario ultimo ,por que no ha sido agregado
-                                if (dr["UltimoCostoAgregado"] == null)
+                                if (dr["UltimoCostoAgregado"] == DBNull.Value)
                                 {
                                     pallet_Detail.CostoUnitario = 0;
                                 }
@@ -415,7 +415,7 @@ namespace MerchantBLLWinForm
                             pallet_Detail.Item = dr["item"].ToString();
                             idcosto = Convert.ToInt32(dr["idCosto"].ToString());
                             //validacion por si el no tiene costo unitario ultimo ,por que no ha sido agregado
-                            if (dr["UltimoCostoAgregado"] == null)
+                            if (dr["UltimoCostoAgregado"] == DBNull.Value)
                             {
                                 pallet_Detail.CostoUnitario = 0;
                             }
