@@ -45,7 +45,7 @@ namespace MerchantBLLWinForm.AccessData
                 }
                 catch (Exception ex)
                 {
-                    dt = null;
+                    throw;
                 }
             }
             return dt;
@@ -78,7 +78,7 @@ namespace MerchantBLLWinForm.AccessData
                 }
                 catch (Exception ex)
                 {
-                    dt = null;
+                    throw;
                 }
             }
             return dt;
@@ -130,7 +130,7 @@ namespace MerchantBLLWinForm.AccessData
                 }
                 catch (Exception ex)
                 {
-                    return VarId = 0;
+                    throw;
                 }
             }
             return VarId;
@@ -209,7 +209,7 @@ namespace MerchantBLLWinForm.AccessData
                 }
                 catch (Exception ex)
                 {
-                    dt = null;
+                    throw;
                 }
             }
             return dt;

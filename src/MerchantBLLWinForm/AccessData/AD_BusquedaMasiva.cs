@@ -56,7 +56,7 @@ namespace MerchantBLLWinForm.AccessData
                 }
                 catch (Exception)
                 {
-                    dataTable = null;
+                    throw;
                 }
             }
             return dataTable;

@@ -44,7 +44,7 @@ namespace MerchantBLLWinForm.AccessData
                 }
                 catch (Exception)
                 {
-                    dbResult = null;
+                    throw;
                 }
             }
             return dbResult;

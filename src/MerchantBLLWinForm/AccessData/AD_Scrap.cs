@@ -54,7 +54,7 @@ namespace MerchantBLLWinForm.AccessData
                 }
                 catch (Exception)
                 {
-                    dbResult = null;
+                    throw;
                 }
             }
 

@@ -178,7 +178,7 @@ namespace MerchantBLLWinForm
             }
             catch (Exception ex)
             {
-                RadMessageBox.Show(message);
+                RadMessageBox.Show(ex.Message);
                 return 0;
             }
             return result;

@@ -401,9 +401,9 @@ namespace MerchantBLLWinForm
 
                 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                System.Windows.MessageBox.Show(mnj);
+                System.Windows.MessageBox.Show(ex.Message);
                 return 0;
             }
 
