@@ -102,6 +102,13 @@ namespace MerchantBLLWinForm.Tests
             Assert.NotEqual(batch, Ayuda.Campo<TextBox>(frm, "txtbatchControl").Text);
             Escanea(frm, cb1);
             Assert.Equal(new[] { cb1, "12.5", "admin" }, Celdas(Assert.Single(grid.Rows.Cast<DataGridViewRow>()), "CodeBar", "CostoUnitario", "Entrega_FENVEVIA"));
+
+            // con el PDF abierto en otro programa el grid conserva sus columnas
+            batch = Ayuda.Campo<TextBox>(frm, "txtbatchControl").Text;
+            using (new FileStream("C:\\MerchantExport\\Scrap_" + batch + ".pdf", FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
+            Assert.Contains("Scrap_" + batch + ".pdf", cuadros[1]);
+            Assert.Equal(10, grid.ColumnCount);
             principal.Close();
         }
 
@@ -167,6 +174,18 @@ namespace MerchantBLLWinForm.Tests
             Assert.Equal("1 3.0000", Ayuda.Escalar("SELECT GROUP_CONCAT(CONCAT_WS(' ', cantidad, costo_total)) FROM pallet_detail WHERE id_pallet_header = @id",
                 new MySqlParameter("@id", id2)));
             Assert.Contains(mkz, TextoPdf("C:\\MerchantExport\\PIRA_" + id2 + ".pdf"));
+
+            // con el PDF abierto en otro programa el grid conserva sus columnas
+            Ayuda.Llama(frm, "lnkLimpiar_LinkClicked", null, null);
+            pia.Checked = true;
+            Escanea(frm, cb);
+            frm.cmbUsers.SelectedValue = 1;
+            frm.WarehouseIdCB.SelectedValue = 28;
+            object id3 = Ayuda.Escalar("SELECT AUTO_INCREMENT FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = 'pallet_header'");
+            using (new FileStream("C:\\MerchantExport\\PIA_" + id3 + ".pdf", FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
+            Assert.Contains("PIA_" + id3 + ".pdf", cuadros[1]);
+            Assert.Equal(10, Ayuda.Campo<DataGridView>(frm, "dgvControlPiasPiras").ColumnCount);
             principal.Close();
         }
 

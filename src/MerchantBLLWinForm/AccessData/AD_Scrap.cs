@@ -100,21 +100,27 @@ namespace MerchantBLLWinForm.AccessData
 
             //Export to PDF
             string folderPath = "C:\\MerchantExport\\";
-            if (!Directory.Exists(folderPath))
+            try
             {
-                Directory.CreateDirectory(folderPath);
+                if (!Directory.Exists(folderPath))
+                {
+                    Directory.CreateDirectory(folderPath);
+                }
+                using (FileStream stream = new FileStream(folderPath + tipopallet + "_" + batch + ".pdf", FileMode.Create))
+                {
+                    Document doc = new Document(PageSize.Letter.Rotate(), 30, 20, 50, 40);
+                    PdfWriter writer = PdfWriter.GetInstance(doc, stream);
+                    writer.PageEvent = new HeaderFoter(batch, UserName, namerecibe, tipopallet);
+                    doc.Open();
+                    doc.Add(table);
+                    doc.Close();
+                    stream.Close();
+                }
             }
-            using (FileStream stream = new FileStream(folderPath + tipopallet + "_" + batch + ".pdf", FileMode.Create))
+            finally
             {
-                Document doc = new Document(PageSize.Letter.Rotate(), 30, 20, 50, 40);
-                PdfWriter writer = PdfWriter.GetInstance(doc, stream);
-                writer.PageEvent = new HeaderFoter(batch, UserName, namerecibe, tipopallet);
-                doc.Open();
-                doc.Add(table);
-                doc.Close();
-                stream.Close();
+                for (int i = 0; i < columnas.Length; i++) if (!dgw.Columns.Contains(columnas[i])) dgw.Columns.Insert(i, columnas[i]);
             }
-            for (int i = 0; i < columnas.Length; i++) if (!dgw.Columns.Contains(columnas[i])) dgw.Columns.Insert(i, columnas[i]);
             System.Diagnostics.Process.Start("C:\\MerchantExport");
         }
     }

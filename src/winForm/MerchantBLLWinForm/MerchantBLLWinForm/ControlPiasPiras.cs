@@ -474,26 +474,32 @@ namespace MerchantBLLWinForm
             }
 
             string pathpdf = @"C:\MerchantExport\";
-            if (!Directory.Exists(pathpdf))
+            try
             {
-                Directory.CreateDirectory(pathpdf);
-            }
+                if (!Directory.Exists(pathpdf))
+                {
+                    Directory.CreateDirectory(pathpdf);
+                }
 
-            using (FileStream stream = new FileStream(pathpdf + tipopallet + "_" + batch + ".pdf", FileMode.Create))
-            {
+                using (FileStream stream = new FileStream(pathpdf + tipopallet + "_" + batch + ".pdf", FileMode.Create))
+                {
 
-                Document pdfDoc = new Document(PageSize.Letter.Rotate(), 30f, 20f, 50f, 40f);
-                PdfWriter writer = PdfWriter.GetInstance(pdfDoc, stream);
-                writer.PageEvent = new Clases.HeaderFoter(batch, this.UserName, namerecibe, tipopallet);
+                    Document pdfDoc = new Document(PageSize.Letter.Rotate(), 30f, 20f, 50f, 40f);
+                    PdfWriter writer = PdfWriter.GetInstance(pdfDoc, stream);
+                    writer.PageEvent = new Clases.HeaderFoter(batch, this.UserName, namerecibe, tipopallet);
 
-                pdfDoc.Open();
+                    pdfDoc.Open();
                 
-                pdfDoc.Add(pdfTable);
+                    pdfDoc.Add(pdfTable);
 
-                pdfDoc.Close();
-                stream.Close();
+                    pdfDoc.Close();
+                    stream.Close();
+                }
             }
-            for (int i = 0; i < columnas.Length; i++) if (!dgw.Columns.Contains(columnas[i])) dgw.Columns.Insert(i, columnas[i]);
+            finally
+            {
+                for (int i = 0; i < columnas.Length; i++) if (!dgw.Columns.Contains(columnas[i])) dgw.Columns.Insert(i, columnas[i]);
+            }
             Process.Start(@"C:\MerchantExport");
         }
 
