@@ -91,6 +91,7 @@ namespace MerchantBLLWinForm.Tests
             Assert.Contains("entrega: admin", pdf);
             Assert.Contains(cb2, pdf);
             Assert.DoesNotContain("Entrega FENVEVIA", pdf);
+            Assert.Equal(new[] { cb1, "12.5", "25", "admin" }, Celdas(grid.Rows[0], "CodeBar", "CostoUnitario", "CostoTotal", "Entrega_FENVEVIA"));
 
             // el mismo batch no se guarda dos veces
             cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
@@ -159,6 +160,7 @@ namespace MerchantBLLWinForm.Tests
             string pdf = TextoPdf("C:\\MerchantExport\\PIA_" + id + ".pdf");
             Assert.Contains("recibe: admin", pdf);
             Assert.Contains(mkz, pdf);
+            Assert.Equal(new[] { cb, "3", "6" }, Celdas(Ayuda.Campo<DataGridView>(frm, "dgvControlPiasPiras").Rows[0], "CodeBar", "CostoUnitario", "CostoTotal"));
 
             Ayuda.Llama(frm, "lnkLimpiar_LinkClicked", null, null);
             pira.Checked = true;

@@ -64,6 +64,7 @@ namespace MerchantBLLWinForm.AccessData
         public void ExportPDF1(string batch, string UserName, DataGridView dgw, string namerecibe, string tipopallet)
         {
             DataGridViewColumn[] columnas = dgw.Columns.Cast<DataGridViewColumn>().ToArray();
+            object[][] valores = dgw.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray()).ToArray();
             dgw.Columns.Remove("Date");
             dgw.Columns.Remove("Entrega_FENVEVIA");
             dgw.Columns.Remove("CostoUnitario");
@@ -120,6 +121,7 @@ namespace MerchantBLLWinForm.AccessData
             finally
             {
                 for (int i = 0; i < columnas.Length; i++) if (!dgw.Columns.Contains(columnas[i])) dgw.Columns.Insert(i, columnas[i]);
+                for (int i = 0; i < valores.Length; i++) dgw.Rows[i].SetValues(valores[i]);
             }
             System.Diagnostics.Process.Start("C:\\MerchantExport");
         }
