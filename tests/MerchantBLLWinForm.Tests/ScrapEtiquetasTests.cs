@@ -110,6 +110,13 @@ namespace MerchantBLLWinForm.Tests
                 cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
             Assert.Contains("Scrap_" + batch + ".pdf", cuadros[1]);
             Assert.Equal(10, grid.ColumnCount);
+
+            // una cantidad mal escrita no se da por guardada
+            Ayuda.Llama(frm, "lnkLimpiar_LinkClicked", null, null);
+            Escanea(frm, cb1);
+            grid.Rows[0].Cells["Cantidad"].Value = "2a";
+            cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
+            Assert.StartsWith("Error: ", Assert.Single(cuadros));
             principal.Close();
         }
 
@@ -188,6 +195,16 @@ namespace MerchantBLLWinForm.Tests
                 cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
             Assert.Contains("PIA_" + id3 + ".pdf", cuadros[1]);
             Assert.Equal(10, Ayuda.Campo<DataGridView>(frm, "dgvControlPiasPiras").ColumnCount);
+
+            // una cantidad mal escrita no se da por guardada
+            Ayuda.Llama(frm, "lnkLimpiar_LinkClicked", null, null);
+            pia.Checked = true;
+            Escanea(frm, cb);
+            Ayuda.Campo<DataGridView>(frm, "dgvControlPiasPiras").Rows[0].Cells["Cantidad"].Value = "2a";
+            frm.cmbUsers.SelectedValue = 1;
+            frm.WarehouseIdCB.SelectedValue = 28;
+            cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
+            Assert.StartsWith("Error: ", Assert.Single(cuadros));
             principal.Close();
         }
 

@@ -243,7 +243,8 @@ namespace MerchantBLLWinForm
                             pallet_Detail.CostoTotal = Convert.ToDouble(row.Cells["CostoTotal"].Value.ToString());
                             pallet_Detail.Item = row.Cells["item"].Value.ToString();
 
-                            piasPiras.SaveDetail(pallet_Detail);
+                            sResult = piasPiras.SaveDetail(pallet_Detail);
+                            if (sResult != "") throw new Exception(sResult);
                             DataRow dr = detalle.NewRow();
                             dr["Fecha"] = DateTime.Now;
                             dr["CodeBar"] = pallet_Detail.Codebar;

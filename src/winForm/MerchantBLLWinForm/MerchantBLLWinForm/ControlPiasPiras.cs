@@ -338,7 +338,8 @@ namespace MerchantBLLWinForm
                             pallet_Detail.CostoTotal = Convert.ToDouble(row2.Cells["CostoTotal"].Value.ToString());
                             pallet_Detail.Item = row2.Cells["item"].Value.ToString();
 
-                            piasPiras.SaveDetail(pallet_Detail);
+                            result = piasPiras.SaveDetail(pallet_Detail);
+                            if (result != "") throw new Exception(result);
 
                             DataRow dr = dtTMPInvMoveToWarehouse.NewRow();
                             dr["Fecha"] = DateTime.Now;
