@@ -287,9 +287,12 @@ namespace Telerik.WinControls.UI
         // Fila de filtro: el usuario escribe un filtro (sintaxis de DataView.RowFilter) y Enter.
         public bool EnableFiltering { get { return enableFiltering; } set { enableFiltering = value; filterBox.Visible = value; } }
 
+        // Cada condicion unida con " AND " es un descriptor: quitar uno o mas (o todos) avisa Remove.
         internal void ApplyFilter(string expression)
         {
-            NotifyCollectionChangedAction action = expression == "" ? NotifyCollectionChangedAction.Remove
+            string[] antes = FilterDescriptors.Expression.Split(new[] { " AND " }, StringSplitOptions.RemoveEmptyEntries);
+            string[] ahora = expression.Split(new[] { " AND " }, StringSplitOptions.RemoveEmptyEntries);
+            NotifyCollectionChangedAction action = ahora.Length < antes.Length && Array.TrueForAll(ahora, d => Array.IndexOf(antes, d) >= 0) ? NotifyCollectionChangedAction.Remove
                 : FilterDescriptors.Expression == "" ? NotifyCollectionChangedAction.Add : NotifyCollectionChangedAction.ItemChanged;
             FilterDescriptors.Expression = expression;
             if (!MasterTemplate.DataView.BypassFilter && boundView != null) boundView.RowFilter = expression;

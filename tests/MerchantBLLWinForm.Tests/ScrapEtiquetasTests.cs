@@ -329,6 +329,13 @@ namespace MerchantBLLWinForm.Tests
             Ayuda.Llama(filtro, "OnKeyPress", new KeyPressEventArgs((char)13));
             Assert.Equal("2 registros encontrados", caja.Text);
             Assert.All(grid.Rows, r => Assert.Equal("Toluca", r.Cells["shipping_city"].Value));
+            // quitar el filtro de una columna deja el de la otra
+            filtro.Text = "shipping_city LIKE '%Toluca%' AND reference_order_number LIKE 'G1%'";
+            Ayuda.Llama(filtro, "OnKeyPress", new KeyPressEventArgs((char)13));
+            Assert.Equal("1 registros encontrados", caja.Text);
+            filtro.Text = "shipping_city LIKE '%Toluca%'";
+            Ayuda.Llama(filtro, "OnKeyPress", new KeyPressEventArgs((char)13));
+            Assert.Equal("2 registros encontrados", caja.Text);
             filtro.Text = "";
             Ayuda.Llama(filtro, "OnKeyPress", new KeyPressEventArgs((char)13));
             Assert.Equal("3 registros encontrados", caja.Text);

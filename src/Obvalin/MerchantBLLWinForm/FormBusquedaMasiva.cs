@@ -51,7 +51,7 @@ namespace MerchantBLLWinForm
                 }
 
                 if (e.Action == NotifyCollectionChangedAction.Remove)
-                    dtBusqueda.DefaultView.RowFilter = "";
+                    dtBusqueda.DefaultView.RowFilter = gridBusqueda.FilterDescriptors.Expression;
 
                 string conteo = gridBusqueda.RowCount.ToString();
                 groupBox1.Text = conteo + " registros encontrados";
