@@ -325,7 +325,7 @@ namespace MerchantBLLWinForm
                 if (r.Cells["Cantidad"].Value.ToString() != "")
                     i += Convert.ToInt32(r.Cells["Cantidad"].Value.ToString());
                 else
-                    i = 1;
+                    continue;
             }
             TotalCountTXT.Text = i.ToString("N0");
         }

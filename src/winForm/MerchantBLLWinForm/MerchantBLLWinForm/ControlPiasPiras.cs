@@ -71,7 +71,7 @@ namespace MerchantBLLWinForm
             foreach (DataGridViewRow row in dgvControlPiasPiras.Rows)
             {
                 if (row.Cells["Cantidad"].Value.ToString() != "") x = x + Convert.ToInt32(row.Cells["Cantidad"].Value.ToString());
-                else x = 1;
+                else continue;
             }
             TotalCountTXT.Text = x.ToString("N0");
         }
