@@ -174,7 +174,7 @@ namespace MerchantBLLWinForm.Clases
         }
         public void _printReturnManifest(string batch, DataSet dataset_list, string UserName)
         {
-            int contpags = (int)((double)(dataset_list.Tables["Detalle"].Rows.Count) / 45);
+            int contpags = (dataset_list.Tables["Detalle"].Rows.Count - 1) / 45;
  
             int conrow = 0, conRowDet = 0;
 
@@ -201,7 +201,7 @@ namespace MerchantBLLWinForm.Clases
                 string Fecha = String.Format("{0:yyyy-MM-dd H:mm:ss}", System.DateTime.Now.AddDays(0));
 
 
-                graphics.DrawString("Total: " + dataset_list.Tables[0].Rows.Count + " / Pag: " + i + " de " + contpags, fuente, PdfEdit.Drawing.XBrushes.Black, new Point (15, -150));
+                graphics.DrawString("Total: " + dataset_list.Tables[0].Rows.Count + " / Pag: " + (i + 1) + " de " + (contpags + 1), fuente, PdfEdit.Drawing.XBrushes.Black, new Point (15, -150));
                 graphics.DrawString("*" + Fecha + "*", fuente, PdfEdit.Drawing.XBrushes.Black, new Point(450, -150));
 
                 graphics.DrawLine(lapiz, new Point(5, -145), new Point(600, -145));
