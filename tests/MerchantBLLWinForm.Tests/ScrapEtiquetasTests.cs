@@ -117,6 +117,14 @@ namespace MerchantBLLWinForm.Tests
             grid.Rows[0].Cells["Cantidad"].Value = "2a";
             cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
             Assert.StartsWith("Error: ", Assert.Single(cuadros));
+
+            // la cantidad escrita a mano se guarda con su costo total
+            Ayuda.Llama(frm, "lnkLimpiar_LinkClicked", null, null);
+            Escanea(frm, cb1);
+            grid.Rows[0].Cells["Cantidad"].Value = "3";
+            Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
+            Assert.Equal("3 37.5000", Ayuda.Escalar("SELECT CONCAT_WS(' ', d.cantidad, d.costo_total) FROM pallet_header h JOIN pallet_detail d ON d.id_pallet_header = h.id WHERE h.batch = @b",
+                new MySqlParameter("@b", Ayuda.Campo<TextBox>(frm, "txtbatchControl").Text)));
             principal.Close();
         }
 
@@ -205,6 +213,17 @@ namespace MerchantBLLWinForm.Tests
             frm.WarehouseIdCB.SelectedValue = 28;
             cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
             Assert.StartsWith("Error: ", Assert.Single(cuadros));
+
+            // la cantidad escrita a mano se guarda con su costo total
+            Ayuda.Llama(frm, "lnkLimpiar_LinkClicked", null, null);
+            pia.Checked = true;
+            Escanea(frm, cb);
+            Ayuda.Campo<DataGridView>(frm, "dgvControlPiasPiras").Rows[0].Cells["Cantidad"].Value = "4";
+            frm.cmbUsers.SelectedValue = 1;
+            frm.WarehouseIdCB.SelectedValue = 28;
+            Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
+            Assert.Equal("4 12.0000", Ayuda.Escalar("SELECT CONCAT_WS(' ', d.cantidad, d.costo_total) FROM pallet_header h JOIN pallet_detail d ON d.id_pallet_header = h.id WHERE h.batch = @b",
+                new MySqlParameter("@b", Ayuda.Campo<TextBox>(frm, "txtbatchControl").Text)));
             principal.Close();
         }
 

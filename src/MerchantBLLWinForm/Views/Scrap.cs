@@ -240,7 +240,7 @@ namespace MerchantBLLWinForm
                             pallet_Detail.Proveedor = row.Cells["Proveedor"].Value.ToString();
                             pallet_Detail.Cantidad = row.Cells["Cantidad"].Value.ToString();
                             pallet_Detail.CostoUnitario = Convert.ToDouble(row.Cells["CostoUnitario"].Value.ToString());
-                            pallet_Detail.CostoTotal = Convert.ToDouble(row.Cells["CostoTotal"].Value.ToString());
+                            pallet_Detail.CostoTotal = Convert.ToInt32(pallet_Detail.Cantidad) * pallet_Detail.CostoUnitario;
                             pallet_Detail.Item = row.Cells["item"].Value.ToString();
 
                             sResult = piasPiras.SaveDetail(pallet_Detail);

@@ -335,7 +335,7 @@ namespace MerchantBLLWinForm
 
                             pallet_Detail.Cantidad = row2.Cells["Cantidad"].Value.ToString();
                             pallet_Detail.CostoUnitario = Convert.ToDouble(row2.Cells["CostoUnitario"].Value.ToString());
-                            pallet_Detail.CostoTotal = Convert.ToDouble(row2.Cells["CostoTotal"].Value.ToString());
+                            pallet_Detail.CostoTotal = Convert.ToInt32(pallet_Detail.Cantidad) * pallet_Detail.CostoUnitario;
                             pallet_Detail.Item = row2.Cells["item"].Value.ToString();
 
                             result = piasPiras.SaveDetail(pallet_Detail);
