@@ -91,6 +91,7 @@ namespace MerchantBLLWinForm.Tests
             Assert.Contains("entrega: admin", pdf);
             Assert.Contains(cb2, pdf);
             Assert.DoesNotContain("Entrega FENVEVIA", pdf);
+            Assert.Equal(new[] { cb1, "12.5", "25", "admin" }, Celdas(grid.Rows[0], "CodeBar", "CostoUnitario", "CostoTotal", "Entrega_FENVEVIA"));
 
             // el mismo batch no se guarda dos veces
             cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
@@ -102,6 +103,28 @@ namespace MerchantBLLWinForm.Tests
             Assert.NotEqual(batch, Ayuda.Campo<TextBox>(frm, "txtbatchControl").Text);
             Escanea(frm, cb1);
             Assert.Equal(new[] { cb1, "12.5", "admin" }, Celdas(Assert.Single(grid.Rows.Cast<DataGridViewRow>()), "CodeBar", "CostoUnitario", "Entrega_FENVEVIA"));
+
+            // con el PDF abierto en otro programa el grid conserva sus columnas
+            batch = Ayuda.Campo<TextBox>(frm, "txtbatchControl").Text;
+            using (new FileStream("C:\\MerchantExport\\Scrap_" + batch + ".pdf", FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
+            Assert.Contains("Scrap_" + batch + ".pdf", cuadros[1]);
+            Assert.Equal(10, grid.ColumnCount);
+
+            // una cantidad mal escrita no se da por guardada
+            Ayuda.Llama(frm, "lnkLimpiar_LinkClicked", null, null);
+            Escanea(frm, cb1);
+            grid.Rows[0].Cells["Cantidad"].Value = "2a";
+            cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
+            Assert.StartsWith("Error: ", Assert.Single(cuadros));
+
+            // la cantidad escrita a mano se guarda con su costo total
+            Ayuda.Llama(frm, "lnkLimpiar_LinkClicked", null, null);
+            Escanea(frm, cb1);
+            grid.Rows[0].Cells["Cantidad"].Value = "3";
+            Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
+            Assert.Equal("3 37.5000", Ayuda.Escalar("SELECT CONCAT_WS(' ', d.cantidad, d.costo_total) FROM pallet_header h JOIN pallet_detail d ON d.id_pallet_header = h.id WHERE h.batch = @b",
+                new MySqlParameter("@b", Ayuda.Campo<TextBox>(frm, "txtbatchControl").Text)));
             principal.Close();
         }
 
@@ -152,6 +175,7 @@ namespace MerchantBLLWinForm.Tests
             string pdf = TextoPdf("C:\\MerchantExport\\PIA_" + id + ".pdf");
             Assert.Contains("recibe: admin", pdf);
             Assert.Contains(mkz, pdf);
+            Assert.Equal(new[] { cb, "3", "6" }, Celdas(Ayuda.Campo<DataGridView>(frm, "dgvControlPiasPiras").Rows[0], "CodeBar", "CostoUnitario", "CostoTotal"));
 
             Ayuda.Llama(frm, "lnkLimpiar_LinkClicked", null, null);
             pira.Checked = true;
@@ -167,6 +191,39 @@ namespace MerchantBLLWinForm.Tests
             Assert.Equal("1 3.0000", Ayuda.Escalar("SELECT GROUP_CONCAT(CONCAT_WS(' ', cantidad, costo_total)) FROM pallet_detail WHERE id_pallet_header = @id",
                 new MySqlParameter("@id", id2)));
             Assert.Contains(mkz, TextoPdf("C:\\MerchantExport\\PIRA_" + id2 + ".pdf"));
+
+            // con el PDF abierto en otro programa el grid conserva sus columnas
+            Ayuda.Llama(frm, "lnkLimpiar_LinkClicked", null, null);
+            pia.Checked = true;
+            Escanea(frm, cb);
+            frm.cmbUsers.SelectedValue = 1;
+            frm.WarehouseIdCB.SelectedValue = 28;
+            object id3 = Ayuda.Escalar("SELECT AUTO_INCREMENT FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = 'pallet_header'");
+            using (new FileStream("C:\\MerchantExport\\PIA_" + id3 + ".pdf", FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
+            Assert.Contains("PIA_" + id3 + ".pdf", cuadros[1]);
+            Assert.Equal(10, Ayuda.Campo<DataGridView>(frm, "dgvControlPiasPiras").ColumnCount);
+
+            // una cantidad mal escrita no se da por guardada
+            Ayuda.Llama(frm, "lnkLimpiar_LinkClicked", null, null);
+            pia.Checked = true;
+            Escanea(frm, cb);
+            Ayuda.Campo<DataGridView>(frm, "dgvControlPiasPiras").Rows[0].Cells["Cantidad"].Value = "2a";
+            frm.cmbUsers.SelectedValue = 1;
+            frm.WarehouseIdCB.SelectedValue = 28;
+            cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
+            Assert.StartsWith("Error: ", Assert.Single(cuadros));
+
+            // la cantidad escrita a mano se guarda con su costo total
+            Ayuda.Llama(frm, "lnkLimpiar_LinkClicked", null, null);
+            pia.Checked = true;
+            Escanea(frm, cb);
+            Ayuda.Campo<DataGridView>(frm, "dgvControlPiasPiras").Rows[0].Cells["Cantidad"].Value = "4";
+            frm.cmbUsers.SelectedValue = 1;
+            frm.WarehouseIdCB.SelectedValue = 28;
+            Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
+            Assert.Equal("4 12.0000", Ayuda.Escalar("SELECT CONCAT_WS(' ', d.cantidad, d.costo_total) FROM pallet_header h JOIN pallet_detail d ON d.id_pallet_header = h.id WHERE h.batch = @b",
+                new MySqlParameter("@b", Ayuda.Campo<TextBox>(frm, "txtbatchControl").Text)));
             principal.Close();
         }
 
@@ -197,6 +254,18 @@ namespace MerchantBLLWinForm.Tests
             grid.CurrentCell = grid.Rows[0].Cells[0];
             Ayuda.Llama(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
             Assert.Equal(otro, Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["BarCode"].Value);
+
+            // un producto sin MKZ tambien imprime su etiqueta
+            string sinMkz = CreaProducto(null, 1m);
+            Escanea(frm, sinMkz);
+            Assert.Single(Spool(desde), z => z.Contains("^FD" + sinMkz + "^FS"));
+
+            // una guia que contiene el codigo del producto no impide agregarlo por su MKZ
+            Escanea(frm, cb + "1");
+            Ayuda.Campo<TextBox>(frm, "txtBuscar").Text = mkz;
+            Ayuda.Llama(frm, "btnBuscar_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { cb + "1", cb }, grid.Rows.Cast<DataGridViewRow>().Skip(2).Select(r => r.Cells["BarCode"].Value).ToArray());
+            Assert.Equal(3, Spool(desde).Count(z => z.Contains("^FD" + cb + "^FS")));
             principal.Close();
         }
 
@@ -227,6 +296,17 @@ namespace MerchantBLLWinForm.Tests
             Assert.Equal("Bulto: 2 de: 2", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["Bulto"].Value);
             Ayuda.Llama(frm, "LnkLimpiar_LinkClicked", null, null);
             Assert.Empty(grid.Rows);
+
+            // el mismo codigo ya escaneado por piezas empieza sus bultos en 1
+            Escanea(frm, cb);
+            string sinMkz = CreaProducto(null, 1m);
+            Ayuda.Campo<CheckBox>(frm, "chkBulto").Checked = true;
+            Escanea(frm, cb, DialogResult.Yes);
+            Escanea(frm, sinMkz, DialogResult.Yes);
+            Assert.Equal(new[] { "0", "Bulto: 1 de: 1", "Bulto: 1 de: 1" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Bulto"].Value).ToArray());
+            desde = DateTime.Now.AddSeconds(-1);
+            Ayuda.Llama(frm, "btnLabelPrint_Click", null, EventArgs.Empty);
+            Assert.Contains("^FDBulto: 1 de: 1^FS", Assert.Single(Spool(desde), z => z.Contains("^FD" + sinMkz + "^FS")));
             frm.Close();
         }
 
@@ -268,6 +348,13 @@ namespace MerchantBLLWinForm.Tests
             Ayuda.Llama(filtro, "OnKeyPress", new KeyPressEventArgs((char)13));
             Assert.Equal("2 registros encontrados", caja.Text);
             Assert.All(grid.Rows, r => Assert.Equal("Toluca", r.Cells["shipping_city"].Value));
+            // quitar el filtro de una columna deja el de la otra
+            filtro.Text = "shipping_city LIKE '%Toluca%' AND reference_order_number LIKE 'G1%'";
+            Ayuda.Llama(filtro, "OnKeyPress", new KeyPressEventArgs((char)13));
+            Assert.Equal("1 registros encontrados", caja.Text);
+            filtro.Text = "shipping_city LIKE '%Toluca%'";
+            Ayuda.Llama(filtro, "OnKeyPress", new KeyPressEventArgs((char)13));
+            Assert.Equal("2 registros encontrados", caja.Text);
             filtro.Text = "";
             Ayuda.Llama(filtro, "OnKeyPress", new KeyPressEventArgs((char)13));
             Assert.Equal("3 registros encontrados", caja.Text);

@@ -54,7 +54,7 @@ namespace MerchantBLLWinForm.AccessData
                 }
                 catch (Exception)
                 {
-                    dbResult = null;
+                    throw;
                 }
             }
 
@@ -64,6 +64,7 @@ namespace MerchantBLLWinForm.AccessData
         public void ExportPDF1(string batch, string UserName, DataGridView dgw, string namerecibe, string tipopallet)
         {
             DataGridViewColumn[] columnas = dgw.Columns.Cast<DataGridViewColumn>().ToArray();
+            object[][] valores = dgw.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray()).ToArray();
             dgw.Columns.Remove("Date");
             dgw.Columns.Remove("Entrega_FENVEVIA");
             dgw.Columns.Remove("CostoUnitario");
@@ -100,21 +101,28 @@ namespace MerchantBLLWinForm.AccessData
 
             //Export to PDF
             string folderPath = "C:\\MerchantExport\\";
-            if (!Directory.Exists(folderPath))
+            try
             {
-                Directory.CreateDirectory(folderPath);
+                if (!Directory.Exists(folderPath))
+                {
+                    Directory.CreateDirectory(folderPath);
+                }
+                using (FileStream stream = new FileStream(folderPath + tipopallet + "_" + batch + ".pdf", FileMode.Create))
+                {
+                    Document doc = new Document(PageSize.Letter.Rotate(), 30, 20, 50, 40);
+                    PdfWriter writer = PdfWriter.GetInstance(doc, stream);
+                    writer.PageEvent = new HeaderFoter(batch, UserName, namerecibe, tipopallet);
+                    doc.Open();
+                    doc.Add(table);
+                    doc.Close();
+                    stream.Close();
+                }
             }
-            using (FileStream stream = new FileStream(folderPath + tipopallet + "_" + batch + ".pdf", FileMode.Create))
+            finally
             {
-                Document doc = new Document(PageSize.Letter.Rotate(), 30, 20, 50, 40);
-                PdfWriter writer = PdfWriter.GetInstance(doc, stream);
-                writer.PageEvent = new HeaderFoter(batch, UserName, namerecibe, tipopallet);
-                doc.Open();
-                doc.Add(table);
-                doc.Close();
-                stream.Close();
+                for (int i = 0; i < columnas.Length; i++) if (!dgw.Columns.Contains(columnas[i])) dgw.Columns.Insert(i, columnas[i]);
+                for (int i = 0; i < valores.Length; i++) dgw.Rows[i].SetValues(valores[i]);
             }
-            for (int i = 0; i < columnas.Length; i++) if (!dgw.Columns.Contains(columnas[i])) dgw.Columns.Insert(i, columnas[i]);
             System.Diagnostics.Process.Start("C:\\MerchantExport");
         }
     }

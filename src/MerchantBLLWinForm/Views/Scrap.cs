@@ -178,7 +178,7 @@ namespace MerchantBLLWinForm
             }
             catch (Exception ex)
             {
-                RadMessageBox.Show(message);
+                RadMessageBox.Show(ex.Message);
                 return 0;
             }
             return result;
@@ -240,10 +240,11 @@ namespace MerchantBLLWinForm
                             pallet_Detail.Proveedor = row.Cells["Proveedor"].Value.ToString();
                             pallet_Detail.Cantidad = row.Cells["Cantidad"].Value.ToString();
                             pallet_Detail.CostoUnitario = Convert.ToDouble(row.Cells["CostoUnitario"].Value.ToString());
-                            pallet_Detail.CostoTotal = Convert.ToDouble(row.Cells["CostoTotal"].Value.ToString());
+                            pallet_Detail.CostoTotal = Convert.ToInt32(pallet_Detail.Cantidad) * pallet_Detail.CostoUnitario;
                             pallet_Detail.Item = row.Cells["item"].Value.ToString();
 
-                            piasPiras.SaveDetail(pallet_Detail);
+                            sResult = piasPiras.SaveDetail(pallet_Detail);
+                            if (sResult != "") throw new Exception(sResult);
                             DataRow dr = detalle.NewRow();
                             dr["Fecha"] = DateTime.Now;
                             dr["CodeBar"] = pallet_Detail.Codebar;
@@ -291,7 +292,7 @@ namespace MerchantBLLWinForm
                     pallet_Detail.Item = row["item"].ToString();
                     idcosto = Convert.ToInt32(row["idCosto"].ToString());
                     //validacion por si el no tiene costo unitario ultimo ,por que no ha sido agregado
-                    if (row["UltimoCostoAgregado"] == null)
+                    if (row["UltimoCostoAgregado"] == DBNull.Value)
                     {
                         pallet_Detail.CostoUnitario = 0;
                     }
@@ -324,7 +325,7 @@ namespace MerchantBLLWinForm
                 if (r.Cells["Cantidad"].Value.ToString() != "")
                     i += Convert.ToInt32(r.Cells["Cantidad"].Value.ToString());
                 else
-                    i = 1;
+                    continue;
             }
             TotalCountTXT.Text = i.ToString("N0");
         }
@@ -389,7 +390,7 @@ namespace MerchantBLLWinForm
                                 pallet_Detail.Item = dr["item"].ToString();
                                 idcosto = Convert.ToInt32(dr["idCosto"].ToString());
                                 //validacion por si el no tiene costo unitario ultimo ,por que no ha sido agregado
-                                if (dr["UltimoCostoAgregado"] == null)
+                                if (dr["UltimoCostoAgregado"] == DBNull.Value)
                                 {
                                     pallet_Detail.CostoUnitario = 0;
                                 }
@@ -415,7 +416,7 @@ namespace MerchantBLLWinForm
                             pallet_Detail.Item = dr["item"].ToString();
                             idcosto = Convert.ToInt32(dr["idCosto"].ToString());
                             //validacion por si el no tiene costo unitario ultimo ,por que no ha sido agregado
-                            if (dr["UltimoCostoAgregado"] == null)
+                            if (dr["UltimoCostoAgregado"] == DBNull.Value)
                             {
                                 pallet_Detail.CostoUnitario = 0;
                             }

@@ -71,7 +71,7 @@ namespace MerchantBLLWinForm
             foreach (DataGridViewRow row in dgvControlPiasPiras.Rows)
             {
                 if (row.Cells["Cantidad"].Value.ToString() != "") x = x + Convert.ToInt32(row.Cells["Cantidad"].Value.ToString());
-                else x = 1;
+                else continue;
             }
             TotalCountTXT.Text = x.ToString("N0");
         }
@@ -335,10 +335,11 @@ namespace MerchantBLLWinForm
 
                             pallet_Detail.Cantidad = row2.Cells["Cantidad"].Value.ToString();
                             pallet_Detail.CostoUnitario = Convert.ToDouble(row2.Cells["CostoUnitario"].Value.ToString());
-                            pallet_Detail.CostoTotal = Convert.ToDouble(row2.Cells["CostoTotal"].Value.ToString());
+                            pallet_Detail.CostoTotal = Convert.ToInt32(pallet_Detail.Cantidad) * pallet_Detail.CostoUnitario;
                             pallet_Detail.Item = row2.Cells["item"].Value.ToString();
 
-                            piasPiras.SaveDetail(pallet_Detail);
+                            result = piasPiras.SaveDetail(pallet_Detail);
+                            if (result != "") throw new Exception(result);
 
                             DataRow dr = dtTMPInvMoveToWarehouse.NewRow();
                             dr["Fecha"] = DateTime.Now;
@@ -401,9 +402,9 @@ namespace MerchantBLLWinForm
 
                 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                System.Windows.MessageBox.Show(mnj);
+                System.Windows.MessageBox.Show(ex.Message);
                 return 0;
             }
 
@@ -438,6 +439,7 @@ namespace MerchantBLLWinForm
         public void ExportPDF1(string batch, DataGridView dgw, string namerecibe, string tipopallet)
         {
             DataGridViewColumn[] columnas = dgw.Columns.Cast<DataGridViewColumn>().ToArray();
+            object[][] valores = dgw.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray()).ToArray();
             dgw.Columns.Remove("Date");
             dgw.Columns.Remove("Entrega_FENVEVIA");
             dgw.Columns.Remove("CostoUnitario");
@@ -474,26 +476,33 @@ namespace MerchantBLLWinForm
             }
 
             string pathpdf = @"C:\MerchantExport\";
-            if (!Directory.Exists(pathpdf))
+            try
             {
-                Directory.CreateDirectory(pathpdf);
-            }
+                if (!Directory.Exists(pathpdf))
+                {
+                    Directory.CreateDirectory(pathpdf);
+                }
 
-            using (FileStream stream = new FileStream(pathpdf + tipopallet + "_" + batch + ".pdf", FileMode.Create))
-            {
+                using (FileStream stream = new FileStream(pathpdf + tipopallet + "_" + batch + ".pdf", FileMode.Create))
+                {
 
-                Document pdfDoc = new Document(PageSize.Letter.Rotate(), 30f, 20f, 50f, 40f);
-                PdfWriter writer = PdfWriter.GetInstance(pdfDoc, stream);
-                writer.PageEvent = new Clases.HeaderFoter(batch, this.UserName, namerecibe, tipopallet);
+                    Document pdfDoc = new Document(PageSize.Letter.Rotate(), 30f, 20f, 50f, 40f);
+                    PdfWriter writer = PdfWriter.GetInstance(pdfDoc, stream);
+                    writer.PageEvent = new Clases.HeaderFoter(batch, this.UserName, namerecibe, tipopallet);
 
-                pdfDoc.Open();
+                    pdfDoc.Open();
                 
-                pdfDoc.Add(pdfTable);
+                    pdfDoc.Add(pdfTable);
 
-                pdfDoc.Close();
-                stream.Close();
+                    pdfDoc.Close();
+                    stream.Close();
+                }
             }
-            for (int i = 0; i < columnas.Length; i++) if (!dgw.Columns.Contains(columnas[i])) dgw.Columns.Insert(i, columnas[i]);
+            finally
+            {
+                for (int i = 0; i < columnas.Length; i++) if (!dgw.Columns.Contains(columnas[i])) dgw.Columns.Insert(i, columnas[i]);
+                for (int i = 0; i < valores.Length; i++) dgw.Rows[i].SetValues(valores[i]);
+            }
             Process.Start(@"C:\MerchantExport");
         }
 
