@@ -326,22 +326,32 @@ namespace MerchantBLLWinForm
 
         private void bwConsulta_DoWork(object sender, DoWorkEventArgs e)
         {
-            string dtFrom = string.Format("{0:yyyy-MM-dd}", dtInicio.Value);
-            string dtTo = string.Format("{0:yyyy-MM-dd}", dtFin.Value);
+            string dtFrom = "", dtTo = "", supplier_ids = "", customer_ids = "", status_ids = "", reason_ids = "", buscar = "";
+            bool porFecha = false, invertidas = false;
 
-            string supplier_ids = lstProveedor.SelectedItems.Cast<Telerik.WinControls.UI.RadListDataItem>().Aggregate(string.Empty, (current, item) => current + ((item["supplier_id"])?.ToString() + ","));
-            supplier_ids = supplier_ids.Substring(0, supplier_ids.Length - 1);
+            // Los filtros se leen en el hilo de la pantalla: sus controles no se tocan desde el trabajador.
+            Invoke((MethodInvoker)delegate
+            {
+                dtFrom = string.Format("{0:yyyy-MM-dd}", dtInicio.Value);
+                dtTo = string.Format("{0:yyyy-MM-dd}", dtFin.Value);
 
-            string customer_ids = lstCliente.SelectedItems.Cast<Telerik.WinControls.UI.RadListDataItem>().Aggregate("", (current, item) => current + ((item["customer_id"])?.ToString() + ","));
-            customer_ids = customer_ids.Substring(0, customer_ids.Length - 1);
+                supplier_ids = lstProveedor.SelectedItems.Cast<Telerik.WinControls.UI.RadListDataItem>().Aggregate(string.Empty, (current, item) => current + ((item["supplier_id"])?.ToString() + ","));
+                supplier_ids = supplier_ids.Substring(0, supplier_ids.Length - 1);
 
-            string status_ids = lstEstatus.SelectedItems.Cast<Telerik.WinControls.UI.RadListDataItem>().Aggregate("", (current, item) => current + ((item["id"])?.ToString() + ","));
-            status_ids = status_ids.Substring(0, status_ids.Length - 1);
+                customer_ids = lstCliente.SelectedItems.Cast<Telerik.WinControls.UI.RadListDataItem>().Aggregate("", (current, item) => current + ((item["customer_id"])?.ToString() + ","));
+                customer_ids = customer_ids.Substring(0, customer_ids.Length - 1);
 
-            string reason_ids = lstMotivo.SelectedItems.Cast<Telerik.WinControls.UI.RadListDataItem>().Aggregate("", (current, item) => current + ((item["id"])?.ToString() + ","));
-            reason_ids = reason_ids.Substring(0, reason_ids.Length - 1);
+                status_ids = lstEstatus.SelectedItems.Cast<Telerik.WinControls.UI.RadListDataItem>().Aggregate("", (current, item) => current + ((item["id"])?.ToString() + ","));
+                status_ids = status_ids.Substring(0, status_ids.Length - 1);
 
-            string buscar = SearchTxt.Text;
+                reason_ids = lstMotivo.SelectedItems.Cast<Telerik.WinControls.UI.RadListDataItem>().Aggregate("", (current, item) => current + ((item["id"])?.ToString() + ","));
+                reason_ids = reason_ids.Substring(0, reason_ids.Length - 1);
+
+                buscar = SearchTxt.Text;
+
+                porFecha = chkFecha.Checked;
+                invertidas = dtInicio.Value > dtFin.Value;
+            });
 
             string cadena_consulta = "SELECT " +
                                             "H.id_return, H.sale_order_id, H.date_created, H.date_return, H.status_id, HM.batch, H.return_reason_id, " +
@@ -404,12 +414,15 @@ namespace MerchantBLLWinForm
 
             if (reason_ids.Length > 0 && reason_ids != "0") cadena_consulta = cadena_consulta + " AND H.return_reason_id IN (" + reason_ids + ") ";
 
-            if (chkFecha.Checked == true)
+            if (porFecha == true)
             {
-                if (dtInicio.Value > dtFin.Value)
+                if (invertidas)
                 {
-                    dtInicio.Value = DateTime.Now;
-                    dtFin.Value = DateTime.Now;
+                    Invoke((MethodInvoker)delegate
+                    {
+                        dtInicio.Value = DateTime.Now;
+                        dtFin.Value = DateTime.Now;
+                    });
 
                     throw new Exception("La fecha final debe ser posterior a la inicial.");
                 }

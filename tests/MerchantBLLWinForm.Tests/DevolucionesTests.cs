@@ -138,27 +138,32 @@ namespace MerchantBLLWinForm.Tests
             string u = Ayuda.Unico(12);
             long id = Devolucion(u, 2);
             ListadoDevoluciones l = AbreListado();
+            // El trabajador de la busqueda no debe tocar los controles de la pantalla.
+            System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                Assert.Empty(Busca(l, "DEV" + u));
+                GridViewRowInfo fila = Assert.Single(Grid(l).Rows);
+                Assert.Equal(new object[] { id, u, "Recibida", "Producto equivocado", "SKU" + u, "Canal " + u },
+                    new[] { Convert.ToInt64(fila.Cells["id_return"].Value), fila.Cells["reference_order_number"].Value, fila.Cells["return_status_name"].Value,
+                        fila.Cells["reason_name"].Value, fila.Cells["seller_sku"].Value, fila.Cells["customer_name"].Value });
 
-            Assert.Empty(Busca(l, "DEV" + u));
-            GridViewRowInfo fila = Assert.Single(Grid(l).Rows);
-            Assert.Equal(new object[] { id, u, "Recibida", "Producto equivocado", "SKU" + u, "Canal " + u },
-                new[] { Convert.ToInt64(fila.Cells["id_return"].Value), fila.Cells["reference_order_number"].Value, fila.Cells["return_status_name"].Value,
-                    fila.Cells["reason_name"].Value, fila.Cells["seller_sku"].Value, fila.Cells["customer_name"].Value });
-
-            l.lstEstatus.SelectedValue = 6;
-            Assert.Equal(new[] { "Error: Sin resultados en la busqueda." }, Busca(l, "DEV" + u));
-            Assert.Empty(Grid(l).Rows);
-            l.lstEstatus.ClearSelected();
-            l.lstEstatus.SelectedIndex = 0;
-            Ayuda.Campo<RadCheckBox>(l, "chkFecha").Checked = true;
-            l.dtInicio.Value = DateTime.Now.AddDays(2);
-            Assert.Equal(new[] { "Error: La fecha final debe ser posterior a la inicial." }, Busca(l, "DEV" + u));
-            l.dtFin.Value = DateTime.Now.AddDays(3);
-            l.dtInicio.Value = DateTime.Now.AddDays(2);
-            Assert.Equal(new[] { "Error: Sin resultados en la busqueda." }, Busca(l, "DEV" + u));
-            l.dtInicio.Value = DateTime.Now;
-            Assert.Empty(Busca(l, "DEV" + u));
-            Assert.Single(Grid(l).Rows);
+                l.lstEstatus.SelectedValue = 6;
+                Assert.Equal(new[] { "Error: Sin resultados en la busqueda." }, Busca(l, "DEV" + u));
+                Assert.Empty(Grid(l).Rows);
+                l.lstEstatus.ClearSelected();
+                l.lstEstatus.SelectedIndex = 0;
+                Ayuda.Campo<RadCheckBox>(l, "chkFecha").Checked = true;
+                l.dtInicio.Value = DateTime.Now.AddDays(2);
+                Assert.Equal(new[] { "Error: La fecha final debe ser posterior a la inicial." }, Busca(l, "DEV" + u));
+                l.dtFin.Value = DateTime.Now.AddDays(3);
+                l.dtInicio.Value = DateTime.Now.AddDays(2);
+                Assert.Equal(new[] { "Error: Sin resultados en la busqueda." }, Busca(l, "DEV" + u));
+                l.dtInicio.Value = DateTime.Now;
+                Assert.Empty(Busca(l, "DEV" + u));
+                Assert.Single(Grid(l).Rows);
+            }
+            finally { System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false; }
             l.MdiParent.Close();
         }
 
