@@ -659,7 +659,7 @@ namespace MerchantBLLWinForm
                             {
                                 clsConexion con = new clsConexion();
                                 DataTable dt = con.TraeDataTable("SELECT H.sale_order_id, H.reference_order_number, C.customer_name, C.customer_id, H.shipping_status, H.sale_order_status_id, S.status_name, H.shipping_recipient, H.shipping_address1, H.shipping_address2, H.shipping_zipcode, H.shipping_city, H.shipping_state, H.shipping_neighborhood, H.shipping_phone, H.date_add, D.product_id, P.seller_sku, P.product_name, P.is_kit, D.quantity, PP.supplier_name FROM sale_order_header H INNER JOIN customer C on H.customer_id = C.customer_id INNER JOIN sale_order_status S ON H.sale_order_status_id = S.sale_order_status_id INNER JOIN sale_order_detail D ON H.sale_order_id = D.sale_order_id INNER JOIN product P ON D.product_id = P.product_id INNER JOIN supplier PP ON P.supplier_id = PP.supplier_id WHERE H.sale_order_id=@sale_order_id",
-                                new MySqlParameter[] { new MySqlParameter("@sale_order_id", txtPedido.Text) }, CommandType.Text);
+                                new MySqlParameter[] { new MySqlParameter("@sale_order_id", sale_order_id) }, CommandType.Text);
 
                                 if (dt.Rows.Count == 0)
                                     throw new Exception("No se encontro este numero de pedido.");

@@ -320,9 +320,10 @@ namespace MerchantBLLWinForm.Tests
             l.MdiParent.Close();
         }
     
-        static List<string> Nueva(Action<Devolucion> enDevolucion)
+        static List<string> Nueva(Action<Devolucion> enDevolucion, int usuario = 0)
         {
             ListadoDevoluciones l = AbreListado();
+            if (usuario > 0) l.User_ID = usuario;
             List<string> cuadros = Contesta(() => { l.cmdAgregar.PerformClick(); Ayuda.Esperar(() => l.GroupBox1.Enabled); }, null, 0, enDevolucion);
             l.MdiParent.Close();
             return cuadros;
@@ -350,6 +351,14 @@ namespace MerchantBLLWinForm.Tests
                 "Error: No ha ingresado ningun articulo." }, cuadros.Take(3));
             Assert.Equal(new[] { "", "" }, pedido);
             Assert.Equal(0L, Ayuda.Escalar("SELECT COUNT(*) FROM return_header WHERE sale_order_id=@p", new MySqlParameter("@p", sinEmbarcar)));
+
+            // El usuario 187 si puede volver a devolver un pedido ya devuelto, buscado por su orden de canal.
+            Nueva(d =>
+            {
+                Enter(d, "txtOrdenCanal", "D" + u);
+                pedido = new[] { "txtPedido", "txtSellerSKU" }.Select(c => Control<RadTextBox>(d, c).Text).ToArray();
+            }, 187);
+            Assert.Equal(new[] { devuelto.ToString(), "SKUD" + u }, pedido);
         }
 
         [Fact]
