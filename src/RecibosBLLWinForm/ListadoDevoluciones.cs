@@ -132,6 +132,18 @@ namespace MerchantBLLWinForm
                         int location = frm.Location_ID;
                         int return_id = 0;
 
+                        // Se revisan todas las marcadas antes de tocar ninguna, para no dejar el cambio a medias.
+                        foreach (GridViewRowInfo row in gridDevoluciones.Rows)
+                        {
+                            if (row.Cells["chk"].Value != null && (bool)row.Cells["chk"].Value)
+                            {
+                                if (ValidaKits(row.Cells["seller_sku"].Value.ToString()))
+                                    throw new Exception("La devoucion " + row.Cells["id_return"].Value + " no se puede procesar, porque es un kit.");
+                                if (int.Parse(((DataRowView)row.DataBoundItem)["status_id"].ToString()) != 2)
+                                    throw new Exception("La devoucion " + row.Cells["id_return"].Value + " no se puede procesar, porque el estatus de la misma no es Recibido.");
+                            }
+                        }
+
                         foreach (GridViewRowInfo row in gridDevoluciones.Rows)
                         {
 

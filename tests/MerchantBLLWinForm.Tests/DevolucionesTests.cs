@@ -383,6 +383,7 @@ namespace MerchantBLLWinForm.Tests
         {
             string u = Ayuda.Unico(11);
             long recibida = Devolucion(u + "A", 2), pendiente = Devolucion(u + "B", 1);
+            Ayuda.Escalar("UPDATE return_header SET date_return=DATE_ADD(date_return, INTERVAL 1 MINUTE) WHERE id_return=@id", new MySqlParameter("@id", pendiente));
             ListadoDevoluciones l = AbreListado();
             Busca(l, u);
 
@@ -391,6 +392,10 @@ namespace MerchantBLLWinForm.Tests
 
             List<string> cuadros = Aplica(l, 2, new[] { pendiente }, null, 4);
             Assert.Equal("Error: La devoucion " + pendiente + " no se puede procesar, porque el estatus de la misma no es Recibido.", cuadros.Last());
+            // Con una recibida marcada antes de la pendiente no entra ninguna: el cambio no queda a medias.
+            cuadros = Aplica(l, 2, new[] { recibida, pendiente }, null, 4);
+            Assert.Equal("Error: La devoucion " + pendiente + " no se puede procesar, porque el estatus de la misma no es Recibido.", cuadros.Last());
+            Assert.Equal("2,-,-,11", Estado(recibida));
             Ayuda.Escalar("UPDATE product SET is_kit=1 WHERE seller_sku=CONCAT('SKU', @u)", new MySqlParameter("@u", u + "A"));
             cuadros = Aplica(l, 2, new[] { recibida }, null, 4);
             Assert.Equal("Error: La devoucion " + recibida + " no se puede procesar, porque es un kit.", cuadros.Last());
