@@ -167,7 +167,8 @@ namespace MerchantBLLWinForm
 
                                     conn.EjecutaConsulta("UPDATE return_detail SET location_id = " + location.ToString() + " WHERE id_return = " + return_id.ToString());
 
-                                    ProductStockUpdate(product_id, quantity, 5, sale_order_id, return_id.ToString(), 18, location);
+                                    if (!ProductStockUpdate(product_id, quantity, 5, sale_order_id, return_id.ToString(), 18, location))
+                                        throw new Exception("La devoucion " + return_id.ToString() + " no se pudo ingresar a inventario.");
 
                                     UpdReturnStatus(5, return_id);
 
@@ -279,6 +280,9 @@ namespace MerchantBLLWinForm
             }
             catch (Exception Ex)
             {
+                RadMessageBox.ShowInTaskbar = true;
+                RadMessageBox.Show(Ex.Message, "Error", MessageBoxButtons.OK, RadMessageIcon.Error);
+
                 return false;
             }
         }
