@@ -320,7 +320,7 @@ namespace MerchantBLLWinForm
                     txtEstatusCanal.Text = dtDevolucion["shipping_status"].ToString();
                     txtCantidad.Text = dtDevolucion["quantity"].ToString();
                     dtFechaCreacion.Value = ((MySqlDateTime)dtDevolucion["date_add"]).IsValidDateTime ? ((MySqlDateTime)dtDevolucion["date_add"]).GetDateTime() : DateTime.Now;
-                    dtFecha.Enabled = dtFecha.Value == DateTime.Now ? false : true;
+                    dtFecha.Enabled = Convert.IsDBNull(dtDevolucion["date_return"]) || !((MySqlDateTime)dtDevolucion["date_return"]).IsValidDateTime ? false : true;
                     txtComentario.ReadOnly = txtComentario.Text.Length == 0;
                     txtPedido.Text = dtDevolucion["sale_order_id"].ToString();
                     txtEstatusPedido.Text = dtDevolucion["status_name"].ToString();
