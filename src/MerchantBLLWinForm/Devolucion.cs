@@ -139,15 +139,15 @@ namespace MerchantBLLWinForm
                         new MySqlParameter("@return_reason_id", cmbMotivo.SelectedValue),
                         new MySqlParameter("@id_return", dtDevolucion["id_return"]) }, CommandType.Text);
                     if (string.Compare(guiaOriginal, txtGuiaDevolucion.Text, StringComparison.CurrentCultureIgnoreCase) != 0)
-                        AgregaCambio(guiaOriginal, txtGuiaDevolucion.Text, paqueteraOriginal, cmbPaqueteria.Text,
+                        AgregaCambio(tran, guiaOriginal, txtGuiaDevolucion.Text, paqueteraOriginal, cmbPaqueteria.Text,
                             motivoOriginal, int.Parse(cmbMotivo.SelectedValue.ToString()));
                     else
                     {
                         if (string.Compare(paqueteraOriginal, cmbPaqueteria.Text, StringComparison.CurrentCultureIgnoreCase) != 0)
-                            AgregaCambio(guiaOriginal, txtGuiaDevolucion.Text, paqueteraOriginal, cmbPaqueteria.Text,
+                            AgregaCambio(tran, guiaOriginal, txtGuiaDevolucion.Text, paqueteraOriginal, cmbPaqueteria.Text,
                                 motivoOriginal, int.Parse(cmbMotivo.SelectedValue.ToString()));
                         else if (motivoOriginal != int.Parse(cmbMotivo.SelectedValue.ToString()))
-                            AgregaCambio(guiaOriginal, txtGuiaDevolucion.Text, paqueteraOriginal, cmbPaqueteria.Text,
+                            AgregaCambio(tran, guiaOriginal, txtGuiaDevolucion.Text, paqueteraOriginal, cmbPaqueteria.Text,
                                 motivoOriginal, int.Parse(cmbMotivo.SelectedValue.ToString()));
                     }
                     tran.Termina();
@@ -748,11 +748,10 @@ namespace MerchantBLLWinForm
             }
         }
 
-        private void AgregaCambio(string guiaoriginal, string guianueva, string paqueteraoriginal, string paqueteranueva,
+        private void AgregaCambio(clsConexionTransaccion tran, string guiaoriginal, string guianueva, string paqueteraoriginal, string paqueteranueva,
             int motivooriginal, int motivonuevo)
         {
-            clsConexion con = new clsConexion();
-            con.EjecutaConsulta("INSERT INTO return_changes (id_return, trackingreturn_original, carrier_original, reason_original, trackingreturn_new, carrier_new, reason_new, date_modified, user_id) VALUES (@id_return, @trackingreturn_original, @carrier_original, @reason_original, @trackingreturn_new, @carrier_new, @reason_new, NOW(), @user_id)",
+            tran.EjecutaConsulta("INSERT INTO return_changes (id_return, trackingreturn_original, carrier_original, reason_original, trackingreturn_new, carrier_new, reason_new, date_modified, user_id) VALUES (@id_return, @trackingreturn_original, @carrier_original, @reason_original, @trackingreturn_new, @carrier_new, @reason_new, NOW(), @user_id)",
                 new MySqlParameter[] {
                 new MySqlParameter("@id_return", dtDevolucion["id_return"]),
                 new MySqlParameter("@trackingreturn_original", guiaoriginal),
