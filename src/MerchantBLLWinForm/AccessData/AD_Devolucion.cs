@@ -45,7 +45,7 @@ namespace MerchantBLLWinForm.AccessData
                 }
                 catch (Exception)
                 {
-                    dbResult = null;
+                    throw;
                 }
             }
             return dbResult;
