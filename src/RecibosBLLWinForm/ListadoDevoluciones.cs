@@ -194,8 +194,12 @@ namespace MerchantBLLWinForm
             }
             finally
             {
-                wbEspera.Visible = false;
-                GroupBox1.Enabled = true;
+                // Con la nueva busqueda en curso, su fin es el que devuelve los controles.
+                if (!bwConsulta.IsBusy)
+                {
+                    wbEspera.Visible = false;
+                    GroupBox1.Enabled = true;
+                }
             }
         }
 
