@@ -628,7 +628,7 @@ namespace MerchantBLLWinForm
                     for (int j = 0; j <= count; j++)
                     {
 
-                        if (this.gridDevoluciones.Rows[i].Cells[j].Value == null || this.gridDevoluciones.Rows[i].Cells[j].Value == "")
+                        if (this.gridDevoluciones.Rows[i].Cells[j].Value == null || "".Equals(this.gridDevoluciones.Rows[i].Cells[j].Value))
                         {
                             line = line + Microsoft.VisualBasic.Strings.Replace("NA", sep, "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary) + Microsoft.VisualBasic.Interaction.IIf(j < count, sep, "");
                         }
