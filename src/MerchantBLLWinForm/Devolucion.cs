@@ -139,15 +139,15 @@ namespace MerchantBLLWinForm
                         new MySqlParameter("@return_reason_id", cmbMotivo.SelectedValue),
                         new MySqlParameter("@id_return", dtDevolucion["id_return"]) }, CommandType.Text);
                     if (string.Compare(guiaOriginal, txtGuiaDevolucion.Text, StringComparison.CurrentCultureIgnoreCase) != 0)
-                        AgregaCambio(guiaOriginal, txtGuiaDevolucion.Text, paqueteraOriginal, cmbPaqueteria.Text,
+                        AgregaCambio(tran, guiaOriginal, txtGuiaDevolucion.Text, paqueteraOriginal, cmbPaqueteria.Text,
                             motivoOriginal, int.Parse(cmbMotivo.SelectedValue.ToString()));
                     else
                     {
                         if (string.Compare(paqueteraOriginal, cmbPaqueteria.Text, StringComparison.CurrentCultureIgnoreCase) != 0)
-                            AgregaCambio(guiaOriginal, txtGuiaDevolucion.Text, paqueteraOriginal, cmbPaqueteria.Text,
+                            AgregaCambio(tran, guiaOriginal, txtGuiaDevolucion.Text, paqueteraOriginal, cmbPaqueteria.Text,
                                 motivoOriginal, int.Parse(cmbMotivo.SelectedValue.ToString()));
                         else if (motivoOriginal != int.Parse(cmbMotivo.SelectedValue.ToString()))
-                            AgregaCambio(guiaOriginal, txtGuiaDevolucion.Text, paqueteraOriginal, cmbPaqueteria.Text,
+                            AgregaCambio(tran, guiaOriginal, txtGuiaDevolucion.Text, paqueteraOriginal, cmbPaqueteria.Text,
                                 motivoOriginal, int.Parse(cmbMotivo.SelectedValue.ToString()));
                     }
                     tran.Termina();
@@ -320,7 +320,7 @@ namespace MerchantBLLWinForm
                     txtEstatusCanal.Text = dtDevolucion["shipping_status"].ToString();
                     txtCantidad.Text = dtDevolucion["quantity"].ToString();
                     dtFechaCreacion.Value = ((MySqlDateTime)dtDevolucion["date_add"]).IsValidDateTime ? ((MySqlDateTime)dtDevolucion["date_add"]).GetDateTime() : DateTime.Now;
-                    dtFecha.Enabled = dtFecha.Value == DateTime.Now ? false : true;
+                    dtFecha.Enabled = Convert.IsDBNull(dtDevolucion["date_return"]) || !((MySqlDateTime)dtDevolucion["date_return"]).IsValidDateTime ? false : true;
                     txtComentario.ReadOnly = txtComentario.Text.Length == 0;
                     txtPedido.Text = dtDevolucion["sale_order_id"].ToString();
                     txtEstatusPedido.Text = dtDevolucion["status_name"].ToString();
@@ -659,7 +659,7 @@ namespace MerchantBLLWinForm
                             {
                                 clsConexion con = new clsConexion();
                                 DataTable dt = con.TraeDataTable("SELECT H.sale_order_id, H.reference_order_number, C.customer_name, C.customer_id, H.shipping_status, H.sale_order_status_id, S.status_name, H.shipping_recipient, H.shipping_address1, H.shipping_address2, H.shipping_zipcode, H.shipping_city, H.shipping_state, H.shipping_neighborhood, H.shipping_phone, H.date_add, D.product_id, P.seller_sku, P.product_name, P.is_kit, D.quantity, PP.supplier_name FROM sale_order_header H INNER JOIN customer C on H.customer_id = C.customer_id INNER JOIN sale_order_status S ON H.sale_order_status_id = S.sale_order_status_id INNER JOIN sale_order_detail D ON H.sale_order_id = D.sale_order_id INNER JOIN product P ON D.product_id = P.product_id INNER JOIN supplier PP ON P.supplier_id = PP.supplier_id WHERE H.sale_order_id=@sale_order_id",
-                                new MySqlParameter[] { new MySqlParameter("@sale_order_id", txtPedido.Text) }, CommandType.Text);
+                                new MySqlParameter[] { new MySqlParameter("@sale_order_id", sale_order_id) }, CommandType.Text);
 
                                 if (dt.Rows.Count == 0)
                                     throw new Exception("No se encontro este numero de pedido.");
@@ -748,11 +748,10 @@ namespace MerchantBLLWinForm
             }
         }
 
-        private void AgregaCambio(string guiaoriginal, string guianueva, string paqueteraoriginal, string paqueteranueva,
+        private void AgregaCambio(clsConexionTransaccion tran, string guiaoriginal, string guianueva, string paqueteraoriginal, string paqueteranueva,
             int motivooriginal, int motivonuevo)
         {
-            clsConexion con = new clsConexion();
-            con.EjecutaConsulta("INSERT INTO return_changes (id_return, trackingreturn_original, carrier_original, reason_original, trackingreturn_new, carrier_new, reason_new, date_modified, user_id) VALUES (@id_return, @trackingreturn_original, @carrier_original, @reason_original, @trackingreturn_new, @carrier_new, @reason_new, NOW(), @user_id)",
+            tran.EjecutaConsulta("INSERT INTO return_changes (id_return, trackingreturn_original, carrier_original, reason_original, trackingreturn_new, carrier_new, reason_new, date_modified, user_id) VALUES (@id_return, @trackingreturn_original, @carrier_original, @reason_original, @trackingreturn_new, @carrier_new, @reason_new, NOW(), @user_id)",
                 new MySqlParameter[] {
                 new MySqlParameter("@id_return", dtDevolucion["id_return"]),
                 new MySqlParameter("@trackingreturn_original", guiaoriginal),

@@ -132,6 +132,18 @@ namespace MerchantBLLWinForm
                         int location = frm.Location_ID;
                         int return_id = 0;
 
+                        // Se revisan todas las marcadas antes de tocar ninguna, para no dejar el cambio a medias.
+                        foreach (GridViewRowInfo row in gridDevoluciones.Rows)
+                        {
+                            if (row.Cells["chk"].Value != null && (bool)row.Cells["chk"].Value)
+                            {
+                                if (ValidaKits(row.Cells["seller_sku"].Value.ToString()))
+                                    throw new Exception("La devoucion " + row.Cells["id_return"].Value + " no se puede procesar, porque es un kit.");
+                                if (int.Parse(((DataRowView)row.DataBoundItem)["status_id"].ToString()) != 2)
+                                    throw new Exception("La devoucion " + row.Cells["id_return"].Value + " no se puede procesar, porque el estatus de la misma no es Recibido.");
+                            }
+                        }
+
                         foreach (GridViewRowInfo row in gridDevoluciones.Rows)
                         {
 
@@ -155,7 +167,8 @@ namespace MerchantBLLWinForm
 
                                     conn.EjecutaConsulta("UPDATE return_detail SET location_id = " + location.ToString() + " WHERE id_return = " + return_id.ToString());
 
-                                    ProductStockUpdate(product_id, quantity, 5, sale_order_id, return_id.ToString(), 18, location);
+                                    if (!ProductStockUpdate(product_id, quantity, 5, sale_order_id, return_id.ToString(), 18, location))
+                                        throw new Exception("La devoucion " + return_id.ToString() + " no se pudo ingresar a inventario.");
 
                                     UpdReturnStatus(5, return_id);
 
@@ -181,8 +194,12 @@ namespace MerchantBLLWinForm
             }
             finally
             {
-                wbEspera.Visible = false;
-                GroupBox1.Enabled = true;
+                // Con la nueva busqueda en curso, su fin es el que devuelve los controles.
+                if (!bwConsulta.IsBusy)
+                {
+                    wbEspera.Visible = false;
+                    GroupBox1.Enabled = true;
+                }
             }
         }
 
@@ -267,6 +284,9 @@ namespace MerchantBLLWinForm
             }
             catch (Exception Ex)
             {
+                RadMessageBox.ShowInTaskbar = true;
+                RadMessageBox.Show(Ex.Message, "Error", MessageBoxButtons.OK, RadMessageIcon.Error);
+
                 return false;
             }
         }
@@ -326,22 +346,32 @@ namespace MerchantBLLWinForm
 
         private void bwConsulta_DoWork(object sender, DoWorkEventArgs e)
         {
-            string dtFrom = string.Format("{0:yyyy-MM-dd}", dtInicio.Value);
-            string dtTo = string.Format("{0:yyyy-MM-dd}", dtFin.Value);
+            string dtFrom = "", dtTo = "", supplier_ids = "", customer_ids = "", status_ids = "", reason_ids = "", buscar = "";
+            bool porFecha = false, invertidas = false;
 
-            string supplier_ids = lstProveedor.SelectedItems.Cast<Telerik.WinControls.UI.RadListDataItem>().Aggregate(string.Empty, (current, item) => current + ((item["supplier_id"])?.ToString() + ","));
-            supplier_ids = supplier_ids.Substring(0, supplier_ids.Length - 1);
+            // Los filtros se leen en el hilo de la pantalla: sus controles no se tocan desde el trabajador.
+            Invoke((MethodInvoker)delegate
+            {
+                dtFrom = string.Format("{0:yyyy-MM-dd}", dtInicio.Value);
+                dtTo = string.Format("{0:yyyy-MM-dd}", dtFin.Value);
 
-            string customer_ids = lstCliente.SelectedItems.Cast<Telerik.WinControls.UI.RadListDataItem>().Aggregate("", (current, item) => current + ((item["customer_id"])?.ToString() + ","));
-            customer_ids = customer_ids.Substring(0, customer_ids.Length - 1);
+                supplier_ids = lstProveedor.SelectedItems.Cast<Telerik.WinControls.UI.RadListDataItem>().Aggregate(string.Empty, (current, item) => current + ((item["supplier_id"])?.ToString() + ","));
+                supplier_ids = supplier_ids.Substring(0, supplier_ids.Length - 1);
 
-            string status_ids = lstEstatus.SelectedItems.Cast<Telerik.WinControls.UI.RadListDataItem>().Aggregate("", (current, item) => current + ((item["id"])?.ToString() + ","));
-            status_ids = status_ids.Substring(0, status_ids.Length - 1);
+                customer_ids = lstCliente.SelectedItems.Cast<Telerik.WinControls.UI.RadListDataItem>().Aggregate("", (current, item) => current + ((item["customer_id"])?.ToString() + ","));
+                customer_ids = customer_ids.Substring(0, customer_ids.Length - 1);
 
-            string reason_ids = lstMotivo.SelectedItems.Cast<Telerik.WinControls.UI.RadListDataItem>().Aggregate("", (current, item) => current + ((item["id"])?.ToString() + ","));
-            reason_ids = reason_ids.Substring(0, reason_ids.Length - 1);
+                status_ids = lstEstatus.SelectedItems.Cast<Telerik.WinControls.UI.RadListDataItem>().Aggregate("", (current, item) => current + ((item["id"])?.ToString() + ","));
+                status_ids = status_ids.Substring(0, status_ids.Length - 1);
 
-            string buscar = SearchTxt.Text;
+                reason_ids = lstMotivo.SelectedItems.Cast<Telerik.WinControls.UI.RadListDataItem>().Aggregate("", (current, item) => current + ((item["id"])?.ToString() + ","));
+                reason_ids = reason_ids.Substring(0, reason_ids.Length - 1);
+
+                buscar = SearchTxt.Text;
+
+                porFecha = chkFecha.Checked;
+                invertidas = dtInicio.Value > dtFin.Value;
+            });
 
             string cadena_consulta = "SELECT " +
                                             "H.id_return, H.sale_order_id, H.date_created, H.date_return, H.status_id, HM.batch, H.return_reason_id, " +
@@ -404,12 +434,15 @@ namespace MerchantBLLWinForm
 
             if (reason_ids.Length > 0 && reason_ids != "0") cadena_consulta = cadena_consulta + " AND H.return_reason_id IN (" + reason_ids + ") ";
 
-            if (chkFecha.Checked == true)
+            if (porFecha == true)
             {
-                if (dtInicio.Value > dtFin.Value)
+                if (invertidas)
                 {
-                    dtInicio.Value = DateTime.Now;
-                    dtFin.Value = DateTime.Now;
+                    Invoke((MethodInvoker)delegate
+                    {
+                        dtInicio.Value = DateTime.Now;
+                        dtFin.Value = DateTime.Now;
+                    });
 
                     throw new Exception("La fecha final debe ser posterior a la inicial.");
                 }
@@ -595,7 +628,7 @@ namespace MerchantBLLWinForm
                     for (int j = 0; j <= count; j++)
                     {
 
-                        if (this.gridDevoluciones.Rows[i].Cells[j].Value == null || this.gridDevoluciones.Rows[i].Cells[j].Value == "")
+                        if (this.gridDevoluciones.Rows[i].Cells[j].Value == null || "".Equals(this.gridDevoluciones.Rows[i].Cells[j].Value))
                         {
                             line = line + Microsoft.VisualBasic.Strings.Replace("NA", sep, "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary) + Microsoft.VisualBasic.Interaction.IIf(j < count, sep, "");
                         }

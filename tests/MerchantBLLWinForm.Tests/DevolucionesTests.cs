@@ -138,27 +138,32 @@ namespace MerchantBLLWinForm.Tests
             string u = Ayuda.Unico(12);
             long id = Devolucion(u, 2);
             ListadoDevoluciones l = AbreListado();
+            // El trabajador de la busqueda no debe tocar los controles de la pantalla.
+            System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                Assert.Empty(Busca(l, "DEV" + u));
+                GridViewRowInfo fila = Assert.Single(Grid(l).Rows);
+                Assert.Equal(new object[] { id, u, "Recibida", "Producto equivocado", "SKU" + u, "Canal " + u },
+                    new[] { Convert.ToInt64(fila.Cells["id_return"].Value), fila.Cells["reference_order_number"].Value, fila.Cells["return_status_name"].Value,
+                        fila.Cells["reason_name"].Value, fila.Cells["seller_sku"].Value, fila.Cells["customer_name"].Value });
 
-            Assert.Empty(Busca(l, "DEV" + u));
-            GridViewRowInfo fila = Assert.Single(Grid(l).Rows);
-            Assert.Equal(new object[] { id, u, "Recibida", "Producto equivocado", "SKU" + u, "Canal " + u },
-                new[] { Convert.ToInt64(fila.Cells["id_return"].Value), fila.Cells["reference_order_number"].Value, fila.Cells["return_status_name"].Value,
-                    fila.Cells["reason_name"].Value, fila.Cells["seller_sku"].Value, fila.Cells["customer_name"].Value });
-
-            l.lstEstatus.SelectedValue = 6;
-            Assert.Equal(new[] { "Error: Sin resultados en la busqueda." }, Busca(l, "DEV" + u));
-            Assert.Empty(Grid(l).Rows);
-            l.lstEstatus.ClearSelected();
-            l.lstEstatus.SelectedIndex = 0;
-            Ayuda.Campo<RadCheckBox>(l, "chkFecha").Checked = true;
-            l.dtInicio.Value = DateTime.Now.AddDays(2);
-            Assert.Equal(new[] { "Error: La fecha final debe ser posterior a la inicial." }, Busca(l, "DEV" + u));
-            l.dtFin.Value = DateTime.Now.AddDays(3);
-            l.dtInicio.Value = DateTime.Now.AddDays(2);
-            Assert.Equal(new[] { "Error: Sin resultados en la busqueda." }, Busca(l, "DEV" + u));
-            l.dtInicio.Value = DateTime.Now;
-            Assert.Empty(Busca(l, "DEV" + u));
-            Assert.Single(Grid(l).Rows);
+                l.lstEstatus.SelectedValue = 6;
+                Assert.Equal(new[] { "Error: Sin resultados en la busqueda." }, Busca(l, "DEV" + u));
+                Assert.Empty(Grid(l).Rows);
+                l.lstEstatus.ClearSelected();
+                l.lstEstatus.SelectedIndex = 0;
+                Ayuda.Campo<RadCheckBox>(l, "chkFecha").Checked = true;
+                l.dtInicio.Value = DateTime.Now.AddDays(2);
+                Assert.Equal(new[] { "Error: La fecha final debe ser posterior a la inicial." }, Busca(l, "DEV" + u));
+                l.dtFin.Value = DateTime.Now.AddDays(3);
+                l.dtInicio.Value = DateTime.Now.AddDays(2);
+                Assert.Equal(new[] { "Error: Sin resultados en la busqueda." }, Busca(l, "DEV" + u));
+                l.dtInicio.Value = DateTime.Now;
+                Assert.Empty(Busca(l, "DEV" + u));
+                Assert.Single(Grid(l).Rows);
+            }
+            finally { System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false; }
             l.MdiParent.Close();
         }
 
@@ -315,9 +320,10 @@ namespace MerchantBLLWinForm.Tests
             l.MdiParent.Close();
         }
     
-        static List<string> Nueva(Action<Devolucion> enDevolucion)
+        static List<string> Nueva(Action<Devolucion> enDevolucion, int usuario = 0)
         {
             ListadoDevoluciones l = AbreListado();
+            if (usuario > 0) l.User_ID = usuario;
             List<string> cuadros = Contesta(() => { l.cmdAgregar.PerformClick(); Ayuda.Esperar(() => l.GroupBox1.Enabled); }, null, 0, enDevolucion);
             l.MdiParent.Close();
             return cuadros;
@@ -345,6 +351,14 @@ namespace MerchantBLLWinForm.Tests
                 "Error: No ha ingresado ningun articulo." }, cuadros.Take(3));
             Assert.Equal(new[] { "", "" }, pedido);
             Assert.Equal(0L, Ayuda.Escalar("SELECT COUNT(*) FROM return_header WHERE sale_order_id=@p", new MySqlParameter("@p", sinEmbarcar)));
+
+            // El usuario 187 si puede volver a devolver un pedido ya devuelto, buscado por su orden de canal.
+            Nueva(d =>
+            {
+                Enter(d, "txtOrdenCanal", "D" + u);
+                pedido = new[] { "txtPedido", "txtSellerSKU" }.Select(c => Control<RadTextBox>(d, c).Text).ToArray();
+            }, 187);
+            Assert.Equal(new[] { devuelto.ToString(), "SKUD" + u }, pedido);
         }
 
         [Fact]
@@ -369,6 +383,7 @@ namespace MerchantBLLWinForm.Tests
         {
             string u = Ayuda.Unico(11);
             long recibida = Devolucion(u + "A", 2), pendiente = Devolucion(u + "B", 1);
+            Ayuda.Escalar("UPDATE return_header SET date_return=DATE_ADD(date_return, INTERVAL 1 MINUTE) WHERE id_return=@id", new MySqlParameter("@id", pendiente));
             ListadoDevoluciones l = AbreListado();
             Busca(l, u);
 
@@ -377,6 +392,10 @@ namespace MerchantBLLWinForm.Tests
 
             List<string> cuadros = Aplica(l, 2, new[] { pendiente }, null, 4);
             Assert.Equal("Error: La devoucion " + pendiente + " no se puede procesar, porque el estatus de la misma no es Recibido.", cuadros.Last());
+            // Con una recibida marcada antes de la pendiente no entra ninguna: el cambio no queda a medias.
+            cuadros = Aplica(l, 2, new[] { recibida, pendiente }, null, 4);
+            Assert.Equal("Error: La devoucion " + pendiente + " no se puede procesar, porque el estatus de la misma no es Recibido.", cuadros.Last());
+            Assert.Equal("2,-,-,11", Estado(recibida));
             Ayuda.Escalar("UPDATE product SET is_kit=1 WHERE seller_sku=CONCAT('SKU', @u)", new MySqlParameter("@u", u + "A"));
             cuadros = Aplica(l, 2, new[] { recibida }, null, 4);
             Assert.Equal("Error: La devoucion " + recibida + " no se puede procesar, porque es un kit.", cuadros.Last());
