@@ -71,7 +71,7 @@ namespace MerchantBLLWinForm.Tests
         }
 
         // Contesta Si a cada cuadro y llena y guarda el cuadro de fin de reparacion (o lo cancela si ubicacion es null).
-        static List<string> Termina(string ubicacion, Action accion)
+        static List<string> Termina(string ubicacion, Action accion, string comentario = "Cambio de motor")
         {
             List<string> cuadros = new List<string>();
             HashSet<Form> llenos = new HashSet<Form>();
@@ -87,7 +87,7 @@ namespace MerchantBLLWinForm.Tests
                             Ayuda.Campo<RadDropDownList>(f, "cmbRazon").SelectedIndex = 1;
                             Ayuda.Campo<RadDropDownList>(f, "cmbReparador").SelectedIndex = 2;
                             Ayuda.Campo<RadDropDownList>(f, "cmbMesa").SelectedIndex = 2;
-                            Ayuda.Campo<RadTextBox>(f, "txtComentario").Text = "Cambio de motor";
+                            Ayuda.Campo<RadTextBox>(f, "txtComentario").Text = comentario;
                             Ayuda.Campo<RadTextBox>(f, "txtUbicacion").Text = ubicacion;
                             Ayuda.Campo<RadButton>(f, "btnGuardar").PerformClick();
                         }
@@ -263,11 +263,12 @@ namespace MerchantBLLWinForm.Tests
             Principal principal = new Principal();
             WarehouseRepairModuleDetail detalle = AbreDetalle(principal, batch);
             DataGridView grid = Ayuda.Campo<DataGridView>(detalle, "DGV_detailRepairs");
+            string comentario = "Cambio de motor";
             Func<int, int[], List<string>> aplica = (accion, filas) =>
             {
                 foreach (int i in filas) grid.Rows[i].Cells[0].Value = true;
                 Ayuda.Campo<ComboBox>(detalle, "CBX_actions").SelectedIndex = accion;
-                return Termina("", () => Ayuda.Llama(detalle, "BTN_apply_Click", null, EventArgs.Empty));
+                return Termina("", () => Ayuda.Llama(detalle, "BTN_apply_Click", null, EventArgs.Empty), comentario);
             };
             Func<string> renglones = () => Ayuda.Escalar(@"SELECT GROUP_CONCAT(CONCAT_WS('|', status_id, repairer_id, workbench_id, reason_id, comments, date_end) ORDER BY detail_id SEPARATOR ',')
                 FROM rma_detail WHERE repair_id = @r", new MySqlParameter("@r", repair)).ToString();
@@ -279,6 +280,11 @@ namespace MerchantBLLWinForm.Tests
             Assert.Equal(new[] { "Aviso", "Cambiar Razon/comentarios", "Información" }, aplica(3, new[] { 1 }));
             Assert.Equal("2|2|2,2|2|2|1|Cambio de motor", renglones());
             Assert.Equal("Reparado", grid.Rows[1].Cells["_reason_name"].Value);
+
+            // Un comentario mas largo que la columna falla en la base: se avisa el error y no que se guardo.
+            comentario = new string('x', 1001);
+            Assert.Equal(new[] { "Aviso", "Cambiar Razon/comentarios", "Advertencia" }, aplica(3, new[] { 0 }));
+            Assert.Equal("2|2|2,2|2|2|1|Cambio de motor", renglones());
 
             aplica(4, new[] { 0 });
             string texto = Encoding.ASCII.GetString(new iTextSharp.text.pdf.PdfReader(@"C:\MerchantExport\Reparacion_" + repair + ".pdf").GetPageContent(1));

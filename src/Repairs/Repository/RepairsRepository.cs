@@ -154,7 +154,7 @@ namespace MerchantBLLWinForm.Repairs.Repository
             }
             catch (Exception ex)
             {
-                return default(T);
+                throw;
             }
         }
 
@@ -205,6 +205,7 @@ namespace MerchantBLLWinForm.Repairs.Repository
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
@@ -240,6 +241,7 @@ namespace MerchantBLLWinForm.Repairs.Repository
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
