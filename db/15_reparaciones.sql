@@ -80,7 +80,8 @@ END$$
 
 -- 1 alta de la reparacion de un pallet, 2 renglones de una reparacion, 3 terminar un renglon
 -- (la ubicacion llega en var_product_id), 4 agregar una orden a la reparacion, 7 estatus de la reparacion
--- de un pallet, 8 asignar un renglon a reparador y mesa, 9 razon y comentario de un renglon.
+-- de un pallet, 8 asignar un renglon a reparador y mesa, 9 razon y comentario de un renglon, 11 reparacion,
+-- orden y sku de un renglon de un pallet (fin de reparacion por codigo de barras).
 CREATE PROCEDURE SP_RMA_CRUD2(IN var_option INT, IN var_pallet_id VARCHAR(50), IN var_batch VARCHAR(50),
     IN var_status_id VARCHAR(20), IN var_user_id VARCHAR(20), IN var_date_created VARCHAR(30),
     IN var_date_assigned VARCHAR(30), IN var_date_end VARCHAR(30), IN var_repair_id VARCHAR(20),
@@ -133,6 +134,11 @@ BEGIN
          WHERE detail_id = var_detail_id;
     ELSEIF var_option = 9 THEN
         UPDATE rma_detail SET reason_id = var_reason_id, comments = var_comments WHERE detail_id = var_detail_id;
+    ELSEIF var_option = 11 THEN
+        SELECT d.repair_id, d.sale_order_id, p.seller_sku
+          FROM rma_detail d
+          LEFT JOIN product p ON p.product_id = d.product_id
+         WHERE d.detail_id = var_detail_id AND d.pallet_id = var_pallet_id;
     END IF;
 END$$
 

@@ -1,6 +1,9 @@
+using MerchantBLLWinForm.Repairs.Model;
+using MerchantBLLWinForm.Repairs.Repository;
 using MerchantBLLWinForm.Repairs.View.Create;
 using MerchantBLLWinForm.Repairs.View.Detail;
 using MerchantBLLWinForm.Repairs.View.List;
+using MerchantBLLWPF.Modelos;
 using MySqlConnector;
 using System;
 using System.Collections.Generic;
@@ -293,6 +296,21 @@ namespace MerchantBLLWinForm.Tests
             Assert.Contains("(" + ordenB + ")", texto);
             Assert.Contains("(Reparado)", texto);
             principal.Close();
+        }
+
+        [Fact]
+        public void TerminarPorCodigoDeBarrasTerminaElRenglonYLaReparacion()
+        {
+            string repair = CreaReparacion("R" + Ayuda.Unico(10), 1, CreaOrden(Ayuda.Unico(12)));
+            string codigo = Ayuda.Escalar("SELECT CONCAT_WS('-', 'RMA', repair_id, detail_id, pallet_id) FROM rma_detail WHERE repair_id = @r",
+                new MySqlParameter("@r", repair)).ToString();
+
+            List<string> cuadros = Termina("C-03", () => new RepairsRepository(new clsConexion()).EndRepairByCodebar(new UI_Props { Search = codigo }));
+
+            Assert.Equal(new[] { "Terminar reparacion" }, cuadros);
+            Assert.Equal("3|1|2|2|C-03|Cambio de motor|1", Ayuda.Escalar(@"SELECT CONCAT_WS('|', status_id, reason_id, repairer_id, workbench_id, location_id, comments, date_end IS NOT NULL)
+                FROM rma_detail WHERE repair_id = @r", new MySqlParameter("@r", repair)));
+            Assert.Equal(3, Ayuda.Escalar("SELECT status_id FROM rma_header WHERE repair_id = @r", new MySqlParameter("@r", repair)));
         }
 
         [Fact]

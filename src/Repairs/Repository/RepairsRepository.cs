@@ -50,6 +50,7 @@ namespace MerchantBLLWinForm.Repairs.Repository
 
                 string sale_order = _transientDt.Rows[0]["sale_order_id"].ToString();
                 string seller_sku = _transientDt.Rows[0]["seller_sku"].ToString();
+                string repair_id = _transientDt.Rows[0]["repair_id"].ToString();
 
                 WarehouseRepairModuleEndRepairModal
                     wre = new WarehouseRepairModuleEndRepairModal(this);
@@ -72,6 +73,9 @@ namespace MerchantBLLWinForm.Repairs.Repository
                 reason_id = wre.reason_id;
                 comment = wre.comment;
                 location_id = wre.location_id;
+
+                AddRepair(3, status_id.ToString(), wre.workbench_id.ToString(), detail_id, repair_id,
+                    wre.repairer_id.ToString(), reason_id.ToString(), comment, location_id);
             }
             catch (Exception ex)
             {
@@ -267,6 +271,10 @@ namespace MerchantBLLWinForm.Repairs.Repository
                     case 6:
                         _transientDt = CRUDRepairs<DataTable>(6, "", batch, "", "", "", "", "", repairId, "", "", "", "",
                             "", "", "", "", "", "");
+                        break;
+                    case 11:
+                        _transientDt = CRUDRepairs<DataTable>(11, palletId, "", "", "", "", "", "", "", "", "", "",
+                            "", "", "", "", "", "", detailId);
                         break;
                     default:
                         _transientDt = null;
