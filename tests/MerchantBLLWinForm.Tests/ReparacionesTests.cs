@@ -163,6 +163,27 @@ namespace MerchantBLLWinForm.Tests
             Assert.Equal(1L, Ayuda.Escalar("SELECT COUNT(*) FROM pallet_header WHERE batch = @b", new MySqlParameter("@b", batch)));
             Assert.Equal(0L, Ayuda.Escalar("SELECT COUNT(*) FROM pallet_detail d JOIN pallet_header h ON h.id = d.id_pallet_header WHERE h.batch = @b", new MySqlParameter("@b", batch)));
             Assert.Single(grid.Rows);
+
+            // Un producto sin proveedor hace fallar el segundo renglon: no queda nada guardado y el grid sigue para reintentar.
+            string guiaB = Ayuda.Unico(12), nuevo = "R" + Ayuda.Unico(10);
+            CreaOrden(guiaB);
+            Ayuda.Escalar("UPDATE product SET supplier_id = NULL WHERE seller_sku = @s", new MySqlParameter("@s", "REP-" + guiaB));
+            Escanea(frm, guiaB);
+            Ayuda.Campo<RadTextBox>(frm, "TBX_batch").Text = nuevo;
+            Func<string> guardado = () => Ayuda.Escalar(@"SELECT CONCAT_WS('|', COUNT(DISTINCT h.id), COUNT(DISTINCT d.id), COUNT(DISTINCT r.repair_id), COUNT(DISTINCT rd.detail_id))
+                FROM pallet_header h LEFT JOIN pallet_detail d ON d.id_pallet_header = h.id LEFT JOIN rma_header r ON r.pallet_id = h.id
+                LEFT JOIN rma_detail rd ON rd.repair_id = r.repair_id WHERE h.batch = @b", new MySqlParameter("@b", nuevo)).ToString();
+            cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BTN_save_Click", null, EventArgs.Empty));
+            Assert.StartsWith("Error: Incorrect integer value", Assert.Single(cuadros));
+            Assert.Equal("0|0|0|0", guardado());
+            Assert.Equal(2, grid.Rows.Count);
+
+            Ayuda.Escalar("UPDATE product SET supplier_id = 87 WHERE seller_sku = @s", new MySqlParameter("@s", "REP-" + guiaB));
+            grid.Rows.RemoveAt(1);
+            Escanea(frm, guiaB);
+            cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BTN_save_Click", null, EventArgs.Empty));
+            Assert.StartsWith("Informacion: Se guardo el pallet " + nuevo, Assert.Single(cuadros));
+            Assert.Equal("1|2|1|2", guardado());
             frm.Close();
         }
 

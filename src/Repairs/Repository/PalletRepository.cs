@@ -73,7 +73,7 @@ namespace MerchantBLLWinForm.Repairs.Repository
             }
             catch (Exception ex)
             {
-                System.Windows.MessageBox.Show(ex.Message);
+                throw;
             }
         }
     }

@@ -2,6 +2,7 @@ using MerchantBLLWinForm.Repairs.Model;
 using MerchantBLLWinForm.Repairs.Repository;
 using MerchantBLLWinForm.Repairs.Service;
 using MerchantBLLWPF.Modelos;
+using MySqlConnector;
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -60,13 +61,14 @@ namespace MerchantBLLWinForm.Repairs.View.Create
 
         private void BTN_save_Click(object sender, EventArgs e)
         {
+            double palletId = 0;
             try
             {
                 if (_service.IfContainsCleanTBX(TBX_batch.Text.Trim(), "", "Capture el batch del pallet.", ref TBX_batch))
                     return;
 
                 string batch = TBX_batch.Text.Trim();
-                double palletId = _repoPallet.InsertHeader(batch, Convert.ToString(CBX_workbench.SelectedValue));
+                palletId = _repoPallet.InsertHeader(batch, Convert.ToString(CBX_workbench.SelectedValue));
                 if (palletId == 0)
                     return;
 
@@ -98,6 +100,12 @@ namespace MerchantBLLWinForm.Repairs.View.Create
             }
             catch (Exception ex)
             {
+                // Lo que se alcanzo a guardar del pallet se borra; el grid queda para guardarlo de nuevo.
+                if (palletId != 0)
+                    new clsConexion().EjecutaConsulta(@"DELETE FROM rma_detail WHERE pallet_id = @pallet_id;
+                    DELETE FROM rma_header WHERE pallet_id = @pallet_id;
+                    DELETE FROM pallet_detail WHERE id_pallet_header = @pallet_id;
+                    DELETE FROM pallet_header WHERE id = @pallet_id;", new MySqlParameter("@pallet_id", palletId));
                 RadMessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, RadMessageIcon.Error);
             }
         }
