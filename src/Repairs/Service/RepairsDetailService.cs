@@ -219,8 +219,8 @@ namespace MerchantBLLWinForm.Repairs.Service
                 newRow.seller_sku = row["_seller_sku"].ToString();
                 newRow.provider = row["_provider"].ToString();
                 newRow.product_name = row["_item"].ToString();
-                newRow.id_costo = row["_id_costo"] == null ? "0" : row["_id_costo"].ToString();
-                newRow.ultimo_costo = row["_UltimoCostoAgregado"] == null
+                newRow.id_costo = row["_id_costo"] == DBNull.Value ? "0" : row["_id_costo"].ToString();
+                newRow.ultimo_costo = row["_UltimoCostoAgregado"] == DBNull.Value
                     ? "0"
                     : row["_UltimoCostoAgregado"].ToString();
 
