@@ -1,6 +1,9 @@
+using MerchantBLLWinForm.Repairs.Model;
+using MerchantBLLWinForm.Repairs.Repository;
 using MerchantBLLWinForm.Repairs.View.Create;
 using MerchantBLLWinForm.Repairs.View.Detail;
 using MerchantBLLWinForm.Repairs.View.List;
+using MerchantBLLWPF.Modelos;
 using MySqlConnector;
 using System;
 using System.Collections.Generic;
@@ -71,7 +74,7 @@ namespace MerchantBLLWinForm.Tests
         }
 
         // Contesta Si a cada cuadro y llena y guarda el cuadro de fin de reparacion (o lo cancela si ubicacion es null).
-        static List<string> Termina(string ubicacion, Action accion)
+        static List<string> Termina(string ubicacion, Action accion, string comentario = "Cambio de motor")
         {
             List<string> cuadros = new List<string>();
             HashSet<Form> llenos = new HashSet<Form>();
@@ -87,7 +90,7 @@ namespace MerchantBLLWinForm.Tests
                             Ayuda.Campo<RadDropDownList>(f, "cmbRazon").SelectedIndex = 1;
                             Ayuda.Campo<RadDropDownList>(f, "cmbReparador").SelectedIndex = 2;
                             Ayuda.Campo<RadDropDownList>(f, "cmbMesa").SelectedIndex = 2;
-                            Ayuda.Campo<RadTextBox>(f, "txtComentario").Text = "Cambio de motor";
+                            Ayuda.Campo<RadTextBox>(f, "txtComentario").Text = comentario;
                             Ayuda.Campo<RadTextBox>(f, "txtUbicacion").Text = ubicacion;
                             Ayuda.Campo<RadButton>(f, "btnGuardar").PerformClick();
                         }
@@ -160,6 +163,27 @@ namespace MerchantBLLWinForm.Tests
             Assert.Equal(1L, Ayuda.Escalar("SELECT COUNT(*) FROM pallet_header WHERE batch = @b", new MySqlParameter("@b", batch)));
             Assert.Equal(0L, Ayuda.Escalar("SELECT COUNT(*) FROM pallet_detail d JOIN pallet_header h ON h.id = d.id_pallet_header WHERE h.batch = @b", new MySqlParameter("@b", batch)));
             Assert.Single(grid.Rows);
+
+            // Un producto sin proveedor hace fallar el segundo renglon: no queda nada guardado y el grid sigue para reintentar.
+            string guiaB = Ayuda.Unico(12), nuevo = "R" + Ayuda.Unico(10);
+            CreaOrden(guiaB);
+            Ayuda.Escalar("UPDATE product SET supplier_id = NULL WHERE seller_sku = @s", new MySqlParameter("@s", "REP-" + guiaB));
+            Escanea(frm, guiaB);
+            Ayuda.Campo<RadTextBox>(frm, "TBX_batch").Text = nuevo;
+            Func<string> guardado = () => Ayuda.Escalar(@"SELECT CONCAT_WS('|', COUNT(DISTINCT h.id), COUNT(DISTINCT d.id), COUNT(DISTINCT r.repair_id), COUNT(DISTINCT rd.detail_id))
+                FROM pallet_header h LEFT JOIN pallet_detail d ON d.id_pallet_header = h.id LEFT JOIN rma_header r ON r.pallet_id = h.id
+                LEFT JOIN rma_detail rd ON rd.repair_id = r.repair_id WHERE h.batch = @b", new MySqlParameter("@b", nuevo)).ToString();
+            cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BTN_save_Click", null, EventArgs.Empty));
+            Assert.StartsWith("Error: Incorrect integer value", Assert.Single(cuadros));
+            Assert.Equal("0|0|0|0", guardado());
+            Assert.Equal(2, grid.Rows.Count);
+
+            Ayuda.Escalar("UPDATE product SET supplier_id = 87 WHERE seller_sku = @s", new MySqlParameter("@s", "REP-" + guiaB));
+            grid.Rows.RemoveAt(1);
+            Escanea(frm, guiaB);
+            cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BTN_save_Click", null, EventArgs.Empty));
+            Assert.StartsWith("Informacion: Se guardo el pallet " + nuevo, Assert.Single(cuadros));
+            Assert.Equal("1|2|1|2", guardado());
             frm.Close();
         }
 
@@ -263,11 +287,12 @@ namespace MerchantBLLWinForm.Tests
             Principal principal = new Principal();
             WarehouseRepairModuleDetail detalle = AbreDetalle(principal, batch);
             DataGridView grid = Ayuda.Campo<DataGridView>(detalle, "DGV_detailRepairs");
+            string comentario = "Cambio de motor";
             Func<int, int[], List<string>> aplica = (accion, filas) =>
             {
                 foreach (int i in filas) grid.Rows[i].Cells[0].Value = true;
                 Ayuda.Campo<ComboBox>(detalle, "CBX_actions").SelectedIndex = accion;
-                return Termina("", () => Ayuda.Llama(detalle, "BTN_apply_Click", null, EventArgs.Empty));
+                return Termina("", () => Ayuda.Llama(detalle, "BTN_apply_Click", null, EventArgs.Empty), comentario);
             };
             Func<string> renglones = () => Ayuda.Escalar(@"SELECT GROUP_CONCAT(CONCAT_WS('|', status_id, repairer_id, workbench_id, reason_id, comments, date_end) ORDER BY detail_id SEPARATOR ',')
                 FROM rma_detail WHERE repair_id = @r", new MySqlParameter("@r", repair)).ToString();
@@ -280,6 +305,11 @@ namespace MerchantBLLWinForm.Tests
             Assert.Equal("2|2|2,2|2|2|1|Cambio de motor", renglones());
             Assert.Equal("Reparado", grid.Rows[1].Cells["_reason_name"].Value);
 
+            // Un comentario mas largo que la columna falla en la base: se avisa el error y no que se guardo.
+            comentario = new string('x', 1001);
+            Assert.Equal(new[] { "Aviso", "Cambiar Razon/comentarios", "Advertencia" }, aplica(3, new[] { 0 }));
+            Assert.Equal("2|2|2,2|2|2|1|Cambio de motor", renglones());
+
             aplica(4, new[] { 0 });
             string texto = Encoding.ASCII.GetString(new iTextSharp.text.pdf.PdfReader(@"C:\MerchantExport\Reparacion_" + repair + ".pdf").GetPageContent(1));
             Assert.Contains("(Reparacion_" + repair, texto);
@@ -287,6 +317,21 @@ namespace MerchantBLLWinForm.Tests
             Assert.Contains("(" + ordenB + ")", texto);
             Assert.Contains("(Reparado)", texto);
             principal.Close();
+        }
+
+        [Fact]
+        public void TerminarPorCodigoDeBarrasTerminaElRenglonYLaReparacion()
+        {
+            string repair = CreaReparacion("R" + Ayuda.Unico(10), 1, CreaOrden(Ayuda.Unico(12)));
+            string codigo = Ayuda.Escalar("SELECT CONCAT_WS('-', 'RMA', repair_id, detail_id, pallet_id) FROM rma_detail WHERE repair_id = @r",
+                new MySqlParameter("@r", repair)).ToString();
+
+            List<string> cuadros = Termina("C-03", () => new RepairsRepository(new clsConexion()).EndRepairByCodebar(new UI_Props { Search = codigo }));
+
+            Assert.Equal(new[] { "Terminar reparacion" }, cuadros);
+            Assert.Equal("3|1|2|2|C-03|Cambio de motor|1", Ayuda.Escalar(@"SELECT CONCAT_WS('|', status_id, reason_id, repairer_id, workbench_id, location_id, comments, date_end IS NOT NULL)
+                FROM rma_detail WHERE repair_id = @r", new MySqlParameter("@r", repair)));
+            Assert.Equal(3, Ayuda.Escalar("SELECT status_id FROM rma_header WHERE repair_id = @r", new MySqlParameter("@r", repair)));
         }
 
         [Fact]
