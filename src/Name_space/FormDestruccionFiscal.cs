@@ -200,6 +200,7 @@ namespace MerchantBLLWinForm
                         {
                             Header.id_df = Convert.ToInt32(rows.Cells[1].Value.ToString());
                             string status1 = rows.Cells[2].Value.ToString();
+                            Header.status_id = 0;
 
                             if (status1 == "Pendiente")
                                 Header.status_id = 1;
@@ -255,6 +256,7 @@ namespace MerchantBLLWinForm
                         {
                             Header.id_df = Convert.ToInt32(rows.Cells[1].Value.ToString());
                             string status1 = rows.Cells[2].Value.ToString();
+                            Header.status_id = 0;
 
                             if (status1 == "Pendiente")
                                 Header.status_id = 1;

@@ -119,9 +119,10 @@ namespace MerchantBLLWinForm.Tests
         [Fact]
         public void LasReglasRechazanCambiosDeEstatusIndebidos()
         {
-            string sinRef = "RI-" + Ayuda.Unico(10), pendiente = "RI-" + Ayuda.Unico(10), corto = "RI-" + Ayuda.Unico(10);
+            string sinRef = "RI-" + Ayuda.Unico(10), pendiente = "RI-" + Ayuda.Unico(10), corto = "RI-" + Ayuda.Unico(10), revision = "RI-" + Ayuda.Unico(10);
             long idSinRef = CreaDF(1, sinRef, "", CreaPallet(1, 5));
             long idPendiente = CreaDF(1, pendiente, "RE", CreaPallet(1, 5));
+            long idRevision = CreaDF(4, revision, "RE", CreaPallet(1, 5));
             long palletCorto = CreaPallet(4, 2), palletSinStock = CreaPallet(1, 0);
             long idCorto = CreaDF(2, corto, "RE", palletCorto, palletSinStock);
             Principal principal = new Principal();
@@ -129,10 +130,11 @@ namespace MerchantBLLWinForm.Tests
 
             Assert.Equal("Advertencia: No se puede actualizar el satatus de un registro imcompleto, Falta la referencia externa.", Assert.Single(Accion(frm, sinRef, 2)));
             Assert.Equal("Advertencia: No se puede regresar a Pendiente un registro con estatus Destruido.", Assert.Single(Accion(frm, pendiente, 3)));
+            Assert.Empty(Accion(frm, revision, 2));
             Assert.StartsWith("Info: No se ha podido cambiar el status", Assert.Single(Accion(frm, corto, 3)));
             Assert.Equal("Error: Seleccione una accion de la lista.", Assert.Single(Accion(frm, corto, 0)));
 
-            Assert.Equal(new long[] { 1, 1, 2 }, new[] { idSinRef, idPendiente, idCorto }.Select(i => Num("SELECT status_id FROM df_header WHERE id_df=@p0", i)));
+            Assert.Equal(new long[] { 1, 1, 2, 4 }, new[] { idSinRef, idPendiente, idCorto, idRevision }.Select(i => Num("SELECT status_id FROM df_header WHERE id_df=@p0", i)));
             Assert.Equal(2L, Existencia(palletCorto));
             Assert.Equal("No hay stock suficiente en CTI/SCRAP", Ayuda.Escalar("SELECT status_ajuste FROM pallet_detail WHERE id_pallet_header=@p0", new MySqlParameter("@p0", palletSinStock)));
             principal.Close();
