@@ -192,6 +192,7 @@ namespace MerchantBLLWinForm.Tests
 
             Assert.Equal(new[] { "Agregar pallets a la destruccion fiscal No. " + id + ": ", "Información: El proceso termino con exito" }, DialogoPallets(frm, refi, 9, pallet));
             Assert.Equal(id, Num("SELECT id_df FROM pallet_header WHERE id=@p0", pallet));
+            Assert.Equal(id, new AccessData.AD_DestruccionFiscal().GetInfoPalletsScrap("SELECT id_df FROM pallet_header WHERE id=" + pallet).Rows[0]["id_df"]);
             Assert.Equal("2", Ayuda.Campo<DataGridView>(frm, "dgvDF").Rows[0].Cells["num_pallets"].Value);
 
             Assert.Equal(new[] { "Quitar pallets de la destruccion fiscal No. " + id + ": ", "Información: El proceso termino con exito" }, DialogoPallets(frm, refi, 10, pallet));

@@ -135,7 +135,7 @@ namespace MerchantBLLWinForm.AccessData
                     MySqlCommand cmd = new MySqlCommand(query, conexion);
                     cmd.CommandType = CommandType.Text;
                     conexion.Open();
-                    cmd.ExecuteNonQuery(); conexion.Close();
+                    dt.Load(cmd.ExecuteReader()); conexion.Close();
                 }
                 catch (Exception ex)
                 {
