@@ -487,7 +487,7 @@ namespace MerchantBLLWinForm
 
             if (range != "x-x")
             {
-                pdfPrint.Pages = noPag.ToString();
+                pdfPrint.Pages = "1-" + noPag.ToString();
             }
 
             pdfPrint.Scale = default(PdfPrint.ScaleTypes);

@@ -212,7 +212,7 @@ namespace MerchantBLLWinForm.Tests
         {
             string refi = "RI-" + Ayuda.Unico(10);
             long pallet = CreaPallet(3, 5);
-            long id = CreaDF(1, refi, "RE", pallet);
+            long id = CreaDF(1, refi, "RE", new[] { pallet }.Concat(Enumerable.Range(0, 40).Select(i => CreaPallet(1, 5))).ToArray());
             Principal principal = new Principal();
             FormDetalleDestruccionFiscal det = AbreDetalle(AbreListado(principal), refi);
             DataGridView grid = Ayuda.Campo<DataGridView>(det, "dgvDetalleDF");
@@ -230,6 +230,8 @@ namespace MerchantBLLWinForm.Tests
             Assert.Contains("Estatus Ajuste", File.ReadAllText(csv));
             AccionDetalle(det, 3);
             Assert.True(File.Exists(Path.Combine(PdfPrintingNet.PdfPrint.SpoolFolder, "Destruccion Fiscal N. " + id + ".pdf")));
+            string trabajo = Directory.GetFiles(PdfPrintingNet.PdfPrint.SpoolFolder, "Destruccion Fiscal N. " + id + "*.job").OrderBy(File.GetLastWriteTimeUtc).Last();
+            Assert.Contains("Pages=1-2", File.ReadAllLines(trabajo));
 
             AccionDetalle(det, 9);
             Assert.Equal(true, grid.Rows[0].Cells[0].Value);
