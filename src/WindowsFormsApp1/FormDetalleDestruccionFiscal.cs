@@ -167,7 +167,7 @@ namespace MerchantBLLWinForm
                         int qty = 0;
                         int inv_actual = 0;
                         string sku = "";
-                        int response = 0;
+                        int response = dtListDF.Select("status_ajuste = 'ok'").Length;
                         int valid = 0;
                         int id_pallet = 0;
 

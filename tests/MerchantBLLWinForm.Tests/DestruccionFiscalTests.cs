@@ -233,6 +233,8 @@ namespace MerchantBLLWinForm.Tests
             string trabajo = Directory.GetFiles(PdfPrintingNet.PdfPrint.SpoolFolder, "Destruccion Fiscal N. " + id + "*.job").OrderBy(File.GetLastWriteTimeUtc).Last();
             Assert.Contains("Pages=1-2", File.ReadAllLines(trabajo));
 
+            grid.Rows[40].Cells[0].Value = true;
+            Assert.StartsWith("Info: No se ha podido cambiar el status", Assert.Single(AccionDetalle(det, 8)));
             AccionDetalle(det, 9);
             Assert.Equal(true, grid.Rows[0].Cells[0].Value);
             Assert.Empty(AccionDetalle(det, 8));
