@@ -656,11 +656,10 @@ namespace MerchantBLLWinForm
 
                     if (txtRefInterna.Text != "")
                     {
-                        referencia_interna = txtRefInterna.Text;
-
                         if (RadMessageBox.Show("Esta a punto de hacer cambios en la referencia interna, ¿Desea continuar?", "Realizar cambio masivo",
                            MessageBoxButtons.YesNo, Telerik.WinControls.RadMessageIcon.Question) == DialogResult.Yes)
                         {
+                            referencia_interna = txtRefInterna.Text;
                             dtresult = fiscal.UpdateReferenciasDF(referencia_interna, referencia_externa, Convert.ToInt64(df_id));
 
                             referencia_interna = dtresult.Rows[0]["referencia_interna"].ToString();
@@ -733,11 +732,10 @@ namespace MerchantBLLWinForm
 
                     if (txtRefExterna.Text != "")
                     {
-                        referencia_externa = txtRefExterna.Text;
-
                         if (RadMessageBox.Show("Esta a punto de hacer cambios en la referencia externa, ¿Desea continuar?", "Realizar cambio masivo",
                            MessageBoxButtons.YesNo, Telerik.WinControls.RadMessageIcon.Question) == DialogResult.Yes)
                         {
+                            referencia_externa = txtRefExterna.Text;
                             dtresult = fiscal.UpdateReferenciasDF(referencia_interna, referencia_externa, Convert.ToInt64(df_id));
 
                             referencia_externa = dtresult.Rows[0]["referencia_externa"].ToString();

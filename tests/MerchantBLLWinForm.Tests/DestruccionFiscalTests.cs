@@ -280,6 +280,7 @@ namespace MerchantBLLWinForm.Tests
             interna.Text = "NUEVA-" + refi;
             List<string> cuadros = Ayuda.Responder(DialogResult.Yes, () => Ayuda.Llama(det, "txtRefInterna_KeyPress", interna, new KeyPressEventArgs((char)13)));
             Assert.Equal("Info: La referencia interna se actualizó correctamente.", cuadros.Last());
+            Assert.Equal("RE", Ayuda.Escalar("SELECT referencia_externa FROM df_header WHERE id_df=" + id));
             externa.Text = "EXT-" + refi;
             Ayuda.Responder(DialogResult.Yes, () => Ayuda.Llama(det, "txtRefExterna_KeyPress", externa, new KeyPressEventArgs((char)13)));
             Assert.Equal(new object[] { "NUEVA-" + refi, "EXT-" + refi }, new[] { Ayuda.Escalar("SELECT referencia_interna FROM df_header WHERE id_df=" + id), Ayuda.Escalar("SELECT referencia_externa FROM df_header WHERE id_df=" + id) });
