@@ -464,6 +464,7 @@ namespace MerchantBLLWinForm
 
             PdfReader pag = new PdfReader(routeExit + "Destruccion Fiscal N. " + df_id + ".pdf");
             noPag = pag.NumberOfPages;
+            pag.Close();
 
             System.Drawing.Printing.PrinterSettings printerSettings = new System.Drawing.Printing.PrinterSettings();
             string printerName;
