@@ -810,6 +810,7 @@ namespace MerchantBLLWinForm
                         e.Graphics.DrawIcon(icon, e.CellBounds.Left + 3, e.CellBounds.Top + 3);
                         this.dgvDocumentsDF.Rows[e.RowIndex].Height = (icon.Height) + 10;
                         this.dgvDocumentsDF.Columns[e.ColumnIndex].Width = icon.Width + 10;
+                        icon.Dispose();
                         e.Handled = true;
                     }
                 }
@@ -822,6 +823,7 @@ namespace MerchantBLLWinForm
                     e.Graphics.DrawIcon(icon, e.CellBounds.Left + 3, e.CellBounds.Top + 3);
                     this.dgvDocumentsDF.Rows[e.RowIndex].Height = (icon.Height) + 10;
                     this.dgvDocumentsDF.Columns[e.ColumnIndex].Width = icon.Width + 10;
+                    icon.Dispose();
                     e.Handled = true;
                 }
             }
