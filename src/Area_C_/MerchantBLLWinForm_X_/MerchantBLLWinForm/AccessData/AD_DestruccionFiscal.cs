@@ -44,7 +44,7 @@ namespace MerchantBLLWinForm.AccessData
             }
             catch (Exception ex)
             {
-                dt = null;
+                throw;
             }
             finally
             {
