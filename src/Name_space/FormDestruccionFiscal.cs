@@ -139,6 +139,7 @@ namespace MerchantBLLWinForm
                 if (FechaInicial > FechaFinal)
                 {
                     message = ("la fecha inicial no puede ser mayor a la fecha final, verifique.");
+                    RadMessageBox.Show(message, "Advertencia", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Exclamation);
                     return message;
                 }
                 else
@@ -168,6 +169,7 @@ namespace MerchantBLLWinForm
             catch (Exception ex)
             {
                 message = ex.Message;
+                RadMessageBox.Show(message, "Error", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Error);
                 return message;
 
             }
