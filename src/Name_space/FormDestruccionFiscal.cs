@@ -64,7 +64,8 @@ namespace MerchantBLLWinForm
                 if (dtIDS != null && dtIDS.Rows.Count > 0)
                 {
                     message = SaveHeaderDf(dtIDS);
-                    RadMessageBox.Show(message, "Info", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
+                    if (result == DialogResult.OK)
+                        RadMessageBox.Show(message, "Info", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
                 }
 
                 foreach(DataGridViewColumn cols in dgvDF.Columns)
