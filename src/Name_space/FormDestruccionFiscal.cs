@@ -64,7 +64,8 @@ namespace MerchantBLLWinForm
                 if (dtIDS != null && dtIDS.Rows.Count > 0)
                 {
                     message = SaveHeaderDf(dtIDS);
-                    RadMessageBox.Show(message, "Info", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
+                    if (result == DialogResult.OK)
+                        RadMessageBox.Show(message, "Info", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
                 }
 
                 foreach(DataGridViewColumn cols in dgvDF.Columns)
@@ -139,6 +140,7 @@ namespace MerchantBLLWinForm
                 if (FechaInicial > FechaFinal)
                 {
                     message = ("la fecha inicial no puede ser mayor a la fecha final, verifique.");
+                    RadMessageBox.Show(message, "Advertencia", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Exclamation);
                     return message;
                 }
                 else
@@ -168,6 +170,7 @@ namespace MerchantBLLWinForm
             catch (Exception ex)
             {
                 message = ex.Message;
+                RadMessageBox.Show(message, "Error", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Error);
                 return message;
 
             }
@@ -200,6 +203,7 @@ namespace MerchantBLLWinForm
                         {
                             Header.id_df = Convert.ToInt32(rows.Cells[1].Value.ToString());
                             string status1 = rows.Cells[2].Value.ToString();
+                            Header.status_id = 0;
 
                             if (status1 == "Pendiente")
                                 Header.status_id = 1;
@@ -255,6 +259,7 @@ namespace MerchantBLLWinForm
                         {
                             Header.id_df = Convert.ToInt32(rows.Cells[1].Value.ToString());
                             string status1 = rows.Cells[2].Value.ToString();
+                            Header.status_id = 0;
 
                             if (status1 == "Pendiente")
                                 Header.status_id = 1;

@@ -167,7 +167,7 @@ namespace MerchantBLLWinForm
                         int qty = 0;
                         int inv_actual = 0;
                         string sku = "";
-                        int response = 0;
+                        int response = dtListDF.Select("status_ajuste = 'ok'").Length;
                         int valid = 0;
                         int id_pallet = 0;
 
@@ -464,6 +464,7 @@ namespace MerchantBLLWinForm
 
             PdfReader pag = new PdfReader(routeExit + "Destruccion Fiscal N. " + df_id + ".pdf");
             noPag = pag.NumberOfPages;
+            pag.Close();
 
             System.Drawing.Printing.PrinterSettings printerSettings = new System.Drawing.Printing.PrinterSettings();
             string printerName;
@@ -487,7 +488,7 @@ namespace MerchantBLLWinForm
 
             if (range != "x-x")
             {
-                pdfPrint.Pages = noPag.ToString();
+                pdfPrint.Pages = "1-" + noPag.ToString();
             }
 
             pdfPrint.Scale = default(PdfPrint.ScaleTypes);
@@ -656,11 +657,10 @@ namespace MerchantBLLWinForm
 
                     if (txtRefInterna.Text != "")
                     {
-                        referencia_interna = txtRefInterna.Text;
-
                         if (RadMessageBox.Show("Esta a punto de hacer cambios en la referencia interna, ¿Desea continuar?", "Realizar cambio masivo",
                            MessageBoxButtons.YesNo, Telerik.WinControls.RadMessageIcon.Question) == DialogResult.Yes)
                         {
+                            referencia_interna = txtRefInterna.Text;
                             dtresult = fiscal.UpdateReferenciasDF(referencia_interna, referencia_externa, Convert.ToInt64(df_id));
 
                             referencia_interna = dtresult.Rows[0]["referencia_interna"].ToString();
@@ -733,11 +733,10 @@ namespace MerchantBLLWinForm
 
                     if (txtRefExterna.Text != "")
                     {
-                        referencia_externa = txtRefExterna.Text;
-
                         if (RadMessageBox.Show("Esta a punto de hacer cambios en la referencia externa, ¿Desea continuar?", "Realizar cambio masivo",
                            MessageBoxButtons.YesNo, Telerik.WinControls.RadMessageIcon.Question) == DialogResult.Yes)
                         {
+                            referencia_externa = txtRefExterna.Text;
                             dtresult = fiscal.UpdateReferenciasDF(referencia_interna, referencia_externa, Convert.ToInt64(df_id));
 
                             referencia_externa = dtresult.Rows[0]["referencia_externa"].ToString();
@@ -811,6 +810,7 @@ namespace MerchantBLLWinForm
                         e.Graphics.DrawIcon(icon, e.CellBounds.Left + 3, e.CellBounds.Top + 3);
                         this.dgvDocumentsDF.Rows[e.RowIndex].Height = (icon.Height) + 10;
                         this.dgvDocumentsDF.Columns[e.ColumnIndex].Width = icon.Width + 10;
+                        icon.Dispose();
                         e.Handled = true;
                     }
                 }
@@ -823,6 +823,7 @@ namespace MerchantBLLWinForm
                     e.Graphics.DrawIcon(icon, e.CellBounds.Left + 3, e.CellBounds.Top + 3);
                     this.dgvDocumentsDF.Rows[e.RowIndex].Height = (icon.Height) + 10;
                     this.dgvDocumentsDF.Columns[e.ColumnIndex].Width = icon.Width + 10;
+                    icon.Dispose();
                     e.Handled = true;
                 }
             }

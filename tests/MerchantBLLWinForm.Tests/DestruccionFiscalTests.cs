@@ -119,9 +119,10 @@ namespace MerchantBLLWinForm.Tests
         [Fact]
         public void LasReglasRechazanCambiosDeEstatusIndebidos()
         {
-            string sinRef = "RI-" + Ayuda.Unico(10), pendiente = "RI-" + Ayuda.Unico(10), corto = "RI-" + Ayuda.Unico(10);
+            string sinRef = "RI-" + Ayuda.Unico(10), pendiente = "RI-" + Ayuda.Unico(10), corto = "RI-" + Ayuda.Unico(10), revision = "RI-" + Ayuda.Unico(10);
             long idSinRef = CreaDF(1, sinRef, "", CreaPallet(1, 5));
             long idPendiente = CreaDF(1, pendiente, "RE", CreaPallet(1, 5));
+            long idRevision = CreaDF(4, revision, "RE", CreaPallet(1, 5));
             long palletCorto = CreaPallet(4, 2), palletSinStock = CreaPallet(1, 0);
             long idCorto = CreaDF(2, corto, "RE", palletCorto, palletSinStock);
             Principal principal = new Principal();
@@ -129,10 +130,11 @@ namespace MerchantBLLWinForm.Tests
 
             Assert.Equal("Advertencia: No se puede actualizar el satatus de un registro imcompleto, Falta la referencia externa.", Assert.Single(Accion(frm, sinRef, 2)));
             Assert.Equal("Advertencia: No se puede regresar a Pendiente un registro con estatus Destruido.", Assert.Single(Accion(frm, pendiente, 3)));
+            Assert.Empty(Accion(frm, revision, 2));
             Assert.StartsWith("Info: No se ha podido cambiar el status", Assert.Single(Accion(frm, corto, 3)));
             Assert.Equal("Error: Seleccione una accion de la lista.", Assert.Single(Accion(frm, corto, 0)));
 
-            Assert.Equal(new long[] { 1, 1, 2 }, new[] { idSinRef, idPendiente, idCorto }.Select(i => Num("SELECT status_id FROM df_header WHERE id_df=@p0", i)));
+            Assert.Equal(new long[] { 1, 1, 2, 4 }, new[] { idSinRef, idPendiente, idCorto, idRevision }.Select(i => Num("SELECT status_id FROM df_header WHERE id_df=@p0", i)));
             Assert.Equal(2L, Existencia(palletCorto));
             Assert.Equal("No hay stock suficiente en CTI/SCRAP", Ayuda.Escalar("SELECT status_ajuste FROM pallet_detail WHERE id_pallet_header=@p0", new MySqlParameter("@p0", palletSinStock)));
             principal.Close();
@@ -190,6 +192,7 @@ namespace MerchantBLLWinForm.Tests
 
             Assert.Equal(new[] { "Agregar pallets a la destruccion fiscal No. " + id + ": ", "Información: El proceso termino con exito" }, DialogoPallets(frm, refi, 9, pallet));
             Assert.Equal(id, Num("SELECT id_df FROM pallet_header WHERE id=@p0", pallet));
+            Assert.Equal(id, new AccessData.AD_DestruccionFiscal().GetInfoPalletsScrap("SELECT id_df FROM pallet_header WHERE id=" + pallet).Rows[0]["id_df"]);
             Assert.Equal("2", Ayuda.Campo<DataGridView>(frm, "dgvDF").Rows[0].Cells["num_pallets"].Value);
 
             Assert.Equal(new[] { "Quitar pallets de la destruccion fiscal No. " + id + ": ", "Información: El proceso termino con exito" }, DialogoPallets(frm, refi, 10, pallet));
@@ -209,7 +212,7 @@ namespace MerchantBLLWinForm.Tests
         {
             string refi = "RI-" + Ayuda.Unico(10);
             long pallet = CreaPallet(3, 5);
-            long id = CreaDF(1, refi, "RE", pallet);
+            long id = CreaDF(1, refi, "RE", new[] { pallet }.Concat(Enumerable.Range(0, 40).Select(i => CreaPallet(1, 5))).ToArray());
             Principal principal = new Principal();
             FormDetalleDestruccionFiscal det = AbreDetalle(AbreListado(principal), refi);
             DataGridView grid = Ayuda.Campo<DataGridView>(det, "dgvDetalleDF");
@@ -227,7 +230,11 @@ namespace MerchantBLLWinForm.Tests
             Assert.Contains("Estatus Ajuste", File.ReadAllText(csv));
             AccionDetalle(det, 3);
             Assert.True(File.Exists(Path.Combine(PdfPrintingNet.PdfPrint.SpoolFolder, "Destruccion Fiscal N. " + id + ".pdf")));
+            string trabajo = Directory.GetFiles(PdfPrintingNet.PdfPrint.SpoolFolder, "Destruccion Fiscal N. " + id + "*.job").OrderBy(File.GetLastWriteTimeUtc).Last();
+            Assert.Contains("Pages=1-2", File.ReadAllLines(trabajo));
 
+            grid.Rows[40].Cells[0].Value = true;
+            Assert.StartsWith("Info: No se ha podido cambiar el status", Assert.Single(AccionDetalle(det, 8)));
             AccionDetalle(det, 9);
             Assert.Equal(true, grid.Rows[0].Cells[0].Value);
             Assert.Empty(AccionDetalle(det, 8));
@@ -273,6 +280,7 @@ namespace MerchantBLLWinForm.Tests
             interna.Text = "NUEVA-" + refi;
             List<string> cuadros = Ayuda.Responder(DialogResult.Yes, () => Ayuda.Llama(det, "txtRefInterna_KeyPress", interna, new KeyPressEventArgs((char)13)));
             Assert.Equal("Info: La referencia interna se actualizó correctamente.", cuadros.Last());
+            Assert.Equal("RE", Ayuda.Escalar("SELECT referencia_externa FROM df_header WHERE id_df=" + id));
             externa.Text = "EXT-" + refi;
             Ayuda.Responder(DialogResult.Yes, () => Ayuda.Llama(det, "txtRefExterna_KeyPress", externa, new KeyPressEventArgs((char)13)));
             Assert.Equal(new object[] { "NUEVA-" + refi, "EXT-" + refi }, new[] { Ayuda.Escalar("SELECT referencia_interna FROM df_header WHERE id_df=" + id), Ayuda.Escalar("SELECT referencia_externa FROM df_header WHERE id_df=" + id) });
