@@ -538,7 +538,7 @@ namespace MerchantBLLWinForm
 
                 int cantidad = quantity;
 
-                if (!AddStockMove(User_ID, product_id, source_location_id, destination_location_id, status_id, move_type, source_id, cantidad, comments)) return false;
+                AddStockMove(User_ID, product_id, source_location_id, destination_location_id, status_id, move_type, source_id, cantidad, comments);
 
                 return true;
 

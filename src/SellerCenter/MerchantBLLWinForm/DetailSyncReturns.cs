@@ -638,7 +638,7 @@ namespace MerchantBLLWinForm
                 int assignedQantity = quantity;
 
 
-                if (!AddStockMove(User_ID, product_id, source_location_id, destination_location_id, var_status_id, move_type, source_id, assignedQantity, comments)) return false;
+                AddStockMove(User_ID, product_id, source_location_id, destination_location_id, var_status_id, move_type, source_id, assignedQantity, comments);
 
                 return true;
 
