@@ -192,12 +192,19 @@ namespace MerchantBLLWinForm.Tests
                 new MySqlParameter("@id", id2)));
             Assert.Contains(mkz, TextoPdf("C:\\MerchantExport\\PIRA_" + id2 + ".pdf"));
 
+            // una PIA nueva con el codigo escaneado, quien recibe y almacen; devuelve su grid
+            Func<DataGridView> nuevaPia = () =>
+            {
+                Ayuda.Llama(frm, "lnkLimpiar_LinkClicked", null, null);
+                pia.Checked = true;
+                Escanea(frm, cb);
+                frm.cmbUsers.SelectedValue = 1;
+                frm.WarehouseIdCB.SelectedValue = 28;
+                return Ayuda.Campo<DataGridView>(frm, "dgvControlPiasPiras");
+            };
+
             // con el PDF abierto en otro programa el grid conserva sus columnas
-            Ayuda.Llama(frm, "lnkLimpiar_LinkClicked", null, null);
-            pia.Checked = true;
-            Escanea(frm, cb);
-            frm.cmbUsers.SelectedValue = 1;
-            frm.WarehouseIdCB.SelectedValue = 28;
+            nuevaPia();
             object id3 = Ayuda.Escalar("SELECT AUTO_INCREMENT FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = 'pallet_header'");
             using (new FileStream("C:\\MerchantExport\\PIA_" + id3 + ".pdf", FileMode.Create, FileAccess.ReadWrite, FileShare.None))
                 cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
@@ -205,22 +212,12 @@ namespace MerchantBLLWinForm.Tests
             Assert.Equal(10, Ayuda.Campo<DataGridView>(frm, "dgvControlPiasPiras").ColumnCount);
 
             // una cantidad mal escrita no se da por guardada
-            Ayuda.Llama(frm, "lnkLimpiar_LinkClicked", null, null);
-            pia.Checked = true;
-            Escanea(frm, cb);
-            Ayuda.Campo<DataGridView>(frm, "dgvControlPiasPiras").Rows[0].Cells["Cantidad"].Value = "2a";
-            frm.cmbUsers.SelectedValue = 1;
-            frm.WarehouseIdCB.SelectedValue = 28;
+            nuevaPia().Rows[0].Cells["Cantidad"].Value = "2a";
             cuadros = Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
             Assert.StartsWith("Error: ", Assert.Single(cuadros));
 
             // la cantidad escrita a mano se guarda con su costo total
-            Ayuda.Llama(frm, "lnkLimpiar_LinkClicked", null, null);
-            pia.Checked = true;
-            Escanea(frm, cb);
-            Ayuda.Campo<DataGridView>(frm, "dgvControlPiasPiras").Rows[0].Cells["Cantidad"].Value = "4";
-            frm.cmbUsers.SelectedValue = 1;
-            frm.WarehouseIdCB.SelectedValue = 28;
+            nuevaPia().Rows[0].Cells["Cantidad"].Value = "4";
             Ayuda.Responder(DialogResult.OK, () => Ayuda.Llama(frm, "BtnGuardarPallet_Click", null, EventArgs.Empty));
             Assert.Equal("4 12.0000", Ayuda.Escalar("SELECT CONCAT_WS(' ', d.cantidad, d.costo_total) FROM pallet_header h JOIN pallet_detail d ON d.id_pallet_header = h.id WHERE h.batch = @b",
                 new MySqlParameter("@b", Ayuda.Campo<TextBox>(frm, "txtbatchControl").Text)));
