@@ -2,7 +2,6 @@ using MerchantBLLWinForm.AccessData;
 using MerchantBLLWinForm.Models;
 using System;
 using System.Windows.Forms;
-using Syncfusion.Collections;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;

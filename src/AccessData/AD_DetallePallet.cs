@@ -1,4 +1,3 @@
-using MerchantBLLWPF.BL;
 using MySqlConnector;
 using System;
 using System.Data;
