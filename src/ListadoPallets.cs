@@ -249,16 +249,16 @@ namespace MerchantBLLWinForm
                 DataGridViewRow row = this.dgvPalletsList.Rows[e.RowIndex];
 
                 Batch = Convert.ToString(row.Cells["batch_number"].Value);
-                this.id_pallet = Convert.ToString(row.Cells["pallet_id"].Value.ToString());
+                this.id_pallet = row.Cells["pallet_id"].Value.ToString();
                 string pallet_type = row.Cells["tipo_pallet"].Value.ToString();
-                string destruccion = row.Cells[9].Value.ToString();
+                string estatus = row.Cells[9].Value.ToString();
 
 
                 dtPalletDetail = detallePallet.GetPalletDetail(this.id_pallet);
 
                 if (dtPalletDetail != null && dtPalletDetail.Rows.Count > 0)
                 {
-                    FrmDetallePallet frm = new FrmDetallePallet(dtPalletDetail, this.id_pallet, pallet_type, destruccion);
+                    FrmDetallePallet frm = new FrmDetallePallet(dtPalletDetail, this.id_pallet, pallet_type, estatus);
                     frm.Show();
                     frm.StartPosition = FormStartPosition.CenterParent;
 
@@ -301,7 +301,7 @@ namespace MerchantBLLWinForm
 
                 string pallet_type = dgvPalletsList.Rows[r].Cells[1].Value.ToString();
                 string pallettId = dgvPalletsList.Rows[r].Cells[2].Value.ToString();
-                string statusId = dgvPalletsList.Rows[r].Cells[9].Value.ToString();
+                string statusName = dgvPalletsList.Rows[r].Cells[9].Value.ToString();
 
                 if (pallet_type != "SCRAP" && chkDF.Checked)
                 {
@@ -311,43 +311,43 @@ namespace MerchantBLLWinForm
 
                 #region Verificar status a cambiar
 
-                if (status == 1 && statusId == "Pendiente")
+                if (status == 1 && statusName == "Pendiente")
                 {
                     RadMessageBox.Show("El etatus del pallet " + pallettId + " ya es Pendiente, Verifique.", "Advertencia", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
                     return;
                 }
 
-                if (statusId == "Pendiente" && status == 3)
+                if (statusName == "Pendiente" && status == 3)
                 {
                     RadMessageBox.Show("No puede actualizar el estatus a En Inventario sin haberlo enregado previamente, Verifique.", "Advertencia", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
                     return;
                 }
 
-                if (status == 2 && statusId == "En Inventario")
+                if (status == 2 && statusName == "En Inventario")
                 {
                     RadMessageBox.Show("No puede regresar a estatus Entregado un pallet que ya se encuentra en inventario, Verifique.", "Advertencia", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
                     return;
                 }
 
-                if (status == 2 && statusId == "Entregado")
+                if (status == 2 && statusName == "Entregado")
                 {
                     RadMessageBox.Show("El estatus del pallet ya se encuentra en Entregado, Verifique.", "Advertencia", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
                     return;
                 }
 
-                if (status == 1 && statusId == "Entregado")
+                if (status == 1 && statusName == "Entregado")
                 {
                     RadMessageBox.Show("No puede regresar a estatus Pendiente un pallet que ya se encuentra Entregado, Verifique.", "Advertencia", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
                     return;
                 }
 
-                if (status == 1 && statusId == "En Inventario")
+                if (status == 1 && statusName == "En Inventario")
                 {
                     RadMessageBox.Show("No puede regresar a estatus Pendiente un pallet que ya se encuentra En Inventario, Verifique.", "Advertencia", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
                     return;
                 }
 
-                if (status == 3 && statusId == "En Inventario")
+                if (status == 3 && statusName == "En Inventario")
                 {
                     RadMessageBox.Show("El estatus del pallet ya se encuentra En Inventario, Verifique.", "Advertencia", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
                     return;
