@@ -87,7 +87,6 @@ namespace MerchantBLLWinForm.AccessData
         public string Transfer(int var_product_id, int var_quantity, int var_move_type, int var_source_id, string var_comments, int var_source_location, int var_destination_location_id)
         {
             string result = "Transferido Correctamente";
-            DataTable dbResult = new DataTable();
             using (MySqlConnection cnn = new MySqlConnection(cn.conexion))
 
             {
@@ -126,7 +125,7 @@ namespace MerchantBLLWinForm.AccessData
             }
             return result;
         }
-        public DataTable GetPalletDetail(string batch)
+        public DataTable GetPalletDetail(string id_pallet)
         {
             DataTable dbResult = new DataTable();
             MySqlDataReader dr;
@@ -137,7 +136,7 @@ namespace MerchantBLLWinForm.AccessData
                     MySqlCommand SelectCommand = new MySqlCommand("SP_GetPalletDetail", cnn);
                     SelectCommand.CommandType = CommandType.StoredProcedure;
                     SelectCommand.Parameters.Clear();
-                    SelectCommand.Parameters.Add("@var_batch", MySqlDbType.VarChar, 20).Value = batch;
+                    SelectCommand.Parameters.Add("@var_batch", MySqlDbType.VarChar, 20).Value = id_pallet;
 
                     //Ejecutar el comando
                     cnn.Open();
@@ -185,7 +184,7 @@ namespace MerchantBLLWinForm.AccessData
             }
             return result;
         }
-        public DataTable GetUsersDeliveryReceptPallet(string batch)
+        public DataTable GetUsersDeliveryReceptPallet(string id_pallet)
         {
             DataTable dbResult = new DataTable();
             MySqlDataReader dr;
@@ -196,7 +195,7 @@ namespace MerchantBLLWinForm.AccessData
                     MySqlCommand SelectCommand = new MySqlCommand("SP_GetUsersDeliveryReceptPallet", cnn);
                     SelectCommand.CommandType = CommandType.StoredProcedure;
                     SelectCommand.Parameters.Clear();
-                    SelectCommand.Parameters.Add("@var_batch", MySqlDbType.VarChar, 20).Value = batch;
+                    SelectCommand.Parameters.Add("@var_batch", MySqlDbType.VarChar, 20).Value = id_pallet;
 
                     //Ejecutar el comando
                     cnn.Open();
@@ -220,21 +219,21 @@ namespace MerchantBLLWinForm.AccessData
             {
                 try
                 {
-                    MySqlCommand InsertCommand = new MySqlCommand("SP_DeleteFilaDetallePallet", cnn);
-                    InsertCommand.CommandType = CommandType.StoredProcedure;
-                    InsertCommand.Parameters.Clear();
+                    MySqlCommand deleteCommand = new MySqlCommand("SP_DeleteFilaDetallePallet", cnn);
+                    deleteCommand.CommandType = CommandType.StoredProcedure;
+                    deleteCommand.Parameters.Clear();
 
-                    InsertCommand.Parameters.Add("@var_id_pallet_header", MySqlDbType.Int64);
-                    InsertCommand.Parameters.Add("@var_codebar", MySqlDbType.VarChar, 30);
-                    InsertCommand.Parameters.Add("@var_seller_sku", MySqlDbType.VarChar, 50);
+                    deleteCommand.Parameters.Add("@var_id_pallet_header", MySqlDbType.Int64);
+                    deleteCommand.Parameters.Add("@var_codebar", MySqlDbType.VarChar, 30);
+                    deleteCommand.Parameters.Add("@var_seller_sku", MySqlDbType.VarChar, 50);
 
-                    InsertCommand.Parameters["@var_id_pallet_header"].Value = var_id_pallet_header;
-                    InsertCommand.Parameters["@var_codebar"].Value = var_codebar;
-                    InsertCommand.Parameters["@var_seller_sku"].Value = var_seller_sku;
+                    deleteCommand.Parameters["@var_id_pallet_header"].Value = var_id_pallet_header;
+                    deleteCommand.Parameters["@var_codebar"].Value = var_codebar;
+                    deleteCommand.Parameters["@var_seller_sku"].Value = var_seller_sku;
 
                     //Ejecutar el comando
                     cnn.Open();
-                    InsertCommand.ExecuteNonQuery();
+                    deleteCommand.ExecuteNonQuery();
                     cnn.Close();
 
                     result = "El registro se eliminó con exito.";
