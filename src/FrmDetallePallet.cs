@@ -367,7 +367,7 @@ namespace MerchantBLLWinForm
                     int transfer_to_location_id = 0;
                     int source_to_location_id = 0;
                     int quantity = 0;
-                    int idaqui = 0;
+                    int id_pallet_header = 0;
                     bool Transferencia = true;
                     string reference = "Transferencia desde módulo de pallets";
 
@@ -436,7 +436,7 @@ namespace MerchantBLLWinForm
                                 }
                                 barcode = row.Cells["Codogo de Barras"].Value.ToString();
                                 quantity = Convert.ToInt32(row.Cells["Cantidad"].Value.ToString());
-                                idaqui = Convert.ToInt32(row.Cells["Id Pallet"].Value.ToString());
+                                id_pallet_header = Convert.ToInt32(row.Cells["Id Pallet"].Value.ToString());
                                 dr = cn.GetSupplierId(barcode);
                                 product_id = dr.Rows[0]["product_id"].ToString();
 
@@ -450,7 +450,7 @@ namespace MerchantBLLWinForm
                                         if (datos.Rows.Count == 0)
                                         {
                                             msg = "El producto" + product_id + "No cuenta con stock en Sydarex Garantias, ni CTI Garantias";
-                                            cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                                            cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, id_pallet_header, barcode);
                                             Transferencia = false;
                                         }
                                        
@@ -460,8 +460,8 @@ namespace MerchantBLLWinForm
                                     {
 
                                         source_to_location_id = Convert.ToInt32(datos.Rows[0]["location_id"].ToString());
-                                        msg = cn.Transfer(Convert.ToInt32(product_id), quantity, 2, idaqui, reference, source_to_location_id, transfer_to_location_id);
-                                        cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                                        msg = cn.Transfer(Convert.ToInt32(product_id), quantity, 2, id_pallet_header, reference, source_to_location_id, transfer_to_location_id);
+                                        cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, id_pallet_header, barcode);
                                     }
                                 }
 
@@ -475,7 +475,7 @@ namespace MerchantBLLWinForm
                                         if (datos.Rows.Count == 0)
                                         {
                                             msg = "El producto " + product_id + " No cuenta con stock en Sydarex Dev, ni CTI Dev";
-                                            cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                                            cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, id_pallet_header, barcode);
                                             Transferencia = false;
                                         }
                                         
@@ -484,8 +484,8 @@ namespace MerchantBLLWinForm
                                     if (datos.Rows.Count > 0 && Transferencia)
                                     {
                                         source_to_location_id = Convert.ToInt32(datos.Rows[0]["location_id"].ToString());
-                                        msg = cn.Transfer(Convert.ToInt32(product_id), quantity, 2, idaqui, reference, source_to_location_id, transfer_to_location_id);
-                                        cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                                        msg = cn.Transfer(Convert.ToInt32(product_id), quantity, 2, id_pallet_header, reference, source_to_location_id, transfer_to_location_id);
+                                        cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, id_pallet_header, barcode);
                                     }
 
 
@@ -543,7 +543,7 @@ namespace MerchantBLLWinForm
                                 }
                                 barcode = row.Cells["Codogo de Barras"].Value.ToString();
                                 quantity = Convert.ToInt32(row.Cells["Cantidad"].Value.ToString());
-                                idaqui = Convert.ToInt32(row.Cells["Id Pallet"].Value.ToString());
+                                id_pallet_header = Convert.ToInt32(row.Cells["Id Pallet"].Value.ToString());
                                 dr = cn.GetSupplierId(barcode);
                                 product_id = dr.Rows[0]["product_id"].ToString();
                                 int cantidad_disponible = 0;
@@ -576,7 +576,7 @@ namespace MerchantBLLWinForm
                                                 if (datos.Rows.Count == 0 || cantidad_disponible <= 0)
                                                 {
                                                     msg = "El producto " + product_id + " No cuenta con stock en CTI Dev, ni CTI Reserva, ni CTI Stock";
-                                                    cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                                                    cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, id_pallet_header, barcode);
                                                     Transferencia = false;
                                                     break;
                                                 }
@@ -597,8 +597,8 @@ namespace MerchantBLLWinForm
                                             }                                                
 
                                             source_to_location_id = Convert.ToInt32(datos.Rows[0]["location_id"].ToString());
-                                            msg = cn.Transfer(Convert.ToInt32(product_id), cantidad_disponible, 2, idaqui, reference, source_to_location_id, transfer_to_location_id);
-                                            cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                                            msg = cn.Transfer(Convert.ToInt32(product_id), cantidad_disponible, 2, id_pallet_header, reference, source_to_location_id, transfer_to_location_id);
+                                            cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, id_pallet_header, barcode);
                                         }
                                     }
                                  }
@@ -630,7 +630,7 @@ namespace MerchantBLLWinForm
                                                     if (datos.Rows.Count == 0 || cantidad_disponible <= 0)
                                                     {
                                                         msg = "El producto " + product_id + " No cuenta con stock en CTI Dev, ni CTI Reserva, ni CTI Stock";
-                                                        cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                                                        cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, id_pallet_header, barcode);
                                                         Transferencia = false;
                                                         break;
                                                     }
@@ -649,8 +649,8 @@ namespace MerchantBLLWinForm
                                                 }
 
                                                 source_to_location_id = Convert.ToInt32(datos.Rows[0]["location_id"].ToString());
-                                                msg = cn.Transfer(Convert.ToInt32(product_id), cantidad_disponible, 2, idaqui, reference, source_to_location_id, transfer_to_location_id);
-                                                cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                                                msg = cn.Transfer(Convert.ToInt32(product_id), cantidad_disponible, 2, id_pallet_header, reference, source_to_location_id, transfer_to_location_id);
+                                                cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, id_pallet_header, barcode);
                                             }
                                         };
                                     }
@@ -669,7 +669,7 @@ namespace MerchantBLLWinForm
                                                 if (datos.Rows.Count == 0 || cantidad_disponible <= 0)
                                                 {
                                                     msg = "El producto " + product_id + " No cuenta con stock en CTI Dev, ni CTI Reserva, ni CTI Stock";
-                                                    cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                                                    cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, id_pallet_header, barcode);
                                                     Transferencia = false;
                                                     break;
                                                 }
@@ -688,8 +688,8 @@ namespace MerchantBLLWinForm
                                             }
 
                                             source_to_location_id = Convert.ToInt32(datos.Rows[0]["location_id"].ToString());
-                                            msg = cn.Transfer(Convert.ToInt32(product_id), cantidad_disponible, 2, idaqui, reference, source_to_location_id, transfer_to_location_id);
-                                            cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                                            msg = cn.Transfer(Convert.ToInt32(product_id), cantidad_disponible, 2, id_pallet_header, reference, source_to_location_id, transfer_to_location_id);
+                                            cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, id_pallet_header, barcode);
                                         }
                                     }
 
@@ -793,7 +793,7 @@ namespace MerchantBLLWinForm
                     catch (Exception ex)
                     {
                         msg = ex.Message;
-                        cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                        cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, id_pallet_header, barcode);
                         if (!dgvPalletDetail.Columns.Contains(seleccionar)) dgvPalletDetail.Columns.Insert(0, seleccionar);
                         Microsoft.VisualBasic.Interaction.MsgBox(msg, Microsoft.VisualBasic.MsgBoxStyle.Exclamation, "Advertencia");
                     }
