@@ -135,9 +135,8 @@ namespace MerchantBLLWinForm
                 checkBoxColumn.Name = "checkBoxColumn";
                 dgvPalletDetail.Columns.Insert(0, checkBoxColumn);
 
-                int x = dgvPalletDetail.RowCount;
 
-                groupBox2.Text = x.ToString() + " Registros";
+                groupBox2.Text = dgvPalletDetail.RowCount.ToString() + " Registros";
                 ValidarTransferidos();
                 
             }
@@ -821,16 +820,13 @@ namespace MerchantBLLWinForm
         {
 
             clsConexion myConn = new clsConexion();
-            DataTable dt = new DataTable();
-            dt = myConn.TraeDataTable("SELECT a.location_id, a.product_id, a.quantity, a.warehouse_name, a.reference, a.location_name, a.barcode FROM mu_v_product_to_location AS a WHERE a.location_id = @warehouse_id AND a.quantity >= @quantity_requested AND a.product_id = @product_id ORDER BY a.y, a.pasillo,a.x ASC LIMIT 1", new MySqlConnector.MySqlParameter[]
+            return myConn.TraeDataTable("SELECT a.location_id, a.product_id, a.quantity, a.warehouse_name, a.reference, a.location_name, a.barcode FROM mu_v_product_to_location AS a WHERE a.location_id = @warehouse_id AND a.quantity >= @quantity_requested AND a.product_id = @product_id ORDER BY a.y, a.pasillo,a.x ASC LIMIT 1", new MySqlConnector.MySqlParameter[]
             {
             new MySqlConnector.MySqlParameter("@warehouse_id", warehouse_id),
             new MySqlConnector.MySqlParameter("@quantity_requested", quantity_requested),
             new MySqlConnector.MySqlParameter("@product_id", product_id)
             }, CommandType.Text
             );
-
-            return dt;
 
         }
 
@@ -838,16 +834,13 @@ namespace MerchantBLLWinForm
         {
 
             clsConexion myConn = new clsConexion();
-            DataTable dt = new DataTable();
-            dt = myConn.TraeDataTable("SELECT a.location_id, a.product_id, a.quantity, a.warehouse_name, a.reference, a.location_name, a.barcode FROM mu_v_product_to_location AS a WHERE a.location_id = @warehouse_id \tAND (a.quantity >= @quantity_requested || a.quantity <= @quantity_requested) AND a.product_id = @product_id ORDER BY a.y, a.pasillo,a.x ASC LIMIT 1", new MySqlConnector.MySqlParameter[]
+            return myConn.TraeDataTable("SELECT a.location_id, a.product_id, a.quantity, a.warehouse_name, a.reference, a.location_name, a.barcode FROM mu_v_product_to_location AS a WHERE a.location_id = @warehouse_id \tAND (a.quantity >= @quantity_requested || a.quantity <= @quantity_requested) AND a.product_id = @product_id ORDER BY a.y, a.pasillo,a.x ASC LIMIT 1", new MySqlConnector.MySqlParameter[]
             {
             new MySqlConnector.MySqlParameter("@warehouse_id", warehouse_id),
             new MySqlConnector.MySqlParameter("@quantity_requested", quantity_requested),
             new MySqlConnector.MySqlParameter("@product_id", product_id)
             }, CommandType.Text
             );
-
-            return dt;
 
         }
 
@@ -929,7 +922,7 @@ namespace MerchantBLLWinForm
             }
         }
 
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void txtFiltrar_TextChanged(object sender, EventArgs e)
         {
             dtDetail.DefaultView.RowFilter = "SellerSKU LIKE '%" + txtFiltrar.Text.Replace("'", "''") + "%'";
         }
@@ -1042,7 +1035,7 @@ namespace MerchantBLLWinForm
             this.txtFiltrar.Name = "txtFiltrar";
             this.txtFiltrar.Size = new System.Drawing.Size(141, 20);
             this.txtFiltrar.TabIndex = 9;
-            this.txtFiltrar.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.txtFiltrar.TextChanged += new System.EventHandler(this.txtFiltrar_TextChanged);
             // 
             // cmbOrigen
             // 
