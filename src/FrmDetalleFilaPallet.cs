@@ -64,9 +64,9 @@ namespace MerchantBLLWinForm
                 txtcantidad.Text = "0";
             }
 
-            int primero;
-            if (!int.TryParse(txtcantidad.Text, out primero)) return;
-            costoS = primero * Convert.ToDouble(costoU);
+            int nuevaCantidad;
+            if (!int.TryParse(txtcantidad.Text, out nuevaCantidad)) return;
+            costoS = nuevaCantidad * Convert.ToDouble(costoU);
             txtcostoT.Text = Convert.ToString(costoS);
         }
 
