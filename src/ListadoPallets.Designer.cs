@@ -281,7 +281,7 @@ namespace MerchantBLLWinForm
             this.dgvPalletsList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvPalletsList.Size = new System.Drawing.Size(989, 528);
             this.dgvPalletsList.TabIndex = 0;
-            this.dgvPalletsList.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPalletsList_CellContentDoubleClick);
+            this.dgvPalletsList.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPalletsList_CellDoubleClick);
             this.dgvPalletsList.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dgvPalletsList_CellPainting);
             // 
             // chk

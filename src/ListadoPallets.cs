@@ -242,7 +242,7 @@ namespace MerchantBLLWinForm
         #endregion
 
         #region Regresa los datos del pallet para editarlos
-        private void dgvPalletsList_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void dgvPalletsList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
