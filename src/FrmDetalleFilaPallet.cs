@@ -2,7 +2,6 @@ using MerchantBLLWinForm.AccessData;
 using MerchantBLLWinForm.Models;
 using System;
 using System.Windows.Forms;
-using Syncfusion.Collections;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
@@ -65,9 +64,9 @@ namespace MerchantBLLWinForm
                 txtcantidad.Text = "0";
             }
 
-            int primero;
-            if (!int.TryParse(txtcantidad.Text, out primero)) return;
-            costoS = primero * Convert.ToDouble(costoU);
+            int nuevaCantidad;
+            if (!int.TryParse(txtcantidad.Text, out nuevaCantidad)) return;
+            costoS = nuevaCantidad * Convert.ToDouble(costoU);
             txtcostoT.Text = Convert.ToString(costoS);
         }
 

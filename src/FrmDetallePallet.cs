@@ -135,9 +135,8 @@ namespace MerchantBLLWinForm
                 checkBoxColumn.Name = "checkBoxColumn";
                 dgvPalletDetail.Columns.Insert(0, checkBoxColumn);
 
-                int x = dgvPalletDetail.RowCount;
 
-                groupBox2.Text = x.ToString() + " Registros";
+                groupBox2.Text = dgvPalletDetail.RowCount.ToString() + " Registros";
                 ValidarTransferidos();
                 
             }
@@ -367,7 +366,7 @@ namespace MerchantBLLWinForm
                     int transfer_to_location_id = 0;
                     int source_to_location_id = 0;
                     int quantity = 0;
-                    int idaqui = 0;
+                    int id_pallet_header = 0;
                     bool Transferencia = true;
                     string reference = "Transferencia desde módulo de pallets";
 
@@ -436,7 +435,7 @@ namespace MerchantBLLWinForm
                                 }
                                 barcode = row.Cells["Codogo de Barras"].Value.ToString();
                                 quantity = Convert.ToInt32(row.Cells["Cantidad"].Value.ToString());
-                                idaqui = Convert.ToInt32(row.Cells["Id Pallet"].Value.ToString());
+                                id_pallet_header = Convert.ToInt32(row.Cells["Id Pallet"].Value.ToString());
                                 dr = cn.GetSupplierId(barcode);
                                 product_id = dr.Rows[0]["product_id"].ToString();
 
@@ -450,7 +449,7 @@ namespace MerchantBLLWinForm
                                         if (datos.Rows.Count == 0)
                                         {
                                             msg = "El producto" + product_id + "No cuenta con stock en Sydarex Garantias, ni CTI Garantias";
-                                            cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                                            cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, id_pallet_header, barcode);
                                             Transferencia = false;
                                         }
                                        
@@ -460,8 +459,8 @@ namespace MerchantBLLWinForm
                                     {
 
                                         source_to_location_id = Convert.ToInt32(datos.Rows[0]["location_id"].ToString());
-                                        msg = cn.Transfer(Convert.ToInt32(product_id), quantity, 2, idaqui, reference, source_to_location_id, transfer_to_location_id);
-                                        cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                                        msg = cn.Transfer(Convert.ToInt32(product_id), quantity, 2, id_pallet_header, reference, source_to_location_id, transfer_to_location_id);
+                                        cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, id_pallet_header, barcode);
                                     }
                                 }
 
@@ -475,7 +474,7 @@ namespace MerchantBLLWinForm
                                         if (datos.Rows.Count == 0)
                                         {
                                             msg = "El producto " + product_id + " No cuenta con stock en Sydarex Dev, ni CTI Dev";
-                                            cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                                            cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, id_pallet_header, barcode);
                                             Transferencia = false;
                                         }
                                         
@@ -484,8 +483,8 @@ namespace MerchantBLLWinForm
                                     if (datos.Rows.Count > 0 && Transferencia)
                                     {
                                         source_to_location_id = Convert.ToInt32(datos.Rows[0]["location_id"].ToString());
-                                        msg = cn.Transfer(Convert.ToInt32(product_id), quantity, 2, idaqui, reference, source_to_location_id, transfer_to_location_id);
-                                        cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                                        msg = cn.Transfer(Convert.ToInt32(product_id), quantity, 2, id_pallet_header, reference, source_to_location_id, transfer_to_location_id);
+                                        cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, id_pallet_header, barcode);
                                     }
 
 
@@ -543,7 +542,7 @@ namespace MerchantBLLWinForm
                                 }
                                 barcode = row.Cells["Codogo de Barras"].Value.ToString();
                                 quantity = Convert.ToInt32(row.Cells["Cantidad"].Value.ToString());
-                                idaqui = Convert.ToInt32(row.Cells["Id Pallet"].Value.ToString());
+                                id_pallet_header = Convert.ToInt32(row.Cells["Id Pallet"].Value.ToString());
                                 dr = cn.GetSupplierId(barcode);
                                 product_id = dr.Rows[0]["product_id"].ToString();
                                 int cantidad_disponible = 0;
@@ -576,7 +575,7 @@ namespace MerchantBLLWinForm
                                                 if (datos.Rows.Count == 0 || cantidad_disponible <= 0)
                                                 {
                                                     msg = "El producto " + product_id + " No cuenta con stock en CTI Dev, ni CTI Reserva, ni CTI Stock";
-                                                    cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                                                    cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, id_pallet_header, barcode);
                                                     Transferencia = false;
                                                     break;
                                                 }
@@ -597,8 +596,8 @@ namespace MerchantBLLWinForm
                                             }                                                
 
                                             source_to_location_id = Convert.ToInt32(datos.Rows[0]["location_id"].ToString());
-                                            msg = cn.Transfer(Convert.ToInt32(product_id), cantidad_disponible, 2, idaqui, reference, source_to_location_id, transfer_to_location_id);
-                                            cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                                            msg = cn.Transfer(Convert.ToInt32(product_id), cantidad_disponible, 2, id_pallet_header, reference, source_to_location_id, transfer_to_location_id);
+                                            cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, id_pallet_header, barcode);
                                         }
                                     }
                                  }
@@ -630,7 +629,7 @@ namespace MerchantBLLWinForm
                                                     if (datos.Rows.Count == 0 || cantidad_disponible <= 0)
                                                     {
                                                         msg = "El producto " + product_id + " No cuenta con stock en CTI Dev, ni CTI Reserva, ni CTI Stock";
-                                                        cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                                                        cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, id_pallet_header, barcode);
                                                         Transferencia = false;
                                                         break;
                                                     }
@@ -649,8 +648,8 @@ namespace MerchantBLLWinForm
                                                 }
 
                                                 source_to_location_id = Convert.ToInt32(datos.Rows[0]["location_id"].ToString());
-                                                msg = cn.Transfer(Convert.ToInt32(product_id), cantidad_disponible, 2, idaqui, reference, source_to_location_id, transfer_to_location_id);
-                                                cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                                                msg = cn.Transfer(Convert.ToInt32(product_id), cantidad_disponible, 2, id_pallet_header, reference, source_to_location_id, transfer_to_location_id);
+                                                cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, id_pallet_header, barcode);
                                             }
                                         };
                                     }
@@ -669,7 +668,7 @@ namespace MerchantBLLWinForm
                                                 if (datos.Rows.Count == 0 || cantidad_disponible <= 0)
                                                 {
                                                     msg = "El producto " + product_id + " No cuenta con stock en CTI Dev, ni CTI Reserva, ni CTI Stock";
-                                                    cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                                                    cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, id_pallet_header, barcode);
                                                     Transferencia = false;
                                                     break;
                                                 }
@@ -688,8 +687,8 @@ namespace MerchantBLLWinForm
                                             }
 
                                             source_to_location_id = Convert.ToInt32(datos.Rows[0]["location_id"].ToString());
-                                            msg = cn.Transfer(Convert.ToInt32(product_id), cantidad_disponible, 2, idaqui, reference, source_to_location_id, transfer_to_location_id);
-                                            cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                                            msg = cn.Transfer(Convert.ToInt32(product_id), cantidad_disponible, 2, id_pallet_header, reference, source_to_location_id, transfer_to_location_id);
+                                            cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, id_pallet_header, barcode);
                                         }
                                     }
 
@@ -793,7 +792,7 @@ namespace MerchantBLLWinForm
                     catch (Exception ex)
                     {
                         msg = ex.Message;
-                        cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, idaqui, barcode);
+                        cn.InsertEstatusTransfer(source_to_location_id, transfer_to_location_id, msg, id_pallet_header, barcode);
                         if (!dgvPalletDetail.Columns.Contains(seleccionar)) dgvPalletDetail.Columns.Insert(0, seleccionar);
                         Microsoft.VisualBasic.Interaction.MsgBox(msg, Microsoft.VisualBasic.MsgBoxStyle.Exclamation, "Advertencia");
                     }
@@ -821,16 +820,13 @@ namespace MerchantBLLWinForm
         {
 
             clsConexion myConn = new clsConexion();
-            DataTable dt = new DataTable();
-            dt = myConn.TraeDataTable("SELECT a.location_id, a.product_id, a.quantity, a.warehouse_name, a.reference, a.location_name, a.barcode FROM mu_v_product_to_location AS a WHERE a.location_id = @warehouse_id AND a.quantity >= @quantity_requested AND a.product_id = @product_id ORDER BY a.y, a.pasillo,a.x ASC LIMIT 1", new MySqlConnector.MySqlParameter[]
+            return myConn.TraeDataTable("SELECT a.location_id, a.product_id, a.quantity, a.warehouse_name, a.reference, a.location_name, a.barcode FROM mu_v_product_to_location AS a WHERE a.location_id = @warehouse_id AND a.quantity >= @quantity_requested AND a.product_id = @product_id ORDER BY a.y, a.pasillo,a.x ASC LIMIT 1", new MySqlConnector.MySqlParameter[]
             {
             new MySqlConnector.MySqlParameter("@warehouse_id", warehouse_id),
             new MySqlConnector.MySqlParameter("@quantity_requested", quantity_requested),
             new MySqlConnector.MySqlParameter("@product_id", product_id)
             }, CommandType.Text
             );
-
-            return dt;
 
         }
 
@@ -838,16 +834,13 @@ namespace MerchantBLLWinForm
         {
 
             clsConexion myConn = new clsConexion();
-            DataTable dt = new DataTable();
-            dt = myConn.TraeDataTable("SELECT a.location_id, a.product_id, a.quantity, a.warehouse_name, a.reference, a.location_name, a.barcode FROM mu_v_product_to_location AS a WHERE a.location_id = @warehouse_id \tAND (a.quantity >= @quantity_requested || a.quantity <= @quantity_requested) AND a.product_id = @product_id ORDER BY a.y, a.pasillo,a.x ASC LIMIT 1", new MySqlConnector.MySqlParameter[]
+            return myConn.TraeDataTable("SELECT a.location_id, a.product_id, a.quantity, a.warehouse_name, a.reference, a.location_name, a.barcode FROM mu_v_product_to_location AS a WHERE a.location_id = @warehouse_id \tAND (a.quantity >= @quantity_requested || a.quantity <= @quantity_requested) AND a.product_id = @product_id ORDER BY a.y, a.pasillo,a.x ASC LIMIT 1", new MySqlConnector.MySqlParameter[]
             {
             new MySqlConnector.MySqlParameter("@warehouse_id", warehouse_id),
             new MySqlConnector.MySqlParameter("@quantity_requested", quantity_requested),
             new MySqlConnector.MySqlParameter("@product_id", product_id)
             }, CommandType.Text
             );
-
-            return dt;
 
         }
 
@@ -929,7 +922,7 @@ namespace MerchantBLLWinForm
             }
         }
 
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void txtFiltrar_TextChanged(object sender, EventArgs e)
         {
             dtDetail.DefaultView.RowFilter = "SellerSKU LIKE '%" + txtFiltrar.Text.Replace("'", "''") + "%'";
         }
@@ -1042,7 +1035,7 @@ namespace MerchantBLLWinForm
             this.txtFiltrar.Name = "txtFiltrar";
             this.txtFiltrar.Size = new System.Drawing.Size(141, 20);
             this.txtFiltrar.TabIndex = 9;
-            this.txtFiltrar.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.txtFiltrar.TextChanged += new System.EventHandler(this.txtFiltrar_TextChanged);
             // 
             // cmbOrigen
             // 
