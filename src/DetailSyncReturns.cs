@@ -151,7 +151,7 @@ namespace MerchantBLLWinForm
             }
         }
 
-        private void SaleOrderPays_OnLoaded(object sender)
+        private void RecargaDetalle(object sender)
         {
 
             try
@@ -288,7 +288,7 @@ namespace MerchantBLLWinForm
                 if (e.Error == null)
                 {
                     System.Windows.MessageBox.Show("Proceso termiando correctamente.", "Sincronización", MessageBoxButton.OK, MessageBoxImage.Information);
-                    SaleOrderPays_OnLoaded(sender);
+                    RecargaDetalle(sender);
                 }
                 else
                     throw e.Error;
@@ -367,7 +367,7 @@ namespace MerchantBLLWinForm
                         }
 
                         System.Windows.MessageBox.Show("Proceso termiando correctamente.", "Ingreso Inventario", MessageBoxButton.OK, MessageBoxImage.Information);
-                        SaleOrderPays_OnLoaded(sender);
+                        RecargaDetalle(sender);
 
                     }
                     else
@@ -424,7 +424,7 @@ namespace MerchantBLLWinForm
 
                         }
 
-                        SaleOrderPays_OnLoaded(sender);
+                        RecargaDetalle(sender);
 
                     }
                     else
@@ -547,7 +547,7 @@ namespace MerchantBLLWinForm
                         }
 
                         System.Windows.MessageBox.Show("Proceso termiando correctamente.", "Ingreso Inventario", MessageBoxButton.OK, MessageBoxImage.Information);
-                        SaleOrderPays_OnLoaded(sender);
+                        RecargaDetalle(sender);
 
                     }
 
@@ -1051,7 +1051,7 @@ namespace MerchantBLLWinForm
                                                 , CommandType.Text);
 
                             System.Windows.MessageBox.Show("Proceso termiando correctamente.", "Ingreso Inventario", MessageBoxButton.OK, MessageBoxImage.Information);
-                            SaleOrderPays_OnLoaded(sender);
+                            RecargaDetalle(sender);
 
                         }
 
@@ -1313,7 +1313,7 @@ namespace MerchantBLLWinForm
 
         private void radButton1_Click(object sender, EventArgs e)
         {
-            SaleOrderPays_OnLoaded(sender);
+            RecargaDetalle(sender);
         }
 
         // Form overrides dispose to clean up the component list.

@@ -163,7 +163,7 @@ namespace MerchantBLLWinForm
             }
         }
 
-        private void SaleOrderPays_OnLoaded(object sender)
+        private void RecargaDetalle(object sender)
         {
             try
             {
@@ -291,7 +291,7 @@ namespace MerchantBLLWinForm
                 if (null == e.Error)
                 {
                     System.Windows.MessageBox.Show("Proceso termiando correctamente.", "Sincronización", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
-                    SaleOrderPays_OnLoaded(sender);
+                    RecargaDetalle(sender);
                 }
                 else
                 {
@@ -357,7 +357,7 @@ namespace MerchantBLLWinForm
                             }
                         }
                         System.Windows.MessageBox.Show("Proceso termiando correctamente.", "Ingreso Inventario", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
-                        SaleOrderPays_OnLoaded(sender);
+                        RecargaDetalle(sender);
                     }
                     else
                     {
@@ -403,7 +403,7 @@ namespace MerchantBLLWinForm
                                 }
                             }
                         }
-                        SaleOrderPays_OnLoaded(sender);
+                        RecargaDetalle(sender);
                     }
                     else
                     {
@@ -492,7 +492,7 @@ namespace MerchantBLLWinForm
                             }
                         }
                         System.Windows.MessageBox.Show("Proceso termiando correctamente.", "Ingreso Inventario", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
-                        SaleOrderPays_OnLoaded(sender);
+                        RecargaDetalle(sender);
                     }
                 }
             }
@@ -851,7 +851,7 @@ namespace MerchantBLLWinForm
                              },
                              CommandType.Text);
                             System.Windows.MessageBox.Show("Proceso termiando correctamente.", "Ingreso Inventario", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
-                            SaleOrderPays_OnLoaded(sender);
+                            RecargaDetalle(sender);
                         }
                         txtTrackingNumber.Text = "";
                         txtTrackingNumber.Select();
@@ -1084,7 +1084,7 @@ namespace MerchantBLLWinForm
 
         private void radButton1_Click(object sender, EventArgs e)
         {
-            SaleOrderPays_OnLoaded(sender);
+            RecargaDetalle(sender);
         }
 
         protected override void Dispose(bool disposing)
