@@ -365,7 +365,7 @@ namespace MerchantBLLWinForm
             this.Name = "DetailSyncReturns";
             this.RootElement.ApplyShapeToControl = true;
             this.Text = "Sincronizar Recepciones";
-            this.Load += new System.EventHandler(this.DetalleEmbarque_Load);
+            this.Load += new System.EventHandler(this.DetailSyncReturns_Load);
             this.groupBox1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gridEmbarque.MasterTemplate)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridEmbarque)).EndInit();

@@ -60,7 +60,7 @@ namespace MerchantBLLWinForm
 
         #region INTERFAZ
 
-        private void DetalleEmbarque_Load(object sender, EventArgs e)
+        private void DetailSyncReturns_Load(object sender, EventArgs e)
         {
             try
             {
