@@ -439,7 +439,7 @@ namespace MerchantBLLWinForm
                     {
 
                         clsConexion cnn = new clsConexion();
-                        string tracking_number = radtxtBatch.Text;
+                        string batch = radtxtBatch.Text;
 
                         int var_id_return = 0;
 
@@ -452,7 +452,7 @@ namespace MerchantBLLWinForm
                                 if ((bool)item.Cells[0].Value)
                                 {
 
-                                    string var_NoGuia = item.Cells["SellerSku"].Value.ToString();
+                                    string seller_sku = item.Cells["SellerSku"].Value.ToString();
                                     string DevEstatus = item.Cells["DevEstatus"].Value.ToString();
                                     string is_kit = item.Cells["is_kit"].Value.ToString();
                                     string Proveedor = item.Cells["Proveedor"].Value.ToString();
@@ -501,12 +501,12 @@ namespace MerchantBLLWinForm
 
                                                     foreach (DataRow row in dt.Rows)
                                                     {
-                                                        if (!_HasStockMove(sale_order_id, row["product_id"].ToString(), var_id_return.ToString() + "," + tracking_number))
+                                                        if (!_HasStockMove(sale_order_id, row["product_id"].ToString(), var_id_return.ToString() + "," + batch))
                                                         {
                                                             throw new Exception("La devolucion " + var_id_return.ToString() + " no se puede ingresar, porque ya tiene un movimiento de devolucion registrado en traza.");
                                                         }
 
-                                                        if (!ProductStockUpdate(row["product_id"].ToString(), int.Parse(row["quantity"].ToString()) * quantity_to_insert, 5, sale_order_id, var_id_return.ToString() + "," + tracking_number, 18, location_to_insert))
+                                                        if (!ProductStockUpdate(row["product_id"].ToString(), int.Parse(row["quantity"].ToString()) * quantity_to_insert, 5, sale_order_id, var_id_return.ToString() + "," + batch, 18, location_to_insert))
                                                             throw new Exception("La devolucion " + var_id_return.ToString() + " no se pudo ingresar a inventario.");
 
 
@@ -525,12 +525,12 @@ namespace MerchantBLLWinForm
                                         else
                                         {
 
-                                            if (!_HasStockMove(sale_order_id, product_id.ToString(), var_id_return.ToString() + "," + tracking_number))
+                                            if (!_HasStockMove(sale_order_id, product_id.ToString(), var_id_return.ToString() + "," + batch))
                                             {
                                                 throw new Exception("La devolucion " + var_id_return.ToString() + " no se puede ingresar, porque ya tiene un movimiento de devolucion registrado en traza.");
                                             }
 
-                                            if (!ProductStockUpdate(product_id, quantity_to_insert, 5, sale_order_id, var_id_return.ToString() + "," + tracking_number, 18, location_to_insert))
+                                            if (!ProductStockUpdate(product_id, quantity_to_insert, 5, sale_order_id, var_id_return.ToString() + "," + batch, 18, location_to_insert))
                                                 throw new Exception("La devolucion " + var_id_return.ToString() + " no se pudo ingresar a inventario.");
 
                                             UpdReturnStatus(5, var_id_return);
@@ -1117,9 +1117,9 @@ namespace MerchantBLLWinForm
 
                 return found;
             }
-            catch (Exception sas)
+            catch (Exception ex)
             {
-                ErrorLbl.Text = sas.ToString();
+                ErrorLbl.Text = ex.ToString();
                 return false;
             }
         }
