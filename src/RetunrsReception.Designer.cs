@@ -225,7 +225,7 @@ namespace MerchantBLLWinForm
             this.gridDevoluciones.MasterTemplate.AutoSizeColumnsMode = Telerik.WinControls.UI.GridViewAutoSizeColumnsMode.Fill;
             gridViewTextBoxColumn1.FieldName = "tracking_number";
             gridViewTextBoxColumn1.HeaderText = "Tracking number";
-            gridViewTextBoxColumn1.Name = "l";
+            gridViewTextBoxColumn1.Name = "tracking_number";
             gridViewTextBoxColumn1.ReadOnly = true;
             gridViewTextBoxColumn1.Width = 229;
             gridViewTextBoxColumn2.HeaderText = "SellerSku";

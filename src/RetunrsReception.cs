@@ -220,7 +220,7 @@ namespace MerchantBLLWinForm
             string var_reason = "";
             string var_seller = "";
             string var_quantity = "0";
-            string var_code_product = "";
+            string var_id_return = "";
             string var_batch = BatchTxt.Text;
             string var_tracking_sincronizacion = var_tracking_number;
 
@@ -242,17 +242,17 @@ namespace MerchantBLLWinForm
                      },
                      CommandType.StoredProcedure);
 
-            DataTable dt1 = recepcionPaquete.GetReasonDetail(var_tracking_sincronizacion);
+            DataTable dt_reason = recepcionPaquete.GetReasonDetail(var_tracking_sincronizacion);
 
-            DataTable dt2 = recepcionPaquete.GetInfoSync(var_batch, var_tracking_sincronizacion);
+            DataTable dt_syncInfo = recepcionPaquete.GetInfoSync(var_batch, var_tracking_sincronizacion);
 
             try
             {
-                if (dt1.Rows.Count > 0 && dt1 != null && dt1.Rows[0][0].ToString() != "")
+                if (dt_reason.Rows.Count > 0 && dt_reason != null && dt_reason.Rows[0][0].ToString() != "")
                 {
-                    var_seller = dt1.Rows[0]["seller_sku"].ToString();
-                    var_quantity = dt1.Rows[0]["quantity"].ToString();
-                    var_reason = dt1.Rows[0]["reason_name"].ToString();
+                    var_seller = dt_reason.Rows[0]["seller_sku"].ToString();
+                    var_quantity = dt_reason.Rows[0]["quantity"].ToString();
+                    var_reason = dt_reason.Rows[0]["reason_name"].ToString();
                 }
                 else
                 {
@@ -261,19 +261,19 @@ namespace MerchantBLLWinForm
                     var_reason = "No Sincroniza";
                 }
 
-                if(dt2.Rows.Count > 0 && dt2 != null && dt2.Rows[0][0].ToString() != "")
+                if(dt_syncInfo.Rows.Count > 0 && dt_syncInfo != null && dt_syncInfo.Rows[0][0].ToString() != "")
                 {
-                    var_code_product = dt2.Rows[0]["id_return"].ToString();
+                    var_id_return = dt_syncInfo.Rows[0]["id_return"].ToString();
 
                 }
                 else
                 {
-                    var_code_product = "";
+                    var_id_return = "";
                 }
 
-                if (dt2.Rows.Count > 0 && dt2 != null)
+                if (dt_syncInfo.Rows.Count > 0 && dt_syncInfo != null)
                 {
-                    if (var_code_product != "")
+                    if (var_id_return != "")
                     {
                         gridDevoluciones.Rows.Add(new string[] {var_tracking_number, var_seller, var_quantity, var_reason});
                     }
