@@ -899,7 +899,7 @@ namespace MerchantBLLWinForm
 
                 clsConexion cnn = new clsConexion();
 
-                if (e.KeyChar == (char)13)/* ENTER */
+                if (e.KeyChar == (char)Keys.Enter)
                 {
 
                     if (txtTrackingNumber.Text.IndexOf("Peso", StringComparison.CurrentCultureIgnoreCase) >= 0
