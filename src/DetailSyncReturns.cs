@@ -262,10 +262,9 @@ namespace MerchantBLLWinForm
                 if (gridEmbarque.Rows.Count > 0)
                 {
                     clsConexion conexion = new clsConexion();
-                    string referenceID = Batch;
                     MySqlParameter[] parametros = new MySqlParameter[]
                 {
-                    new MySqlParameter("in_batch", MySqlDbType.VarChar) { Value = referenceID }
+                    new MySqlParameter("in_batch", MySqlDbType.VarChar) { Value = Batch }
                 };
 
                     conexion.EjecutaConsulta("SP_ReturnManifest", parametros, CommandType.StoredProcedure);
@@ -592,7 +591,6 @@ namespace MerchantBLLWinForm
         private bool ProductStockUpdate(object product_id, int quantity, int move_type, object source_id, object comments, int source_location_id, int destination_location_id)
         {
 
-            MySqlCommand sc = new MySqlCommand();
             int var_status_id = 2;
             try
             {
@@ -635,10 +633,7 @@ namespace MerchantBLLWinForm
 
 
 
-                int assignedQantity = quantity;
-
-
-                AddStockMove(User_ID, product_id, source_location_id, destination_location_id, var_status_id, move_type, source_id, assignedQantity, comments);
+                AddStockMove(User_ID, product_id, source_location_id, destination_location_id, var_status_id, move_type, source_id, quantity, comments);
 
                 return true;
 
@@ -652,8 +647,6 @@ namespace MerchantBLLWinForm
         }
         private bool AddStockMove(int user_id, object product_id, object source_location_id, object destination_location_id, object status_id, object move_type_id, object source, object quantity, object comments)
         {
-
-            MySqlCommand sc = new MySqlCommand();
 
             clsConexion sqlCon1 = new clsConexion();
             string var_stock = sqlCon1.TraeDataTable(@"SELECT	sum( `pi_x6`.`quantity` ) FROM	

@@ -269,10 +269,9 @@ namespace MerchantBLLWinForm
                 if (gridEmbarque.Rows.Count > 0)
                 {
                     clsConexion conn = new clsConexion();
-                    string batch_1 = Batch;
                     conn.EjecutaConsulta("SP_ReturnManifest",
                         new MySqlParameter[]{
-                        new MySqlParameter("in_batch", MySqlDbType.VarString){Value = batch_1},
+                        new MySqlParameter("in_batch", MySqlDbType.VarString){Value = Batch},
                      },
                         CommandType.StoredProcedure);
                 }
@@ -524,7 +523,6 @@ namespace MerchantBLLWinForm
 
         bool ProductStockUpdate(object product_id, int quantity, int move_type, object source_id, object comments, int source_location_id, int destination_location_id)
         {
-            MySqlCommand cmd = new MySqlCommand();
             int status_id = 2;
             try
             {
@@ -536,9 +534,7 @@ namespace MerchantBLLWinForm
                     new MySqlParameter[] { new MySqlParameter("@location_id", destination_location_id), new MySqlParameter("@product_id", product_id), new MySqlParameter("@quantity", quantity) },
                     CommandType.Text);
 
-                int cantidad = quantity;
-
-                AddStockMove(User_ID, product_id, source_location_id, destination_location_id, status_id, move_type, source_id, cantidad, comments);
+                AddStockMove(User_ID, product_id, source_location_id, destination_location_id, status_id, move_type, source_id, quantity, comments);
 
                 return true;
 
@@ -552,7 +548,6 @@ namespace MerchantBLLWinForm
 
         bool AddStockMove(int user_id, object product_id, object source_location_id, object destination_location_id, object status_id, object move_type_id, object source, object quantity, object comments)
         {
-            MySqlCommand cmd = new MySqlCommand();
             string balance;
             clsConexion conectar = new clsConexion();
 
