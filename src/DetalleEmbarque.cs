@@ -133,8 +133,6 @@ namespace MerchantBLLWinForm
                 radtxtBatch.Text = Batch.ToString();
                 lblCarrierName.Text = CarrierName.ToString();
                 lblCarrierID.Text = carrier_id.ToString();
-                lblCarrierName.Text = CarrierName.ToString();
-                lblCarrierID.Text = carrier_id.ToString();
                 txtTrackingNumber.Select();
 
                 gridEmbarque.Columns[2].ReadOnly = true;

@@ -1,5 +1,3 @@
-using System;
-
 namespace MerchantBLLWinForm
 {
     using MerchantBLLWinForm.AccessData;
