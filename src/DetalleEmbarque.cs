@@ -807,7 +807,7 @@ namespace MerchantBLLWinForm
                         if (txtTrackingNumber.Text.Length == 32)
                         {
                             var_tracking_number = txtTrackingNumber.Text;
-                            var_tracking_number = var_tracking_number.ToString().Substring(0, 8) + "-" + var_tracking_number.ToString().Substring(8, 4) + "-" + var_tracking_number.ToString().Substring(12, 4) + "-" + var_tracking_number.ToString().Substring(16, 4) + "-" + var_tracking_number.ToString().Substring(20, 12);
+                            var_tracking_number = var_tracking_number.Substring(0, 8) + "-" + var_tracking_number.Substring(8, 4) + "-" + var_tracking_number.Substring(12, 4) + "-" + var_tracking_number.Substring(16, 4) + "-" + var_tracking_number.Substring(20, 12);
                         }
                         else if (txtTrackingNumber.Text.Length == 36)
                             var_tracking_number = txtTrackingNumber.Text.Replace("'", "-");

@@ -149,7 +149,7 @@ namespace MerchantBLLWinForm
                             if (TrackingNumberTXT.Text.Length == 32)
                             {
                                 var_tracking_number = TrackingNumberTXT.Text;
-                                var_tracking_number = var_tracking_number.ToString().Substring(0, 8) + "-" + var_tracking_number.ToString().Substring(8, 4) + "-" + var_tracking_number.ToString().Substring(12, 4) + "-" + var_tracking_number.ToString().Substring(16, 4) + "-" + var_tracking_number.ToString().Substring(20, 12);//1727E8F0-FA9D-42F5-A81D-BDA803C271BE
+                                var_tracking_number = var_tracking_number.Substring(0, 8) + "-" + var_tracking_number.Substring(8, 4) + "-" + var_tracking_number.Substring(12, 4) + "-" + var_tracking_number.Substring(16, 4) + "-" + var_tracking_number.Substring(20, 12);//1727E8F0-FA9D-42F5-A81D-BDA803C271BE
                             }
                             else if (TrackingNumberTXT.Text.Length == 36) var_tracking_number = TrackingNumberTXT.Text.Replace("'", "-");
                             else throw new Exception("Guia Invalida");

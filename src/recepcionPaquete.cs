@@ -193,7 +193,7 @@ SELECT warehouse_id, reference FROM warehouse WHERE active=1 AND warehouse_type_
 							if (TrackingNumberTXT.Text.Length == 32)
 							{
 								var_tracking_number = TrackingNumberTXT.Text;
-								var_tracking_number = var_tracking_number.ToString().Substring(0, 8) + "-" + var_tracking_number.ToString().Substring(8, 4) + "-" + var_tracking_number.ToString().Substring(12, 4) + "-" + var_tracking_number.ToString().Substring(16, 4) + "-" + var_tracking_number.ToString().Substring(20, 12);
+								var_tracking_number = var_tracking_number.Substring(0, 8) + "-" + var_tracking_number.Substring(8, 4) + "-" + var_tracking_number.Substring(12, 4) + "-" + var_tracking_number.Substring(16, 4) + "-" + var_tracking_number.Substring(20, 12);
 							}
 							else if (TrackingNumberTXT.Text.Length == 36)
 								var_tracking_number = TrackingNumberTXT.Text.Replace("'", "-");
