@@ -220,7 +220,6 @@ namespace MerchantBLLWinForm
             string var_quantity = "0";
             string var_id_return = "";
             string var_batch = BatchTxt.Text;
-            string var_tracking_sincronizacion = var_tracking_number;
 
             objConexion.EjecutaConsulta(
                      "SP_ReturnRecepcionSyncII",
@@ -231,7 +230,7 @@ namespace MerchantBLLWinForm
                         },
                         new MySqlParameter("in_guia",MySqlDbType.VarChar)
                         {
-                            Value = var_tracking_sincronizacion
+                            Value = var_tracking_number
                         },
                         new MySqlParameter("var_user_id",MySqlDbType.Int32)
                         {
@@ -240,9 +239,9 @@ namespace MerchantBLLWinForm
                      },
                      CommandType.StoredProcedure);
 
-            DataTable dt_reason = recepcionPaquete.GetReasonDetail(var_tracking_sincronizacion);
+            DataTable dt_reason = recepcionPaquete.GetReasonDetail(var_tracking_number);
 
-            DataTable dt_syncInfo = recepcionPaquete.GetInfoSync(var_batch, var_tracking_sincronizacion);
+            DataTable dt_syncInfo = recepcionPaquete.GetInfoSync(var_batch, var_tracking_number);
 
             try
             {
@@ -284,7 +283,7 @@ namespace MerchantBLLWinForm
                 {
                     DataTable ds = new DataTable();
 
-                    ds = recepcionPaquete.Sync(var_batch, var_tracking_sincronizacion);
+                    ds = recepcionPaquete.Sync(var_batch, var_tracking_number);
 
                     string check_id = ds.Rows[0]["id_return"].ToString();
 

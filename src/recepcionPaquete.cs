@@ -234,10 +234,9 @@ SELECT warehouse_id, reference FROM warehouse WHERE active=1 AND warehouse_type_
 			string id_return = "";
 
 			string batch = BatchTxt.Text;
-			string tracking_number = var_tracking_number;
-			conn.EjecutaConsulta(strSql: "SP_ReturnRecepcionSyncII", parameters: new MySqlConnector.MySqlParameter[] { new MySqlConnector.MySqlParameter("in_batch", MySqlConnector.MySqlDbType.VarChar) { Value = batch }, new MySqlConnector.MySqlParameter("in_guia", MySqlConnector.MySqlDbType.VarChar) { Value = tracking_number }, new MySqlConnector.MySqlParameter("var_user_id", MySqlConnector.MySqlDbType.Int32) { Value = User_ID } }, commandType: System.Data.CommandType.StoredProcedure);
+			conn.EjecutaConsulta(strSql: "SP_ReturnRecepcionSyncII", parameters: new MySqlConnector.MySqlParameter[] { new MySqlConnector.MySqlParameter("in_batch", MySqlConnector.MySqlDbType.VarChar) { Value = batch }, new MySqlConnector.MySqlParameter("in_guia", MySqlConnector.MySqlDbType.VarChar) { Value = var_tracking_number }, new MySqlConnector.MySqlParameter("var_user_id", MySqlConnector.MySqlDbType.Int32) { Value = User_ID } }, commandType: System.Data.CommandType.StoredProcedure);
 
-			DataTable dt_getReason = recepcionPaquete.GetReasonDetail(tracking_number: tracking_number);
+			DataTable dt_getReason = recepcionPaquete.GetReasonDetail(tracking_number: var_tracking_number);
 			DataTable dt_syncInfo = recepcionPaquete.GetInfoSync(batch: batch, tracking_number: var_tracking_number);
 
 			try
@@ -279,7 +278,7 @@ SELECT warehouse_id, reference FROM warehouse WHERE active=1 AND warehouse_type_
 				else
 				{
 					DataTable dt = new DataTable();
-					dt = recepcionPaquete.Sync(batch: batch, tracking_number: tracking_number);
+					dt = recepcionPaquete.Sync(batch: batch, tracking_number: var_tracking_number);
 
 					string id_rt = dt.Rows[0]["id_return"].ToString();
 
