@@ -193,7 +193,7 @@ SELECT warehouse_id, reference FROM warehouse WHERE active=1 AND warehouse_type_
 							if (TrackingNumberTXT.Text.Length == 32)
 							{
 								var_tracking_number = TrackingNumberTXT.Text;
-								var_tracking_number = var_tracking_number.ToString().Substring(0, 8) + "-" + var_tracking_number.ToString().Substring(8, 4) + "-" + var_tracking_number.ToString().Substring(12, 4) + "-" + var_tracking_number.ToString().Substring(16, 4) + "-" + var_tracking_number.ToString().Substring(20, 12);
+								var_tracking_number = var_tracking_number.Substring(0, 8) + "-" + var_tracking_number.Substring(8, 4) + "-" + var_tracking_number.Substring(12, 4) + "-" + var_tracking_number.Substring(16, 4) + "-" + var_tracking_number.Substring(20, 12);
 							}
 							else if (TrackingNumberTXT.Text.Length == 36)
 								var_tracking_number = TrackingNumberTXT.Text.Replace("'", "-");
@@ -234,10 +234,9 @@ SELECT warehouse_id, reference FROM warehouse WHERE active=1 AND warehouse_type_
 			string id_return = "";
 
 			string batch = BatchTxt.Text;
-			string tracking_number = var_tracking_number;
-			conn.EjecutaConsulta(strSql: "SP_ReturnRecepcionSyncII", parameters: new MySqlConnector.MySqlParameter[] { new MySqlConnector.MySqlParameter("in_batch", MySqlConnector.MySqlDbType.VarChar) { Value = batch }, new MySqlConnector.MySqlParameter("in_guia", MySqlConnector.MySqlDbType.VarChar) { Value = tracking_number }, new MySqlConnector.MySqlParameter("var_user_id", MySqlConnector.MySqlDbType.Int32) { Value = User_ID } }, commandType: System.Data.CommandType.StoredProcedure);
+			conn.EjecutaConsulta(strSql: "SP_ReturnRecepcionSyncII", parameters: new MySqlConnector.MySqlParameter[] { new MySqlConnector.MySqlParameter("in_batch", MySqlConnector.MySqlDbType.VarChar) { Value = batch }, new MySqlConnector.MySqlParameter("in_guia", MySqlConnector.MySqlDbType.VarChar) { Value = var_tracking_number }, new MySqlConnector.MySqlParameter("var_user_id", MySqlConnector.MySqlDbType.Int32) { Value = User_ID } }, commandType: System.Data.CommandType.StoredProcedure);
 
-			DataTable dt_getReason = recepcionPaquete.GetReasonDetail(tracking_number: tracking_number);
+			DataTable dt_getReason = recepcionPaquete.GetReasonDetail(tracking_number: var_tracking_number);
 			DataTable dt_syncInfo = recepcionPaquete.GetInfoSync(batch: batch, tracking_number: var_tracking_number);
 
 			try
@@ -279,7 +278,7 @@ SELECT warehouse_id, reference FROM warehouse WHERE active=1 AND warehouse_type_
 				else
 				{
 					DataTable dt = new DataTable();
-					dt = recepcionPaquete.Sync(batch: batch, tracking_number: tracking_number);
+					dt = recepcionPaquete.Sync(batch: batch, tracking_number: var_tracking_number);
 
 					string id_rt = dt.Rows[0]["id_return"].ToString();
 
@@ -454,7 +453,7 @@ SELECT warehouse_id, reference FROM warehouse WHERE active=1 AND warehouse_type_
 			this.gridDevoluciones.MasterTemplate.AutoSizeColumnsMode = Telerik.WinControls.UI.GridViewAutoSizeColumnsMode.Fill;
 			gridViewTextBoxColumn1.FieldName = "tracking_number";
 			gridViewTextBoxColumn1.HeaderText = "Tracking number";
-			gridViewTextBoxColumn1.Name = "carrier_name";
+			gridViewTextBoxColumn1.Name = "tracking_number";
 			gridViewTextBoxColumn1.ReadOnly = true;
 			gridViewTextBoxColumn1.Width = 263;
 			gridViewTextBoxColumn2.HeaderText = "Razon";

@@ -1,5 +1,3 @@
-using System;
-
 namespace MerchantBLLWinForm
 {
     using MerchantBLLWinForm.AccessData;
@@ -55,7 +53,7 @@ namespace MerchantBLLWinForm
 
             try
             {
-                if (e.KeyChar == (char)13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     if (TrackingNumberTXT.Text.IndexOf("Peso", StringComparison.CurrentCultureIgnoreCase) >= 0 ||
                        TrackingNumberTXT.Text.IndexOf("Zona", StringComparison.CurrentCultureIgnoreCase) >= 0 ||
@@ -151,7 +149,7 @@ namespace MerchantBLLWinForm
                             if (TrackingNumberTXT.Text.Length == 32)
                             {
                                 var_tracking_number = TrackingNumberTXT.Text;
-                                var_tracking_number = var_tracking_number.ToString().Substring(0, 8) + "-" + var_tracking_number.ToString().Substring(8, 4) + "-" + var_tracking_number.ToString().Substring(12, 4) + "-" + var_tracking_number.ToString().Substring(16, 4) + "-" + var_tracking_number.ToString().Substring(20, 12);//1727E8F0-FA9D-42F5-A81D-BDA803C271BE
+                                var_tracking_number = var_tracking_number.Substring(0, 8) + "-" + var_tracking_number.Substring(8, 4) + "-" + var_tracking_number.Substring(12, 4) + "-" + var_tracking_number.Substring(16, 4) + "-" + var_tracking_number.Substring(20, 12);//1727E8F0-FA9D-42F5-A81D-BDA803C271BE
                             }
                             else if (TrackingNumberTXT.Text.Length == 36) var_tracking_number = TrackingNumberTXT.Text.Replace("'", "-");
                             else throw new Exception("Guia Invalida");
@@ -220,9 +218,8 @@ namespace MerchantBLLWinForm
             string var_reason = "";
             string var_seller = "";
             string var_quantity = "0";
-            string var_code_product = "";
+            string var_id_return = "";
             string var_batch = BatchTxt.Text;
-            string var_tracking_sincronizacion = var_tracking_number;
 
             objConexion.EjecutaConsulta(
                      "SP_ReturnRecepcionSyncII",
@@ -233,7 +230,7 @@ namespace MerchantBLLWinForm
                         },
                         new MySqlParameter("in_guia",MySqlDbType.VarChar)
                         {
-                            Value = var_tracking_sincronizacion
+                            Value = var_tracking_number
                         },
                         new MySqlParameter("var_user_id",MySqlDbType.Int32)
                         {
@@ -242,17 +239,17 @@ namespace MerchantBLLWinForm
                      },
                      CommandType.StoredProcedure);
 
-            DataTable dt1 = recepcionPaquete.GetReasonDetail(var_tracking_sincronizacion);
+            DataTable dt_reason = recepcionPaquete.GetReasonDetail(var_tracking_number);
 
-            DataTable dt2 = recepcionPaquete.GetInfoSync(var_batch, var_tracking_sincronizacion);
+            DataTable dt_syncInfo = recepcionPaquete.GetInfoSync(var_batch, var_tracking_number);
 
             try
             {
-                if (dt1.Rows.Count > 0 && dt1 != null && dt1.Rows[0][0].ToString() != "")
+                if (dt_reason.Rows.Count > 0 && dt_reason != null && dt_reason.Rows[0][0].ToString() != "")
                 {
-                    var_seller = dt1.Rows[0]["seller_sku"].ToString();
-                    var_quantity = dt1.Rows[0]["quantity"].ToString();
-                    var_reason = dt1.Rows[0]["reason_name"].ToString();
+                    var_seller = dt_reason.Rows[0]["seller_sku"].ToString();
+                    var_quantity = dt_reason.Rows[0]["quantity"].ToString();
+                    var_reason = dt_reason.Rows[0]["reason_name"].ToString();
                 }
                 else
                 {
@@ -261,19 +258,19 @@ namespace MerchantBLLWinForm
                     var_reason = "No Sincroniza";
                 }
 
-                if(dt2.Rows.Count > 0 && dt2 != null && dt2.Rows[0][0].ToString() != "")
+                if(dt_syncInfo.Rows.Count > 0 && dt_syncInfo != null && dt_syncInfo.Rows[0][0].ToString() != "")
                 {
-                    var_code_product = dt2.Rows[0]["id_return"].ToString();
+                    var_id_return = dt_syncInfo.Rows[0]["id_return"].ToString();
 
                 }
                 else
                 {
-                    var_code_product = "";
+                    var_id_return = "";
                 }
 
-                if (dt2.Rows.Count > 0 && dt2 != null)
+                if (dt_syncInfo.Rows.Count > 0 && dt_syncInfo != null)
                 {
-                    if (var_code_product != "")
+                    if (var_id_return != "")
                     {
                         gridDevoluciones.Rows.Add(new string[] {var_tracking_number, var_seller, var_quantity, var_reason});
                     }
@@ -286,7 +283,7 @@ namespace MerchantBLLWinForm
                 {
                     DataTable ds = new DataTable();
 
-                    ds = recepcionPaquete.Sync(var_batch, var_tracking_sincronizacion);
+                    ds = recepcionPaquete.Sync(var_batch, var_tracking_number);
 
                     string check_id = ds.Rows[0]["id_return"].ToString();
 

@@ -60,7 +60,7 @@ namespace MerchantBLLWinForm
 
         #region INTERFAZ
 
-        private void DetalleEmbarque_Load(object sender, EventArgs e)
+        private void DetailSyncReturns_Load(object sender, EventArgs e)
         {
             try
             {
@@ -151,7 +151,7 @@ namespace MerchantBLLWinForm
             }
         }
 
-        private void SaleOrderPays_OnLoaded(object sender)
+        private void RecargaDetalle(object sender)
         {
 
             try
@@ -262,10 +262,9 @@ namespace MerchantBLLWinForm
                 if (gridEmbarque.Rows.Count > 0)
                 {
                     clsConexion conexion = new clsConexion();
-                    string referenceID = Batch;
                     MySqlParameter[] parametros = new MySqlParameter[]
                 {
-                    new MySqlParameter("in_batch", MySqlDbType.VarChar) { Value = referenceID }
+                    new MySqlParameter("in_batch", MySqlDbType.VarChar) { Value = Batch }
                 };
 
                     conexion.EjecutaConsulta("SP_ReturnManifest", parametros, CommandType.StoredProcedure);
@@ -288,7 +287,7 @@ namespace MerchantBLLWinForm
                 if (e.Error == null)
                 {
                     System.Windows.MessageBox.Show("Proceso termiando correctamente.", "Sincronización", MessageBoxButton.OK, MessageBoxImage.Information);
-                    SaleOrderPays_OnLoaded(sender);
+                    RecargaDetalle(sender);
                 }
                 else
                     throw e.Error;
@@ -367,7 +366,7 @@ namespace MerchantBLLWinForm
                         }
 
                         System.Windows.MessageBox.Show("Proceso termiando correctamente.", "Ingreso Inventario", MessageBoxButton.OK, MessageBoxImage.Information);
-                        SaleOrderPays_OnLoaded(sender);
+                        RecargaDetalle(sender);
 
                     }
                     else
@@ -424,7 +423,7 @@ namespace MerchantBLLWinForm
 
                         }
 
-                        SaleOrderPays_OnLoaded(sender);
+                        RecargaDetalle(sender);
 
                     }
                     else
@@ -439,7 +438,7 @@ namespace MerchantBLLWinForm
                     {
 
                         clsConexion cnn = new clsConexion();
-                        string tracking_number = radtxtBatch.Text;
+                        string batch = radtxtBatch.Text;
 
                         int var_id_return = 0;
 
@@ -452,7 +451,7 @@ namespace MerchantBLLWinForm
                                 if ((bool)item.Cells[0].Value)
                                 {
 
-                                    string var_NoGuia = item.Cells["SellerSku"].Value.ToString();
+                                    string seller_sku = item.Cells["SellerSku"].Value.ToString();
                                     string DevEstatus = item.Cells["DevEstatus"].Value.ToString();
                                     string is_kit = item.Cells["is_kit"].Value.ToString();
                                     string Proveedor = item.Cells["Proveedor"].Value.ToString();
@@ -501,12 +500,12 @@ namespace MerchantBLLWinForm
 
                                                     foreach (DataRow row in dt.Rows)
                                                     {
-                                                        if (!_HasStockMove(sale_order_id, row["product_id"].ToString(), var_id_return.ToString() + "," + tracking_number))
+                                                        if (!_HasStockMove(sale_order_id, row["product_id"].ToString(), var_id_return.ToString() + "," + batch))
                                                         {
                                                             throw new Exception("La devolucion " + var_id_return.ToString() + " no se puede ingresar, porque ya tiene un movimiento de devolucion registrado en traza.");
                                                         }
 
-                                                        if (!ProductStockUpdate(row["product_id"].ToString(), int.Parse(row["quantity"].ToString()) * quantity_to_insert, 5, sale_order_id, var_id_return.ToString() + "," + tracking_number, 18, location_to_insert))
+                                                        if (!ProductStockUpdate(row["product_id"].ToString(), int.Parse(row["quantity"].ToString()) * quantity_to_insert, 5, sale_order_id, var_id_return.ToString() + "," + batch, 18, location_to_insert))
                                                             throw new Exception("La devolucion " + var_id_return.ToString() + " no se pudo ingresar a inventario.");
 
 
@@ -525,12 +524,12 @@ namespace MerchantBLLWinForm
                                         else
                                         {
 
-                                            if (!_HasStockMove(sale_order_id, product_id.ToString(), var_id_return.ToString() + "," + tracking_number))
+                                            if (!_HasStockMove(sale_order_id, product_id.ToString(), var_id_return.ToString() + "," + batch))
                                             {
                                                 throw new Exception("La devolucion " + var_id_return.ToString() + " no se puede ingresar, porque ya tiene un movimiento de devolucion registrado en traza.");
                                             }
 
-                                            if (!ProductStockUpdate(product_id, quantity_to_insert, 5, sale_order_id, var_id_return.ToString() + "," + tracking_number, 18, location_to_insert))
+                                            if (!ProductStockUpdate(product_id, quantity_to_insert, 5, sale_order_id, var_id_return.ToString() + "," + batch, 18, location_to_insert))
                                                 throw new Exception("La devolucion " + var_id_return.ToString() + " no se pudo ingresar a inventario.");
 
                                             UpdReturnStatus(5, var_id_return);
@@ -547,7 +546,7 @@ namespace MerchantBLLWinForm
                         }
 
                         System.Windows.MessageBox.Show("Proceso termiando correctamente.", "Ingreso Inventario", MessageBoxButton.OK, MessageBoxImage.Information);
-                        SaleOrderPays_OnLoaded(sender);
+                        RecargaDetalle(sender);
 
                     }
 
@@ -592,7 +591,6 @@ namespace MerchantBLLWinForm
         private bool ProductStockUpdate(object product_id, int quantity, int move_type, object source_id, object comments, int source_location_id, int destination_location_id)
         {
 
-            MySqlCommand sc = new MySqlCommand();
             int var_status_id = 2;
             try
             {
@@ -635,10 +633,7 @@ namespace MerchantBLLWinForm
 
 
 
-                int assignedQantity = quantity;
-
-
-                AddStockMove(User_ID, product_id, source_location_id, destination_location_id, var_status_id, move_type, source_id, assignedQantity, comments);
+                AddStockMove(User_ID, product_id, source_location_id, destination_location_id, var_status_id, move_type, source_id, quantity, comments);
 
                 return true;
 
@@ -652,8 +647,6 @@ namespace MerchantBLLWinForm
         }
         private bool AddStockMove(int user_id, object product_id, object source_location_id, object destination_location_id, object status_id, object move_type_id, object source, object quantity, object comments)
         {
-
-            MySqlCommand sc = new MySqlCommand();
 
             clsConexion sqlCon1 = new clsConexion();
             string var_stock = sqlCon1.TraeDataTable(@"SELECT	sum( `pi_x6`.`quantity` ) FROM	
@@ -899,7 +892,7 @@ namespace MerchantBLLWinForm
 
                 clsConexion cnn = new clsConexion();
 
-                if (e.KeyChar == (char)13)/* ENTER */
+                if (e.KeyChar == (char)Keys.Enter)
                 {
 
                     if (txtTrackingNumber.Text.IndexOf("Peso", StringComparison.CurrentCultureIgnoreCase) >= 0
@@ -1051,7 +1044,7 @@ namespace MerchantBLLWinForm
                                                 , CommandType.Text);
 
                             System.Windows.MessageBox.Show("Proceso termiando correctamente.", "Ingreso Inventario", MessageBoxButton.OK, MessageBoxImage.Information);
-                            SaleOrderPays_OnLoaded(sender);
+                            RecargaDetalle(sender);
 
                         }
 
@@ -1117,9 +1110,9 @@ namespace MerchantBLLWinForm
 
                 return found;
             }
-            catch (Exception sas)
+            catch (Exception ex)
             {
-                ErrorLbl.Text = sas.ToString();
+                ErrorLbl.Text = ex.ToString();
                 return false;
             }
         }
@@ -1313,7 +1306,7 @@ namespace MerchantBLLWinForm
 
         private void radButton1_Click(object sender, EventArgs e)
         {
-            SaleOrderPays_OnLoaded(sender);
+            RecargaDetalle(sender);
         }
 
         // Form overrides dispose to clean up the component list.

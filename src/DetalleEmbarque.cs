@@ -133,8 +133,6 @@ namespace MerchantBLLWinForm
                 radtxtBatch.Text = Batch.ToString();
                 lblCarrierName.Text = CarrierName.ToString();
                 lblCarrierID.Text = carrier_id.ToString();
-                lblCarrierName.Text = CarrierName.ToString();
-                lblCarrierID.Text = carrier_id.ToString();
                 txtTrackingNumber.Select();
 
                 gridEmbarque.Columns[2].ReadOnly = true;
@@ -163,7 +161,7 @@ namespace MerchantBLLWinForm
             }
         }
 
-        private void SaleOrderPays_OnLoaded(object sender)
+        private void RecargaDetalle(object sender)
         {
             try
             {
@@ -269,10 +267,9 @@ namespace MerchantBLLWinForm
                 if (gridEmbarque.Rows.Count > 0)
                 {
                     clsConexion conn = new clsConexion();
-                    string batch_1 = Batch;
                     conn.EjecutaConsulta("SP_ReturnManifest",
                         new MySqlParameter[]{
-                        new MySqlParameter("in_batch", MySqlDbType.VarString){Value = batch_1},
+                        new MySqlParameter("in_batch", MySqlDbType.VarString){Value = Batch},
                      },
                         CommandType.StoredProcedure);
                 }
@@ -291,7 +288,7 @@ namespace MerchantBLLWinForm
                 if (null == e.Error)
                 {
                     System.Windows.MessageBox.Show("Proceso termiando correctamente.", "Sincronización", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
-                    SaleOrderPays_OnLoaded(sender);
+                    RecargaDetalle(sender);
                 }
                 else
                 {
@@ -357,7 +354,7 @@ namespace MerchantBLLWinForm
                             }
                         }
                         System.Windows.MessageBox.Show("Proceso termiando correctamente.", "Ingreso Inventario", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
-                        SaleOrderPays_OnLoaded(sender);
+                        RecargaDetalle(sender);
                     }
                     else
                     {
@@ -403,7 +400,7 @@ namespace MerchantBLLWinForm
                                 }
                             }
                         }
-                        SaleOrderPays_OnLoaded(sender);
+                        RecargaDetalle(sender);
                     }
                     else
                     {
@@ -492,7 +489,7 @@ namespace MerchantBLLWinForm
                             }
                         }
                         System.Windows.MessageBox.Show("Proceso termiando correctamente.", "Ingreso Inventario", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
-                        SaleOrderPays_OnLoaded(sender);
+                        RecargaDetalle(sender);
                     }
                 }
             }
@@ -524,7 +521,6 @@ namespace MerchantBLLWinForm
 
         bool ProductStockUpdate(object product_id, int quantity, int move_type, object source_id, object comments, int source_location_id, int destination_location_id)
         {
-            MySqlCommand cmd = new MySqlCommand();
             int status_id = 2;
             try
             {
@@ -536,9 +532,7 @@ namespace MerchantBLLWinForm
                     new MySqlParameter[] { new MySqlParameter("@location_id", destination_location_id), new MySqlParameter("@product_id", product_id), new MySqlParameter("@quantity", quantity) },
                     CommandType.Text);
 
-                int cantidad = quantity;
-
-                AddStockMove(User_ID, product_id, source_location_id, destination_location_id, status_id, move_type, source_id, cantidad, comments);
+                AddStockMove(User_ID, product_id, source_location_id, destination_location_id, status_id, move_type, source_id, quantity, comments);
 
                 return true;
 
@@ -552,7 +546,6 @@ namespace MerchantBLLWinForm
 
         bool AddStockMove(int user_id, object product_id, object source_location_id, object destination_location_id, object status_id, object move_type_id, object source, object quantity, object comments)
         {
-            MySqlCommand cmd = new MySqlCommand();
             string balance;
             clsConexion conectar = new clsConexion();
 
@@ -814,7 +807,7 @@ namespace MerchantBLLWinForm
                         if (txtTrackingNumber.Text.Length == 32)
                         {
                             var_tracking_number = txtTrackingNumber.Text;
-                            var_tracking_number = var_tracking_number.ToString().Substring(0, 8) + "-" + var_tracking_number.ToString().Substring(8, 4) + "-" + var_tracking_number.ToString().Substring(12, 4) + "-" + var_tracking_number.ToString().Substring(16, 4) + "-" + var_tracking_number.ToString().Substring(20, 12);
+                            var_tracking_number = var_tracking_number.Substring(0, 8) + "-" + var_tracking_number.Substring(8, 4) + "-" + var_tracking_number.Substring(12, 4) + "-" + var_tracking_number.Substring(16, 4) + "-" + var_tracking_number.Substring(20, 12);
                         }
                         else if (txtTrackingNumber.Text.Length == 36)
                             var_tracking_number = txtTrackingNumber.Text.Replace("'", "-");
@@ -851,7 +844,7 @@ namespace MerchantBLLWinForm
                              },
                              CommandType.Text);
                             System.Windows.MessageBox.Show("Proceso termiando correctamente.", "Ingreso Inventario", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
-                            SaleOrderPays_OnLoaded(sender);
+                            RecargaDetalle(sender);
                         }
                         txtTrackingNumber.Text = "";
                         txtTrackingNumber.Select();
@@ -1084,7 +1077,7 @@ namespace MerchantBLLWinForm
 
         private void radButton1_Click(object sender, EventArgs e)
         {
-            SaleOrderPays_OnLoaded(sender);
+            RecargaDetalle(sender);
         }
 
         protected override void Dispose(bool disposing)
