@@ -10,7 +10,6 @@ using Telerik.WinControls.UI;
 using MerchantBLLWinForm;
 using MerchantBLLWinForm.AccessData;
 using System.Data.SqlClient;
-using MerchantBLLWinForm.Business;
 
 namespace MerchantBLLWinForm
 {

@@ -1,6 +1,5 @@
 using MerchantBLLWinForm.AccessData;
 using MerchantBLLWinForm.Clases;
-using MerchantBLLWinForm.Log;
 using MerchantBLLWinForm.Models;
 using MerchantBLLWPF.Modelos;
 using System;

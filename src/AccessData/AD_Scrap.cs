@@ -1,4 +1,3 @@
-using MerchantBLLWinForm.Forms.Inventory;
 using MySqlConnector;
 using System;
 using System.Collections.Generic;
@@ -9,7 +8,6 @@ using System.Windows.Forms;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using MerchantBLLWinForm.Clases;
-using MerchantBLLWinForm.Forms.Transferencia;
 
 namespace MerchantBLLWinForm.AccessData
 {
