@@ -70,7 +70,7 @@ namespace MerchantBLLWinForm
             ErrorLbl.Visible = false;
             try
             {
-                if (e.KeyChar == (char)13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     if (TrackingNumberTXT.Text.IndexOf("Peso", StringComparison.CurrentCultureIgnoreCase) >= 0 ||
                         TrackingNumberTXT.Text.IndexOf("Zona", StringComparison.CurrentCultureIgnoreCase) >= 0 ||

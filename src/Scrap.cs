@@ -78,7 +78,7 @@ namespace MerchantBLLWinForm
             Microsoft.VisualBasic.Devices.Audio metodo = new Microsoft.VisualBasic.Devices.Audio();
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     
                     if ((TrackingNumberTXT.Text.IndexOf("Peso", StringComparison.CurrentCultureIgnoreCase) >= 0) || (TrackingNumberTXT.Text.IndexOf("Zona", StringComparison.CurrentCultureIgnoreCase) >= 0) ||
