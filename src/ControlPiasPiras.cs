@@ -113,7 +113,7 @@ namespace MerchantBLLWinForm
                         {
 
                             var cbos = from row in this.dgvControlPiasPiras.Rows.Cast<DataGridViewRow>()
-                                       where Convert.ToString(row.Cells["CodeBar"].Value.ToString()) == var_codebar
+                                       where row.Cells["CodeBar"].Value.ToString() == var_codebar
                                        select row;
                             int cantcbos = cbos.Count();
                             if (cantcbos != 0)
@@ -122,7 +122,7 @@ namespace MerchantBLLWinForm
                                 {
                                     int i = 0;
                                     double costuni = Convert.ToDouble(rw.Cells["CostoUnitario"].Value.ToString());
-                                    string sku2 = Convert.ToString(rw.Cells["CodeBar"].Value.ToString());
+                                    string sku2 = rw.Cells["CodeBar"].Value.ToString();
 
                                     if (sku2 == var_codebar)
                                     {

@@ -105,7 +105,7 @@ namespace MerchantBLLWinForm
                     if (dgvScrap.Rows.Count > 0)
                     {
                         var v = from row in dgvScrap.Rows.Cast<DataGridViewRow>()
-                                where Convert.ToString(row.Cells["CodeBar"].Value.ToString()) == var_codebar
+                                where row.Cells["CodeBar"].Value.ToString() == var_codebar
                                 select row;
 
                         int contador = v.Count();
@@ -118,12 +118,12 @@ namespace MerchantBLLWinForm
                                 // and compute the total for each row
                                 double resul = Convert.ToDouble(row.Cells["CostoUnitario"].Value.ToString());
                                 // obtiene el valor de la tabla
-                                string strValor = Convert.ToString(row.Cells["CodeBar"].Value.ToString());
+                                string strValor = row.Cells["CodeBar"].Value.ToString();
                                 if (strValor == var_codebar)
                                 {
                                     valor = Convert.ToInt32(row.Cells["Cantidad"].Value);
                                     valor++;
-                                    row.Cells["Cantidad"].Value = Convert.ToString(valor.ToString());
+                                    row.Cells["Cantidad"].Value = valor.ToString();
                                     row.Cells["CostoTotal"].Value = (valor * resul);
                                     _getTotalShipmentManifest();
                                     TrackingNumberTXT.Text = "";
@@ -344,11 +344,11 @@ namespace MerchantBLLWinForm
                     if (dgvScrap.Rows.Count > 0)
                     {
                         var verificaCodigoSku = from row in dgvScrap.Rows.Cast<DataGridViewRow>()
-                                                where Convert.ToString(row.Cells["SKU"].Value.ToString()) == txtBuscar.Text.Trim()
+                                                where row.Cells["SKU"].Value.ToString() == txtBuscar.Text.Trim()
                                                 select row;
 
                         var verificaCodigoSellerSku = from row in dgvScrap.Rows.Cast<DataGridViewRow>()
-                                                      where Convert.ToString(row.Cells["Seller_SKU"].Value.ToString()) == txtBuscar.Text.Trim()
+                                                      where row.Cells["Seller_SKU"].Value.ToString() == txtBuscar.Text.Trim()
                                                       select row;
 
                         int contadorColumna = verificaCodigoSku.Count();
@@ -363,14 +363,14 @@ namespace MerchantBLLWinForm
                                 // and compute the total for each row
                                 double resul = Convert.ToDouble(row.Cells["CostoUnitario"].Value.ToString());
                                 // obtiene el valor de la tabla
-                                string strValor = Convert.ToString(row.Cells["CodeBar"].Value.ToString());
+                                string strValor = row.Cells["CodeBar"].Value.ToString();
                                 text = row.Cells["SKU"].Value.ToString();
                                 text1 = row.Cells["Seller_SKU"].Value.ToString();
                                 if (text == txtBuscar.Text.Trim() || text1 == txtBuscar.Text.Trim())
                                 {
                                     valor = Convert.ToInt32(row.Cells["Cantidad"].Value);
                                     valor++;
-                                    row.Cells["Cantidad"].Value = Convert.ToString(valor.ToString());
+                                    row.Cells["Cantidad"].Value = valor.ToString();
                                     row.Cells["CostoTotal"].Value = (valor * resul);
                                     _getTotalShipmentManifest();
                                     txtBuscar.Text = "";

@@ -176,7 +176,7 @@ namespace MerchantBLLWinForm.AccessData
                 }
                 catch (Exception ex)
                 {
-                    return ex.Message.ToString();
+                    return ex.Message;
                 }
             }
            
