@@ -122,9 +122,9 @@ namespace MerchantBLLWinForm
                                 {
                                     int i = 0;
                                     double costuni = Convert.ToDouble(rw.Cells["CostoUnitario"].Value.ToString());
-                                    string sku2 = rw.Cells["CodeBar"].Value.ToString();
+                                    string codebar = rw.Cells["CodeBar"].Value.ToString();
 
-                                    if (sku2 == var_codebar)
+                                    if (codebar == var_codebar)
                                     {
                                         i = Convert.ToInt32(rw.Cells["Cantidad"].Value);
                                         i++;
