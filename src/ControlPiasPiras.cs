@@ -327,7 +327,6 @@ namespace MerchantBLLWinForm
                     {
                         foreach (DataGridViewRow row2 in dgvControlPiasPiras.Rows)
                         {
-                            pallet_Detail.IdPalletHeader.ToString();
                             pallet_Detail.Codebar = Convert.ToString(row2.Cells["CodeBar"].Value);
                             pallet_Detail.Sku = row2.Cells["SKU"].Value.ToString();
                             pallet_Detail.Seller_sku = row2.Cells["seller_sku"].Value.ToString();

@@ -232,7 +232,6 @@ namespace MerchantBLLWinForm
                        
                         foreach (DataGridViewRow row in dgvScrap.Rows)
                         {
-                            string id = pallet_Detail.IdPalletHeader.ToString();
                             pallet_Detail.Codebar = Convert.ToString(row.Cells["CodeBar"].Value);
                             pallet_Detail.Sku = row.Cells["SKU"].Value.ToString();
                             pallet_Detail.Seller_sku = row.Cells["seller_sku"].Value.ToString();
