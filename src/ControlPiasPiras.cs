@@ -89,7 +89,7 @@ namespace MerchantBLLWinForm
             {
                 try
                 {
-                    if (e.KeyChar == (char)13) //salto de línea
+                    if (e.KeyChar == (char)Keys.Enter) //salto de línea
                     {
                         if (TrackingNumberTXT.Text.IndexOf("Peso", StringComparison.CurrentCultureIgnoreCase) >= 0 || TrackingNumberTXT.Text.IndexOf("Zona", StringComparison.CurrentCultureIgnoreCase) >= 0 || TrackingNumberTXT.Text.IndexOf("Servicio", StringComparison.CurrentCultureIgnoreCase) >= 0 || TrackingNumberTXT.Text.IndexOf("Municipio", StringComparison.CurrentCultureIgnoreCase) >= 0 || TrackingNumberTXT.Text.IndexOf("Estado", StringComparison.CurrentCultureIgnoreCase) >= 0 || TrackingNumberTXT.Text.IndexOf("Entrega", StringComparison.CurrentCultureIgnoreCase) >= 0)
                         {
@@ -113,7 +113,7 @@ namespace MerchantBLLWinForm
                         {
 
                             var cbos = from row in this.dgvControlPiasPiras.Rows.Cast<DataGridViewRow>()
-                                       where Convert.ToString(row.Cells["CodeBar"].Value.ToString()) == var_codebar
+                                       where row.Cells["CodeBar"].Value.ToString() == var_codebar
                                        select row;
                             int cantcbos = cbos.Count();
                             if (cantcbos != 0)
@@ -122,9 +122,9 @@ namespace MerchantBLLWinForm
                                 {
                                     int i = 0;
                                     double costuni = Convert.ToDouble(rw.Cells["CostoUnitario"].Value.ToString());
-                                    string sku2 = Convert.ToString(rw.Cells["CodeBar"].Value.ToString());
+                                    string codebar = rw.Cells["CodeBar"].Value.ToString();
 
-                                    if (sku2 == var_codebar)
+                                    if (codebar == var_codebar)
                                     {
                                         i = Convert.ToInt32(rw.Cells["Cantidad"].Value);
                                         i++;
@@ -327,7 +327,6 @@ namespace MerchantBLLWinForm
                     {
                         foreach (DataGridViewRow row2 in dgvControlPiasPiras.Rows)
                         {
-                            pallet_Detail.IdPalletHeader.ToString();
                             pallet_Detail.Codebar = Convert.ToString(row2.Cells["CodeBar"].Value);
                             pallet_Detail.Sku = row2.Cells["SKU"].Value.ToString();
                             pallet_Detail.Seller_sku = row2.Cells["seller_sku"].Value.ToString();
