@@ -9,7 +9,7 @@ namespace MerchantBLLWinForm
     {
         public bool EsSKU { get; set; }
 
-        public string SellerSKU { get { return txtValor.Text.Trim(); } }
+        public string Valor { get { return txtValor.Text.Trim(); } }
 
         public CambiaSKU()
         {
@@ -26,11 +26,11 @@ namespace MerchantBLLWinForm
         {
             try
             {
-                if (SellerSKU == "")
+                if (Valor == "")
                     throw new Exception(EsSKU ? "Capture el Seller SKU." : "Capture la cantidad.");
 
                 int cantidad;
-                if (!EsSKU && (!int.TryParse(SellerSKU, out cantidad) || cantidad <= 0))
+                if (!EsSKU && (!int.TryParse(Valor, out cantidad) || cantidad <= 0))
                     throw new Exception("La cantidad debe ser un numero mayor a 0.");
 
                 DialogResult = DialogResult.OK;

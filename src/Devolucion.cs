@@ -381,7 +381,7 @@ namespace MerchantBLLWinForm
                 CambiaSKU frm = new CambiaSKU() { EsSKU = true };
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    string sellersku = frm.SellerSKU;
+                    string sellersku = frm.Valor;
                     clsConexion con = new clsConexion();
                     DataTable dt = con.TraeDataTable("SELECT P.product_id, P.seller_sku, P.product_name, P.supplier_id, S.supplier_name,P.is_kit FROM product P JOIN supplier S ON P.supplier_id = S.supplier_id WHERE P.seller_sku=@seller_sku",
                         new MySqlParameter[] { new MySqlParameter("@seller_sku", sellersku) }, CommandType.Text);
@@ -448,7 +448,7 @@ namespace MerchantBLLWinForm
                 CambiaSKU frm = new CambiaSKU() { EsSKU = false };
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    string cantidad = frm.SellerSKU;
+                    string cantidad = frm.Valor;
                     clsConexion con = new clsConexion();
                     if (!EsNuevo)
                     {
