@@ -17,7 +17,7 @@ namespace MerchantBLLWinForm
 			this.InitializeComponent();
 		}
         public System.Data.DataRowView dtDevolucion { get; set; }
-		private void Devolucion_Load(object sender, EventArgs e)
+		private void DevolucionHistorialCambios_Load(object sender, EventArgs e)
 		{
             try
             {
@@ -169,7 +169,7 @@ namespace MerchantBLLWinForm
 			this.RootElement.ApplyShapeToControl = true;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Devolucion";
-			this.Load += new System.EventHandler(this.Devolucion_Load);
+			this.Load += new System.EventHandler(this.DevolucionHistorialCambios_Load);
 			((System.ComponentModel.ISupportInitialize)(this.gridDevolucion)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this)).EndInit();
 			this.ResumeLayout(false);
