@@ -93,7 +93,6 @@ namespace MerchantBLLWinForm
                         {
                             if (row.Cells["chk"].Value != null && (bool)row.Cells["chk"].Value)
                             {
-                                DataRowView dr = (DataRowView)row.DataBoundItem;
                                 int return_id = int.Parse(row.Cells["id_return"].Value.ToString());
                                 conn.EjecutaConsulta("UPDATE return_header SET status_id=6 WHERE id_return IN (" + return_id.ToString() + ")");
                                 conn.EjecutaConsulta("UPDATE return_detail SET cancelled_comments=@cancelled_comments WHERE id_return IN (" + return_id +")", new MySqlConnector.MySqlParameter("@cancelled_comments", resp));
@@ -111,7 +110,6 @@ namespace MerchantBLLWinForm
                         {
                             if (row.Cells["chk"].Value != null && (bool)row.Cells["chk"].Value)
                             {
-                                DataRowView dr = (DataRowView)row.DataBoundItem;
                                 int return_id = int.Parse(row.Cells["id_return"].Value.ToString());
                                 conn.EjecutaConsulta("UPDATE return_header SET status_id=2 WHERE id_return IN (" + return_id.ToString() + ")");
 
@@ -149,9 +147,7 @@ namespace MerchantBLLWinForm
 
                             if (row.Cells["chk"].Value != null && (bool)row.Cells["chk"].Value)
                             {
-                                string sku = row.Cells["seller_sku"].Value.ToString();
-                                bool ValidaKit = ValidaKits(sku);
-                                if (ValidaKit == true)
+                                if (ValidaKits(row.Cells["seller_sku"].Value.ToString()))
                                 {
                                     throw new Exception("La devoucion " + row.Cells["id_return"].Value + " no se puede procesar, porque es un kit.");
                                 }
@@ -253,8 +249,6 @@ namespace MerchantBLLWinForm
         private bool ProductStockUpdate(object product_id, int quantity, int move_type, object source_id, object comments, int source_location_id, int destination_location_id)
         {
 
-            MySqlConnector.MySqlCommand myCmd = new MySqlConnector.MySqlCommand();
-
             int status_id = 2;
 
             try
@@ -265,19 +259,15 @@ namespace MerchantBLLWinForm
                                      new MySqlConnector.MySqlParameter("@product_id", product_id),
                                      new MySqlConnector.MySqlParameter("@location_id", destination_location_id));
 
-                int result = dt.Rows.Count;
-
-                string resp = conn.EjecutaConsulta(
-                    result <= 0
+                conn.EjecutaConsulta(
+                    dt.Rows.Count <= 0
                     ? "INSERT INTO product_location (location_id, product_id, quantity, date_creation) VALUES (@location_id, @product_id, @quantity, NOW())"
                     : "UPDATE product_location SET quantity = (quantity + @quantity), date_updated = NOW() WHERE location_id = @location_id AND product_id = @product_id",
                     new MySqlConnector.MySqlParameter("@location_id", destination_location_id),
                     new MySqlConnector.MySqlParameter("@product_id", product_id),
                     new MySqlConnector.MySqlParameter("@quantity", quantity));
 
-                int addstock = quantity;
-
-                AddStockMove(User_ID, product_id, source_location_id, destination_location_id, status_id, move_type, source_id, addstock, comments);
+                AddStockMove(User_ID, product_id, source_location_id, destination_location_id, status_id, move_type, source_id, quantity, comments);
 
                 return true;
 
@@ -293,8 +283,6 @@ namespace MerchantBLLWinForm
 
         private bool AddStockMove(int user_id, object product_id, object source_location_id, object destination_location_id, object status_id, object move_type_id, object source, object quantity, object comments)
         {
-
-            MySqlConnector.MySqlCommand myCmd = new MySqlConnector.MySqlCommand();
             string balance;
             MerchantBLLWPF.Modelos.clsConexion conn = new MerchantBLLWPF.Modelos.clsConexion();
             DataTable dt;
@@ -527,7 +515,7 @@ namespace MerchantBLLWinForm
 
         private void SearchTxt_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == Convert.ToChar(13))
+            if (e.KeyChar == '\r')
             {
                 cmdBuscar_Click(sender, null);
             }
@@ -560,7 +548,7 @@ namespace MerchantBLLWinForm
             try
             {
 
-                string resp = conn.EjecutaConsulta("INSERT INTO `return_tracking` (`id_return`,`status_id`,`date_created`,`user_id`) VALUES (@id_return, @status_id, NOW(), @user_id)",
+                conn.EjecutaConsulta("INSERT INTO `return_tracking` (`id_return`,`status_id`,`date_created`,`user_id`) VALUES (@id_return, @status_id, NOW(), @user_id)",
                                                                              new MySqlConnector.MySqlParameter("@id_return", id_return),
                                                                              new MySqlConnector.MySqlParameter("@status_id", status_id),
                                                                              new MySqlConnector.MySqlParameter("@user_id", user_id));
