@@ -390,18 +390,18 @@ namespace MerchantBLLWinForm
             if (buscar.Length > 0)
             {
                 string[] terminos = buscar.Split(',');
-                string Buscar = "";
+                string marcadores = "";
                 for (int i = 0; i < terminos.Length; i++)
                 {
-                    Buscar = Buscar + (i > 0 ? "," : "") + "@termino" + i.ToString();
+                    marcadores = marcadores + (i > 0 ? "," : "") + "@termino" + i.ToString();
                     parametros.Add(new MySqlConnector.MySqlParameter("@termino" + i.ToString(), terminos[i]));
                 }
                 parametros.Add(new MySqlConnector.MySqlParameter("@buscar", "%" + buscar + "%"));
 
                 cadena_consulta = cadena_consulta + " AND (" +
-                                                        "H.id_return IN (" + Buscar + ") OR " +
-                                                        "H.sale_order_id IN (" + Buscar + ") OR " +
-                                                        "D.product_id IN (" + Buscar + ") OR " +
+                                                        "H.id_return IN (" + marcadores + ") OR " +
+                                                        "H.sale_order_id IN (" + marcadores + ") OR " +
+                                                        "D.product_id IN (" + marcadores + ") OR " +
                                                         "P.seller_sku LIKE @buscar OR " +
                                                         "P.product_name LIKE @buscar OR " +
                                                         "D.trackingNumber_forward LIKE @buscar OR " +
@@ -411,7 +411,7 @@ namespace MerchantBLLWinForm
                                                         "D.comments LIKE @buscar OR " +
                                                         "SOH.reference_order_number LIKE @buscar OR " +
                                                         "SOH.shipping_zipcode LIKE @buscar OR " +
-                                                          " HM.batch IN (" + Buscar + ")) " ;
+                                                          " HM.batch IN (" + marcadores + ")) " ;
             }
 
             if (supplier_ids.Length > 0 && supplier_ids != "0") cadena_consulta = cadena_consulta + " AND P.supplier_id IN (" + supplier_ids + ") ";
@@ -593,7 +593,7 @@ namespace MerchantBLLWinForm
 
             string sep = ";";
             int count = this.gridDevoluciones.Columns.Count - 1;
-            string lstSprom;
+            string celda;
             string line = "";
 
             //using headers
@@ -622,10 +622,10 @@ namespace MerchantBLLWinForm
                         }
                         else
                         {
-                            lstSprom = gridDevoluciones.Rows[i].Cells[j].Value.ToString();
-                            lstSprom = lstSprom.Replace("\r", "");
-                            lstSprom = lstSprom.Replace("\n", "");
-                            line = line + Microsoft.VisualBasic.Strings.Replace(lstSprom, sep, "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary) + Microsoft.VisualBasic.Interaction.IIf(j < count, sep, "");
+                            celda = gridDevoluciones.Rows[i].Cells[j].Value.ToString();
+                            celda = celda.Replace("\r", "");
+                            celda = celda.Replace("\n", "");
+                            line = line + Microsoft.VisualBasic.Strings.Replace(celda, sep, "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary) + Microsoft.VisualBasic.Interaction.IIf(j < count, sep, "");
                         }
 
                     }
