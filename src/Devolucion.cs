@@ -488,7 +488,6 @@ namespace MerchantBLLWinForm
 
         private void txtPedido_KeyPress(object sender, KeyPressEventArgs e)
         {
-            bool cumple = false;
             string pedido = txtPedido.Text;
 
             try
@@ -503,7 +502,7 @@ namespace MerchantBLLWinForm
                         throw new Exception("No ha ingresado ningun numero de pedido.");
 
                     verificarStatus = warehouse._loaStatusTrackEmbarcadoEmpacado(pedido);
-                    cumple = warehouse._CheckStatusTrackEmpacadoEmbarcado(pedido);
+                    warehouse._CheckStatusTrackEmpacadoEmbarcado(pedido);
                     if (!verificarStatus)
                     {
                         RadMessageBox.Show("Este número de pedido aún no ha sido embarcado ni entregado, verifique", "Advertencia", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
