@@ -9,7 +9,6 @@ namespace MerchantBLLWinForm
     {
         public bool GeneraExcel(DataTable dt, string path)
         {
-            bool b = false;
             try
             {
                 SLDocument sl = new SLDocument();
@@ -17,7 +16,7 @@ namespace MerchantBLLWinForm
                 int iexcelcolumn = 1;
                 foreach (DataColumn dc in dt.Columns)
                 {
-                    sl.SetCellValue(1, iexcelcolumn, dt.Columns[icolumn].ColumnName.ToString());
+                    sl.SetCellValue(1, iexcelcolumn, dt.Columns[icolumn].ColumnName);
                     icolumn++;
                     iexcelcolumn++;
                 }
@@ -41,13 +40,11 @@ namespace MerchantBLLWinForm
                     iexcelrow++;
                 }
                 sl.SaveAs(path);
-                b= true;
-                return b;
+                return true;
             }
             catch (Exception ex)
             {
-                b = false;
-                return b;
+                return false;
             }
         }
     }
