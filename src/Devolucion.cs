@@ -381,7 +381,7 @@ namespace MerchantBLLWinForm
                 CambiaSKU frm = new CambiaSKU() { EsSKU = true };
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    string sellersku = frm.SellerSKU;
+                    string sellersku = frm.Valor;
                     clsConexion con = new clsConexion();
                     DataTable dt = con.TraeDataTable("SELECT P.product_id, P.seller_sku, P.product_name, P.supplier_id, S.supplier_name,P.is_kit FROM product P JOIN supplier S ON P.supplier_id = S.supplier_id WHERE P.seller_sku=@seller_sku",
                         new MySqlParameter[] { new MySqlParameter("@seller_sku", sellersku) }, CommandType.Text);
@@ -448,7 +448,7 @@ namespace MerchantBLLWinForm
                 CambiaSKU frm = new CambiaSKU() { EsSKU = false };
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    string cantidad = frm.SellerSKU;
+                    string cantidad = frm.Valor;
                     clsConexion con = new clsConexion();
                     if (!EsNuevo)
                     {
@@ -488,7 +488,6 @@ namespace MerchantBLLWinForm
 
         private void txtPedido_KeyPress(object sender, KeyPressEventArgs e)
         {
-            bool cumple = false;
             string pedido = txtPedido.Text;
 
             try
@@ -503,7 +502,7 @@ namespace MerchantBLLWinForm
                         throw new Exception("No ha ingresado ningun numero de pedido.");
 
                     verificarStatus = warehouse._loaStatusTrackEmbarcadoEmpacado(pedido);
-                    cumple = warehouse._CheckStatusTrackEmpacadoEmbarcado(pedido);
+                    warehouse._CheckStatusTrackEmpacadoEmbarcado(pedido);
                     if (!verificarStatus)
                     {
                         RadMessageBox.Show("Este número de pedido aún no ha sido embarcado ni entregado, verifique", "Advertencia", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
