@@ -39,7 +39,7 @@ namespace MerchantBLLWinForm.Repairs.View.Detail
 
         private void TBX_search_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (char)13)
+            if (e.KeyChar != (char)Keys.Enter)
                 return;
 
             TBX_errors.Visible = false;
