@@ -56,10 +56,10 @@ namespace MerchantBLLWinForm.Repairs.Repository
                     wre = new WarehouseRepairModuleEndRepairModal(this);
 
                 wre.StartPosition = FormStartPosition.CenterParent;
-                wre.repair_detail_id = detail_id.ToString();
-                wre.pallet_id = pallet_id.ToString();
-                wre.sale_order_id = sale_order.ToString();
-                wre.seller_sku = seller_sku.ToString();
+                wre.repair_detail_id = detail_id;
+                wre.pallet_id = pallet_id;
+                wre.sale_order_id = sale_order;
+                wre.seller_sku = seller_sku;
 
                 wre.ShowDialog();
 

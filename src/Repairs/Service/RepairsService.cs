@@ -55,15 +55,15 @@ namespace MerchantBLLWinForm.Repairs.Service
 
             try
             {
-                switch (windowProps.Search.ToString().Length)
+                switch (windowProps.Search.Length)
                 {
                     case 34:
                         windowProps.Search =
-                            windowProps.Search.ToString()
+                            windowProps.Search
                                 .Substring(windowProps.Search.Length - 12);
                         break;
                     case 20:
-                        windowProps.Search = windowProps.Search.ToString().Substring(10, 10);
+                        windowProps.Search = windowProps.Search.Substring(10, 10);
                         break;
                 }
 
