@@ -82,7 +82,6 @@ namespace MerchantBLLWinForm.Repairs.Service
                 }
 
                 int index = 0;
-                string text_select = "";
                 string batch = "";
                 string user_id = "";
                 string status_name = "";
