@@ -143,8 +143,7 @@ namespace MerchantBLLWinForm.Repairs.Service
             }
             catch (Exception ex)
             {
-                string msgError = ex.ToString();
-                Interaction.MsgBox(msgError, MsgBoxStyle.Exclamation, @"Advertencia");
+                Interaction.MsgBox(ex.ToString(), MsgBoxStyle.Exclamation, @"Advertencia");
             }
         }
 
