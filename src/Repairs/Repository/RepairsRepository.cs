@@ -30,10 +30,10 @@ namespace MerchantBLLWinForm.Repairs.Repository
                 string comment = "";
                 string location_id = "";
 
-                string onlyPallet = uiProps.Search;
+                string codebar = uiProps.Search;
 
-                onlyPallet = onlyPallet.Replace("'", "-").Replace(",", "-").Replace("_", "-");
-                var info = onlyPallet.Split('-');
+                codebar = codebar.Replace("'", "-").Replace(",", "-").Replace("_", "-");
+                var info = codebar.Split('-');
 
                 var detail_id = info[2];
                 var pallet_id = info[3];
