@@ -30,10 +30,10 @@ namespace MerchantBLLWinForm.Repairs.Repository
                 string comment = "";
                 string location_id = "";
 
-                string onlyPallet = uiProps.Search;
+                string codebar = uiProps.Search;
 
-                onlyPallet = onlyPallet.Replace("'", "-").Replace(",", "-").Replace("_", "-");
-                var info = onlyPallet.Split('-');
+                codebar = codebar.Replace("'", "-").Replace(",", "-").Replace("_", "-");
+                var info = codebar.Split('-');
 
                 var detail_id = info[2];
                 var pallet_id = info[3];
@@ -56,10 +56,10 @@ namespace MerchantBLLWinForm.Repairs.Repository
                     wre = new WarehouseRepairModuleEndRepairModal(this);
 
                 wre.StartPosition = FormStartPosition.CenterParent;
-                wre.repair_detail_id = detail_id.ToString();
-                wre.pallet_id = pallet_id.ToString();
-                wre.sale_order_id = sale_order.ToString();
-                wre.seller_sku = seller_sku.ToString();
+                wre.repair_detail_id = detail_id;
+                wre.pallet_id = pallet_id;
+                wre.sale_order_id = sale_order;
+                wre.seller_sku = seller_sku;
 
                 wre.ShowDialog();
 
