@@ -427,7 +427,7 @@ namespace MerchantBLLWinForm
 
                     int rowIndex = dgvDF.CurrentRow.Index;
                     int columnIndex = dgvDF.Columns[e.ColumnIndex].Index;
-                    string numContract = dgvDF.Rows[rowIndex].Cells[1].Value.ToString();
+                    string idDf = dgvDF.Rows[rowIndex].Cells[1].Value.ToString();
                     string Status = dgvDF.Rows[rowIndex].Cells[2].Value.ToString();
                     if(Status == "Entregado" || Status == "Destruido" || Status == "Cancelado")
                     {
@@ -436,7 +436,7 @@ namespace MerchantBLLWinForm
                     }
                     if (columnIndex == 9)
                     {
-                        FormAddPalletDF form = new FormAddPalletDF(numContract, ds_userinfo, "add");
+                        FormAddPalletDF form = new FormAddPalletDF(idDf, ds_userinfo, "add");
                         form.ShowDialog();
                         dgvDF.Rows.Clear();
                         BuscarPorFiltros();
@@ -444,7 +444,7 @@ namespace MerchantBLLWinForm
                     }
                     if (columnIndex == 10)
                     {
-                        FormAddPalletDF form = new FormAddPalletDF(numContract, ds_userinfo, "delete");
+                        FormAddPalletDF form = new FormAddPalletDF(idDf, ds_userinfo, "delete");
                         form.ShowDialog();
                         dgvDF.Rows.Clear();
                         BuscarPorFiltros();
