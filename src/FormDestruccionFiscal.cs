@@ -302,15 +302,15 @@ namespace MerchantBLLWinForm
                                     int cantidad = 0;
                                     int quantity = 0;
                                     string sku = "";
-                                    int n = 0;
-                                    int a = 0;
+                                    int ajustados = 0;
+                                    int totalFilas = 0;
                                     int pallet_id = 0;
                                     Header.id_df = Convert.ToInt32(rows.Cells[1].Value.ToString());
                                     foreach (DataRow row in dt.Rows)
                                     {
                                         if(row["status_ajuste"].ToString() == "ok")
                                         {
-                                            n++;
+                                            ajustados++;
                                         }
                                         else
                                         {
@@ -332,7 +332,7 @@ namespace MerchantBLLWinForm
                                                     if(message == "ok")
                                                     {
                                                         fiscal.UpdateStatusPalletDetail(Convert.ToInt32(sku), pallet_id, message);
-                                                        n++;
+                                                        ajustados++;
                                                     }
                                                 }
 
@@ -343,8 +343,8 @@ namespace MerchantBLLWinForm
                                             }
                                         }                                       
                                     }
-                                    a = dt.Rows.Count;
-                                    if(a == n)
+                                    totalFilas = dt.Rows.Count;
+                                    if(totalFilas == ajustados)
                                     {
                                         fiscal.UpdateStatusDF(Header);
                                     }

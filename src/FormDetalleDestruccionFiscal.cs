@@ -167,8 +167,8 @@ namespace MerchantBLLWinForm
                         int qty = 0;
                         int inv_actual = 0;
                         string sku = "";
-                        int response = dtListDF.Select("status_ajuste = 'ok'").Length;
-                        int valid = 0;
+                        int ajustados = dtListDF.Select("status_ajuste = 'ok'").Length;
+                        int totalFilas = 0;
                         int id_pallet = 0;
 
                         foreach (DataGridViewRow row in dgvDetalleDF.Rows)
@@ -199,7 +199,7 @@ namespace MerchantBLLWinForm
                                     if (message == "ok")
                                     {
                                         fiscal.UpdateStatusPalletDetail(Convert.ToInt32(sku), id_pallet, message);
-                                        response++;
+                                        ajustados++;
                                     }
                                 }                                
                             }
@@ -209,8 +209,8 @@ namespace MerchantBLLWinForm
                             }
                         }
 
-                        valid = dtListDF.Rows.Count;
-                        if(valid == response)
+                        totalFilas = dtListDF.Rows.Count;
+                        if(totalFilas == ajustados)
                         {
                             Header.id_df = Convert.ToInt64(df_id);
                             Header.status_id = 3;
