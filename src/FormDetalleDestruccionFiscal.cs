@@ -544,8 +544,8 @@ namespace MerchantBLLWinForm
             foreach (DataRow row in dtListDF.Rows)
             {
                 double cost_unit = Convert.ToDouble(row["costo_unitario"].ToString());
-                int cost_total = Convert.ToInt32(row["cantidad"].ToString());
-                double calculo = cost_unit * cost_total;
+                int cantidad = Convert.ToInt32(row["cantidad"].ToString());
+                double calculo = cost_unit * cantidad;
 
                 string status = row["status_ajuste"].ToString();
                 string chk = "false";
