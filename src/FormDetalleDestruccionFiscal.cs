@@ -605,9 +605,9 @@ namespace MerchantBLLWinForm
                     {
                         long id = Convert.ToInt64(row["id_df"].ToString());
                         string name = row["document_name"].ToString();
-                        string path = row["document"].ToString();                        
+                        string documento = row["document"].ToString();                        
 
-                        cadena = System.Text.Encoding.UTF8.GetBytes(path);
+                        cadena = System.Text.Encoding.UTF8.GetBytes(documento);
 
                         this.row = new string[] {
                 row["document_name"].ToString(),
@@ -854,10 +854,10 @@ namespace MerchantBLLWinForm
 
                     if (e.ColumnIndex == 3)
                     {
-                        String path = this.dgvDocumentsDF.Rows[indice].Cells["document"].Value.ToString();
+                        String documento = this.dgvDocumentsDF.Rows[indice].Cells["document"].Value.ToString();
                         string name = this.dgvDocumentsDF.Rows[indice].Cells["document_name"].Value.ToString();
 
-                        byte[] content = Convert.FromBase64String(path);
+                        byte[] content = Convert.FromBase64String(documento);
 
                         if (File.Exists(@"C:\\MerchantExport\\" + name))
                         {
