@@ -167,8 +167,8 @@ namespace MerchantBLLWinForm
                         int qty = 0;
                         int inv_actual = 0;
                         string sku = "";
-                        int response = dtListDF.Select("status_ajuste = 'ok'").Length;
-                        int valid = 0;
+                        int ajustados = dtListDF.Select("status_ajuste = 'ok'").Length;
+                        int totalFilas = 0;
                         int id_pallet = 0;
 
                         foreach (DataGridViewRow row in dgvDetalleDF.Rows)
@@ -199,7 +199,7 @@ namespace MerchantBLLWinForm
                                     if (message == "ok")
                                     {
                                         fiscal.UpdateStatusPalletDetail(Convert.ToInt32(sku), id_pallet, message);
-                                        response++;
+                                        ajustados++;
                                     }
                                 }                                
                             }
@@ -209,8 +209,8 @@ namespace MerchantBLLWinForm
                             }
                         }
 
-                        valid = dtListDF.Rows.Count;
-                        if(valid == response)
+                        totalFilas = dtListDF.Rows.Count;
+                        if(totalFilas == ajustados)
                         {
                             Header.id_df = Convert.ToInt64(df_id);
                             Header.status_id = 3;
@@ -544,8 +544,8 @@ namespace MerchantBLLWinForm
             foreach (DataRow row in dtListDF.Rows)
             {
                 double cost_unit = Convert.ToDouble(row["costo_unitario"].ToString());
-                int cost_total = Convert.ToInt32(row["cantidad"].ToString());
-                double calculo = cost_unit * cost_total;
+                int cantidad = Convert.ToInt32(row["cantidad"].ToString());
+                double calculo = cost_unit * cantidad;
 
                 string status = row["status_ajuste"].ToString();
                 string chk = "false";
@@ -605,9 +605,9 @@ namespace MerchantBLLWinForm
                     {
                         long id = Convert.ToInt64(row["id_df"].ToString());
                         string name = row["document_name"].ToString();
-                        string path = row["document"].ToString();                        
+                        string documento = row["document"].ToString();                        
 
-                        cadena = System.Text.Encoding.UTF8.GetBytes(path);
+                        cadena = System.Text.Encoding.UTF8.GetBytes(documento);
 
                         this.row = new string[] {
                 row["document_name"].ToString(),
@@ -854,10 +854,10 @@ namespace MerchantBLLWinForm
 
                     if (e.ColumnIndex == 3)
                     {
-                        String path = this.dgvDocumentsDF.Rows[indice].Cells["document"].Value.ToString();
+                        String documento = this.dgvDocumentsDF.Rows[indice].Cells["document"].Value.ToString();
                         string name = this.dgvDocumentsDF.Rows[indice].Cells["document_name"].Value.ToString();
 
-                        byte[] content = Convert.FromBase64String(path);
+                        byte[] content = Convert.FromBase64String(documento);
 
                         if (File.Exists(@"C:\\MerchantExport\\" + name))
                         {
