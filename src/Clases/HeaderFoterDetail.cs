@@ -25,7 +25,7 @@ namespace MerchantBLLWinForm.Clases
             tableHeader.TotalWidth = document.PageSize.Width - document.LeftMargin - document.RightMargin;
             tableHeader.DefaultCell.Border = 0;
             tableHeader.AddCell(new Paragraph());
-            PdfPCell cell = new PdfPCell(new Paragraph(tipopallet + "_" + IdPallet + "    " + System.DateTime.Now.ToString("G")));
+            PdfPCell cell;
             if (IdPallet == "")
             {
                 cell = new PdfPCell(new Paragraph("Batch: " + tipopallet));
