@@ -70,7 +70,7 @@ namespace MerchantBLLWinForm.Repairs.Service
                 return 0;
             }
         }
-        public void ApplyActionMerch(ref ComboBox actionsMerch, ref DataGridView DG_repairsList)
+        public void ApplyMerchAction(ref ComboBox actionsMerch, ref DataGridView DG_repairsList)
         {
             try
             {

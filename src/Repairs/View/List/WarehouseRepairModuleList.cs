@@ -43,7 +43,7 @@ namespace MerchantBLLWinForm.Repairs.View.List
 
         private void BTN_apply_Click(object sender, EventArgs e)
         {
-            _service.ApplyActionMerch(ref CBX_actions, ref DGV_repairs);
+            _service.ApplyMerchAction(ref CBX_actions, ref DGV_repairs);
             BTN_search_Click(sender, e);
         }
 
