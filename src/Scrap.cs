@@ -330,8 +330,8 @@ namespace MerchantBLLWinForm
 
         public void BuscarSku()
         {
-            string text = string.Empty;
-            string text1 = string.Empty;
+            string sku = string.Empty;
+            string sellerSku = string.Empty;
             try
             {
                 #region "Busca el código por SKU"
@@ -363,9 +363,9 @@ namespace MerchantBLLWinForm
                                 double resul = Convert.ToDouble(row.Cells["CostoUnitario"].Value.ToString());
                                 // obtiene el valor de la tabla
                                 string strValor = row.Cells["CodeBar"].Value.ToString();
-                                text = row.Cells["SKU"].Value.ToString();
-                                text1 = row.Cells["Seller_SKU"].Value.ToString();
-                                if (text == txtBuscar.Text.Trim() || text1 == txtBuscar.Text.Trim())
+                                sku = row.Cells["SKU"].Value.ToString();
+                                sellerSku = row.Cells["Seller_SKU"].Value.ToString();
+                                if (sku == txtBuscar.Text.Trim() || sellerSku == txtBuscar.Text.Trim())
                                 {
                                     valor = Convert.ToInt32(row.Cells["Cantidad"].Value);
                                     valor++;
